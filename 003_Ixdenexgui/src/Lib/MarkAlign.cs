@@ -1,0 +1,37 @@
+using System;
+
+namespace Ixdenex.gui.Lib
+{
+    /// <summary>
+    /// None is 0 and thus the default. Serialized data holds the numeric value, so reordering
+    /// members changes what stored data reads back as.
+    /// </summary>
+    [Serializable]
+    public enum MarkAlign
+    {
+        /// <summary>
+        ///     None.
+        /// </summary>
+        None,
+
+        /// <summary>
+        ///     Left.
+        /// </summary>
+        Left,
+
+        /// <summary>
+        ///     Top.
+        /// </summary>
+        Top,
+
+        /// <summary>
+        ///     Right.
+        /// </summary>
+        Right,
+
+        /// <summary>
+        ///     Bottom.
+        /// </summary>
+        Bottom
+    }
+}
