@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the whole solution; "./build.sh test" also runs every test under mono (with Xvfb when there is no display).
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+dotnet build Ixdenex.sln -c Debug -nologo -v q
+[ "${1:-}" = test ] || exit 0
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+tests=tests/Ixdenex.Tests/bin/Debug/net48/Ixdenex.Tests.dll
+if [ -z "${DISPLAY:-}" ]; then
+  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!
+  trap 'kill $xvfb 2>/dev/null || true' EXIT
+  export DISPLAY=:97; sleep 1
+fi
+mono "$runner" "$tests" -parallel none -noshadow

@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace Ixdenex.Tests
+{
+    public class ProtocolTests
+    {
+        [Fact]
+        public void Placeholder() { }
+    }
+}
