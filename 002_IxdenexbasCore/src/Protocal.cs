@@ -622,7 +622,8 @@ namespace Ixdenex.bas.Core
                     // Waiting before draining the queue means that data queued before the first
                     // Pulse is handled only at the next Pulse. The Pulse in ProtocalEnd wakes this
                     // thread so it can leave.
-                    Monitor.Wait(_locker1);
+                    if (!_threadEnd && _netDataList1.Count == 0)
+                        Monitor.Wait(_locker1);
                 }
                 // The queue stays locked while every item is parsed, so new data from the receive
                 // side waits until the whole batch is done.
