@@ -49,6 +49,19 @@ namespace Ixdenex.gui
         /// <summary>
         ///     None.
         /// </summary>
-        None = 0xff
+        None = 0xff,
+
+        // Other names the views use for the same members.
+        Input = In,
+        IN = In,
+        InPut = In,
+        InView = In,
+        Left = In,
+        Output = Out,
+        OutPut = Out,
+        OutPutView = Out,
+        Right = Out,
+        输出 = Out,
+        VT_AllChannel = Mixer
     }
 }

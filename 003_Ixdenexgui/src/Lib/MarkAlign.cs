@@ -32,6 +32,11 @@ namespace Ixdenex.gui.Lib
         /// <summary>
         ///     Bottom.
         /// </summary>
-        Bottom
+        Bottom,
+
+        // Other names the views use for the same members.
+        UpOrLeft = Left,
+        LEFT = Left,
+        推出内 = None
     }
 }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.Lib;
-using Ixdenex.gui.Property;
+using Ixdenex.gui.Properties;
 
 namespace Ixdenex.gui.UserControls {
     /// <summary>

@@ -1,0 +1,66 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using Ixdenex.bas.DspParams;
+
+namespace Ixdenex.gui.UserControls.Diagram
+{
+    /// <summary>
+    /// Compressor transfer curve: output = input + gain below the threshold, and above it the
+    /// rise is divided by the ratio. Dragging the knee sets the threshold, dragging the top end
+    /// sets the ratio. Threshold and ratio are stored times 10, the gain times 100.
+    /// </summary>
+    public class CompDiagram : DynamicDiagram
+    {
+        private Compress _compParam;
+
+        public Compress CompParam
+        {
+            get { return _compParam; }
+            set
+            {
+                if (_compParam != null) DiagramValue.Watch(Param_Changed, false, _compParam.CThresHold, _compParam.CRatio, _compParam.CGain);
+                _compParam = value;
+                if (_compParam != null) DiagramValue.Watch(Param_Changed, true, _compParam.CThresHold, _compParam.CRatio, _compParam.CGain);
+                Invalidate();
+            }
+        }
+
+        private void Param_Changed(object sender, PropertyChangedEventArgs e)
+        {
+            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
+        }
+
+        protected override void UpdateLineAndPoint()
+        {
+            DiagramValue.XRange(this, out float min, out float max);
+            float t = min, r = 1, g = 0;
+            if (_compParam != null)
+            {
+                t = DiagramValue.Get(_compParam.CThresHold, 10);
+                r = Math.Max(1, DiagramValue.Get(_compParam.CRatio, 10));
+                g = DiagramValue.Get(_compParam.CGain, 100);
+            }
+            LinePoints[0] = GetPointByFreqGain(min, min + g);
+            LinePoints[1] = GetPointByFreqGain(t, t + g);
+            LinePoints[2] = GetPointByFreqGain(max, t + (max - t) / r + g);
+            UpdateCtrlPointPath(CtrlPointPaths[0], LinePoints[1], _compParam != null);
+            UpdateCtrlPointPath(CtrlPointPaths[1], LinePoints[2], _compParam != null);
+        }
+
+        protected override void UpdateParamValueByCtrlPoint(Point point)
+        {
+            if (_compParam == null) return;
+            DiagramValue.XRange(this, out float min, out float max);
+            float t = DiagramValue.Get(_compParam.CThresHold, 10);
+            if (IsControlPoints[0])
+                DiagramValue.Set(_compParam.CThresHold, GetFreqByHorizontalPoint(point.X), 10);
+            else if (IsControlPoints[1])
+            {
+                float rise = DiagramValue.YAt(this, point.Y) - DiagramValue.Get(_compParam.CGain, 100) - t;
+                if (rise > 0) DiagramValue.Set(_compParam.CRatio, Math.Max(1, (max - t) / rise), 10);
+            }
+            Invalidate();
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using Ixdenex.bas.DspParams;
+
+namespace Ixdenex.gui.UserControls.Diagram
+{
+    /// <summary>
+    /// Expander transfer curve: output = input above the threshold, and below it the fall is
+    /// multiplied by the ratio. Dragging the knee sets the threshold, dragging the bottom end sets
+    /// the ratio. Both are stored times 10.
+    /// </summary>
+    public class ExpanderDiagram : DynamicDiagram
+    {
+        private Expander _expParam;
+
+        public Expander ExpParam
+        {
+            get { return _expParam; }
+            set
+            {
+                if (_expParam != null) DiagramValue.Watch(Param_Changed, false, _expParam.EThresHold, _expParam.ERatio);
+                _expParam = value;
+                if (_expParam != null) DiagramValue.Watch(Param_Changed, true, _expParam.EThresHold, _expParam.ERatio);
+                Invalidate();
+            }
+        }
+
+        private void Param_Changed(object sender, PropertyChangedEventArgs e)
+        {
+            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
+        }
+
+        protected override void UpdateLineAndPoint()
+        {
+            DiagramValue.XRange(this, out float min, out float max);
+            float t = min, r = 1;
+            if (_expParam != null)
+            {
+                t = DiagramValue.Get(_expParam.EThresHold, 10);
+                r = Math.Max(1, DiagramValue.Get(_expParam.ERatio, 10));
+            }
+            LinePoints[0] = GetPointByFreqGain(min, t + (min - t) * r);
+            LinePoints[1] = GetPointByFreqGain(t, t);
+            LinePoints[2] = GetPointByFreqGain(max, max);
+            UpdateCtrlPointPath(CtrlPointPaths[0], LinePoints[1], _expParam != null);
+            UpdateCtrlPointPath(CtrlPointPaths[1], LinePoints[0], _expParam != null);
+        }
+
+        protected override void UpdateParamValueByCtrlPoint(Point point)
+        {
+            if (_expParam == null) return;
+            DiagramValue.XRange(this, out float min, out float max);
+            float t = DiagramValue.Get(_expParam.EThresHold, 10);
+            if (IsControlPoints[0])
+                DiagramValue.Set(_expParam.EThresHold, GetFreqByHorizontalPoint(point.X), 10);
+            else if (IsControlPoints[1] && t > min)
+                DiagramValue.Set(_expParam.ERatio, Math.Max(1, (t - DiagramValue.YAt(this, point.Y)) / (t - min)), 10);
+            Invalidate();
+        }
+    }
+}

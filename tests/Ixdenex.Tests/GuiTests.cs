@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Ixdenex.bas.NetData;
+using Ixdenex.gui.UserControls;
+using Xunit;
+
+namespace Ixdenex.Tests
+{
+    public class GuiTests
+    {
+        [Fact]
+        public void NotifyValueRaisesOnRealChangesClonesUnsubscribedAndConverts()
+        {
+            var box = new NotifyValue<int>(-100, 100, 5);
+            var senders = new List<object>();
+            box.PropertyChanged += (s, e) => senders.Add(s);
+            box.Value = 5;
+            box.Value = 7;
+            Assert.Equal(new object[] { box }, senders);
+
+            var clone = (NotifyValue<int>)box.Clone();
+            clone.Value = 9;
+            Assert.Single(senders);
+            Assert.Equal(new[] { -100, 100, 7 }, new[] { clone.Min, clone.Max, box.Value });
+
+            INotifyValue shortBox = new NotifyValue<short>();
+            shortBox.Value = 12;
+            Assert.Equal((short)12, ((NotifyValue<short>)shortBox).Value);
+
+            INotifyValue flag = new NotifyValue<bool>(isChanged: false);
+            Assert.Equal(new object[] { true, false }, new[] { flag.Max, flag.Min });
+        }
+
+        [Fact]
+        public void BoundControlsFollowTheirValueAndWriteItBack()
+        {
+            var button = new CheckedButton();
+            var mute = new NotifyValue<bool>();
+            button.Value = mute;
+            mute.Value = true;
+            Assert.True(button.Checked);
+            button.Checked = false;
+            Assert.False(mute.Value);
+
+            var knob = new TurnKnob();
+            var gain = new NotifyValue<int>(0, 300, 100);
+            knob.Value = gain;
+            Assert.Equal(100, knob.CurrentValue);
+            gain.Value = 200;
+            Assert.Equal(200, knob.CurrentValue);
+            knob.CurrentValue = 500;
+            Assert.Equal(300, gain.Value);
+
+            knob.Value = new NotifyValue<int>(0, 300, 10);
+            gain.Value = 50;
+            Assert.Equal(10, knob.CurrentValue);
+        }
+
+        [Fact]
+        public void LevelTrackBarMapsValueToPositionAndBackWithinItsRange()
+        {
+            var fader = new LevelTrackBar { Size = new Size(20, 158), DividedPoints = new[] { -7200, -1200, 0, 1200 } };
+            int travel = fader.ValueToPosition(-7200);
+            Assert.Equal(0, fader.ValueToPosition(1200));
+            Assert.Equal(travel * 2 / 3, fader.ValueToPosition(-1200));
+            Assert.Equal(-600, fader.PositionToValue(fader.ValueToPosition(-600)));
+            Assert.Equal(1200, fader.PositionToValue(-30));
+            Assert.Equal(-7200, fader.PositionToValue(travel + 30));
+
+            var gain = new NotifyValue<int>(-7200, 1200, 0);
+            fader.Value = gain;
+            fader.CurrentValue = 5000;
+            Assert.Equal(1200, gain.Value);
+        }
+
+        [Fact]
+        public void IpTextBoxAcceptsAnAddressAndRefusesABadOctet()
+        {
+            var ip = new IpTextBox();
+            ip.text = "127.0.0.1\0\0\0\0\0\0";
+            Assert.Equal("127.0.0.1", ip.text);
+            ip.text = "127.0.0.256";
+            Assert.Equal("127.0.0.1", ip.text);
+            ip.Controls[3].Text = "300";
+            Assert.Equal("127.0.0.1", ip.text);
+        }
+    }
+}
