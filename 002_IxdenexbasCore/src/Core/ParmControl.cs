@@ -1,6 +1,9 @@
 using System;
 using System.Net;
 using System.Text;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.bas.NetData;
 
 namespace Ixdenex.bas.Core
 {
@@ -49,9 +52,34 @@ namespace Ixdenex.bas.Core
             }
         }
 
-        /// <summary>Applies a change that came from the device (filled by the parameter model).</summary>
+        /// <summary>Set when a parameter is changed in the program; cleared by whoever saves or loads the scene.</summary>
+        public static bool ParamModified;
+
+        public static event EventHandler<EventArgs> ParamModifiedEvent;
+
+        /// <summary>
+        /// A box of a vertex changed. A change of the current set made while it sends (not one applied from
+        /// the device or a file) marks the parameters modified and, with a device connected, is sent to it.
+        /// </summary>
+        internal static void ParamChanged(Vertex vertex, string key, ushort index, string field, INotifyValue box)
+        {
+            if (vertex != DevManager.CurrentVertex || !vertex.IsSendToDevice) return;
+            ParamModified = true;
+            ParamModifiedEvent?.Invoke(vertex, EventArgs.Empty);
+            var ip = DevManager.Ip;
+            if (ip == null) return;
+            var cmd = new Cmd_data { Key = key, Index = index, Field = field, Value = BaseParam.ToText(box) };
+            Protocal.SendData(ip, cmd.ToBytes(), Protocal.EInfoType.MsgSetVertexReq, 0);
+        }
+
+        /// <summary>
+        /// Applies a change that came from the connected device to the current set, without sending it
+        /// back, and keeps the device's stored topology (when one was downloaded) in step.
+        /// </summary>
         public static void SetVertexResProc(ref byte[] topoFileData, IPAddress ip, Cmd_data cmd)
         {
+            if (ip == null || !ip.Equals(DevManager.Ip) || !DevManager.CurrentVertex.Apply(cmd)) return;
+            if (topoFileData != null) topoFileData = DevManager.CurrentVertex.ToTopoBlob();
         }
     }
 }
