@@ -1,4 +1,7 @@
 using System.Net;
+using Ixdenex.bas.Configuration;
+using Ixdenex.bas.Core;
+using Ixdenex.bas.DspParams;
 
 namespace Ixdenex.bas.Manager
 {
@@ -11,5 +14,20 @@ namespace Ixdenex.bas.Manager
         public static IPAddress Ip { get; set; }
 
         public static bool ConnState { get; set; }
+
+        /// <summary>Takes the model a device reports as the current one (its parameter set follows with the next load).</summary>
+        internal static void SetModuleInfo(SubDevice.AudDev_t info)
+        {
+            BasicConfig.ModuleInfo = ModuleInfoT.FromDevice(info);
+        }
+
+        /// <summary>A level report (MsgLevelReportRes): MsgTag 0 the inputs, 1 the outputs, one short per channel in dB times 100.</summary>
+        internal static void OnLevels(CorePackData p)
+        {
+            var levels = p.ObjData as short[];
+            var meter = CurrentVertex.DspParamDic[p.MsgTag == 0 ? "InMeter" : "OutMeter3"][0] as Meter;
+            for (int i = 0; levels != null && i < levels.Length && i < meter.LevelValue.Length; i++)
+                meter.LevelValue[i].Value = levels[i] / 100f;
+        }
     }
 }
