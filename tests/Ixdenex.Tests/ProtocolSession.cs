@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Net;
 using System.Threading;
 using Ixdenex.bas.Core;
+using Ixdenex.bas.Manager;
 
 namespace Ixdenex.Tests
 {
-    /// <summary>Opens the program's UDP socket on 127.0.0.1 and starts Protocal once for the whole test run.</summary>
+    /// <summary>Starts the device session (and with it Protocal, once per process) on 127.0.0.1 for the whole test run.</summary>
     public static class ProtocolSession
     {
         public static readonly Queue<CorePackData> Results = new Queue<CorePackData>();
-        public static readonly object Locker = new object();
         private static bool _started;
 
         public static void EnsureStarted()
@@ -18,8 +18,9 @@ namespace Ixdenex.Tests
             lock (Results)
             {
                 if (_started) return;
-                UDP.Open(IPAddress.Loopback);
-                Protocal.ProtocalInit(Results, Locker);
+                DevManager.LocalAddress = IPAddress.Loopback;
+                DevManager.Received += p => { lock (Results) Results.Enqueue(p); };
+                DevManager.Instance.Start(null);
                 _started = true;
             }
         }

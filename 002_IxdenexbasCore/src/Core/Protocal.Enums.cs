@@ -121,6 +121,7 @@ namespace Ixdenex.bas.Core
             GetDevInf = EInfoType.MsgGetDevRes,
             LoginDevInf = EInfoType.MsgLoginRes,
             TopoUpInf = EInfoType.MsgPcTopoUpRes,
+            TopoDownInf = EInfoType.MsgPcTopoDownRes,
             XmlUpInf = EInfoType.MsgXmlUpRes,
             ImageUpInf = EInfoType.MsgPcImageUpRes,
         }

@@ -255,6 +255,13 @@ namespace Ixdenex.bas.Core
             if (GetDevInfo(ip, out dev)) dev.topomatStruct = topo;
         }
 
+        /// <summary>Where the next downloaded topology of this device is written (null: nowhere).</summary>
+        public static void SetDevTopoSavePath(IPAddress ip, string path)
+        {
+            devinfo dev;
+            if (GetDevInfo(ip, out dev)) dev.TopoSavePath = path;
+        }
+
         public static bool GetDevTopoSavePath(IPAddress ip, out string path)
         {
             devinfo dev;

@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Ixdenex.bas.Core;
+using Ixdenex.bas.Manager;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>The DSP stand-in (stubs/DspDevice) run as a child process on 127.0.0.1, and the session pointed at it.</summary>
+    public sealed class StandIn : IDisposable
+    {
+        public const string Password = "s3cret";
+        public static readonly IPAddress Ip = IPAddress.Loopback;
+        private readonly Process _process;
+
+        public StandIn()
+        {
+            int port;
+            using (var probe = new UdpClient(new IPEndPoint(Ip, 0))) port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            var exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location),
+                "../../../../../stubs/DspDevice/bin/Debug/net48/DspDevice.exe"));
+            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --password {Password}")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _process.StandardOutput.ReadLine();
+            new Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            UDP.DevicePort = port;
+            DevManager.SearchEndPoint = new IPEndPoint(Ip, port);
+            ProtocolSession.EnsureStarted();
+        }
+
+        public void Dispose()
+        {
+            DevManager.LoginOff();
+            _process.Kill();
+        }
+
+        /// <summary>Runs start and waits (5 s at most) for the first raise of the event that matches.</summary>
+        public static NetEventArgs Await(Action<EventHandler<NetEventArgs>> add, Action<EventHandler<NetEventArgs>> remove,
+            Action start, Func<NetEventArgs, bool> match = null)
+        {
+            NetEventArgs got = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                EventHandler<NetEventArgs> h = (s, e) =>
+                {
+                    if (got == null && (match == null || match(e))) { got = e; done.Set(); }
+                };
+                add(h);
+                try
+                {
+                    start();
+                    done.Wait(5000);
+                }
+                finally
+                {
+                    remove(h);
+                }
+            }
+            return got;
+        }
+
+        /// <summary>Logs in as admin and waits until the device's set is in CurrentVertex.</summary>
+        public static NetEventArgs Login()
+        {
+            return Await(h => DevManager.TopoAnalysised += h, h => DevManager.TopoAnalysised -= h,
+                () => DevManager.Login(Ip, "admin", Password));
+        }
+    }
+}
