@@ -18,8 +18,8 @@ using Ixdenex.bas.Extensions;
 using System.Linq;
 using Ixdenex.bas.Helper;
 using Ixdenex.gui.Lib;
-using Ixdenex.bas.Core.Protocal;
-using Ixdenex.bas.Core.UDP;
+using static Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.UDP;
 using ModuleConfig = Ixdenex.bas.Configuration.BasicConfig.ModuleConfig;
 
 namespace Ixdenex.app
@@ -81,7 +81,7 @@ namespace Ixdenex.app
             this.Controls.Add(_panelDetail);
 
             WaitForm.ShowMessageImp(50, "加载输入面板视图");
-            CollectionView.InputCollectionView inputView = ViewCollection.GetView<CollectionView.InputCollectionView>();
+            View.SimpleView.CollectionView.InputCollectionView inputView = ViewCollection.GetView<View.SimpleView.CollectionView.InputCollectionView>();
             _mBtnQuickInput[0].Value = inputView.Mute;
             _mBtnQuickInput[1].Value = inputView.ShowTip;
             _mBtnQuickInput[2].Value = inputView.Phant;
@@ -93,7 +93,7 @@ namespace Ixdenex.app
 
 
             WaitForm.ShowMessageImp(80, "加载输出面板视图");
-            CollectionView.OutputCollectionView outputView = ViewCollection.GetView<CollectionView.OutputCollectionView>();
+            View.SimpleView.CollectionView.OutputCollectionView outputView = ViewCollection.GetView<View.SimpleView.CollectionView.OutputCollectionView>();
             radioCheckButton11.Value = outputView.Mute;
             radioCheckButton8.Value = outputView.EqualizerBypass;
             radioCheckButton9.Value = outputView.XoverBypass;
@@ -284,7 +284,7 @@ namespace Ixdenex.app
                         for (int i = 0; i < revDantrx.Length; i++)
                         {
                             int index = i + e.MsgNum * 8;
-                            if (index < 0 || index >= DantePresenters.DanteRxChn.Length)
+                            if (index < 0 || index >= DantePresenters.DanteRxChn.Count)
                                 break;
 
                             DantePresenters.DanteRxChn[index] = revDantrx[i];
@@ -426,7 +426,7 @@ namespace Ixdenex.app
                 };
 
 
-                ViewCollection.AddUserControl("devlistView", _devListView);
+                ViewCollection.AddUserControl<DevListView>("devlistView", _devListView);
 
                 _searchPopup = new Ixdenex.gui.Controls.Popup.Popup(_devListView);
 

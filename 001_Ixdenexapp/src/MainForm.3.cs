@@ -8,7 +8,6 @@ namespace Ixdenex.app
     using Ixdenex.app.Configuration;
     using Ixdenex.app.Forms;
     using Ixdenex.app.Lib;
-    using Ixdenex.app.MUI;
     using Ixdenex.app.ThemeForm;
     using Ixdenex.app.View.SimpleView;
     using Ixdenex.bas.Configuration;

@@ -6,15 +6,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Ixdenex.bas;
-using Ixdenex.bas.basClass;
-using Ixdenex.bas.basData;
-using Ixdenex.bas.NetWork;
 using Ixdenex.gui;
 using Ixdenex.gui.Controls;
 using Ixdenex.app.Properties;
 using Ixdenex.gui.UserControls;
-using Ixdenex.bas.comStruct;
-using Ixdenex.bas.taskDemo;
 
 namespace Ixdenex.app
 {

@@ -10,7 +10,7 @@ using Ixdenex.app.View.SimpleView;
 using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;

@@ -10,31 +10,19 @@ using System.Windows.Forms;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Containers;
 using Ixdenex.app.Forms;
-using Ixdenex.app.Helper;
 using Ixdenex.app.Langs;
 using Ixdenex.app.Properties;
 using Ixdenex.app.Service;
 using Ixdenex.app.SettingForm;
-using Ixdenex.app.Sys_Setting.DevSet;
-using Ixdenex.app.Sys_Setting.Panel;
-using Ixdenex.app.Utility;
 using Ixdenex.app.View.SimpleView;
-using Ixdenex.bas.Configuration.BasicConfig;
-using Ixdenex.bas.Core.Exceptions;
-using Ixdenex.bas.Core.Helper;
-using Ixdenex.bas.Core.NetCore.Streaming;
-using Ixdenex.bas.Core.Nodes.EP;
-using Ixdenex.bas.Core.Protocal;
-using Ixdenex.bas.Core.Protocal.Manager;
-using Ixdenex.bas.Event;
+using static Ixdenex.bas.Configuration.BasicConfig;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Helper;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
-using Ixdenex.bas.Preset;
 using Ixdenex.gui.Controls.Popup;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
-using Ixdenex.gui.Utility.Popup;
 
 namespace Ixdenex.app
 {
