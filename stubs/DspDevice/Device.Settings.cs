@@ -1,5 +1,5 @@
 // STAND-IN for the DSP device (see Program.cs): users, GPIO, licence, network, name, telephone, USB, audio
-// stream, system mute, Dante and firmware upgrade.
+// stream, system mute, Dante, wall-panel configuration and firmware upgrade.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,11 +32,15 @@ namespace DspDevice
         private uint _latency = 1000, _rate = 48000, _encoding = 24;
         private int _redundancy;
         private Transfer _image;
+        /// <summary>The wall panel's configuration: per channel (inputs, then outputs) 1 when the panel controls it.</summary>
+        private ushort[] _panel;
 
         private void InitSettings()
         {
             for (uint i = 0; i < 8; i++) _gpio[i] = new SubDevice.gpiochan_t { Index = i, Onoff = 1, Cmd = new byte[32] };
             _net = new NetCfgInfo(Encoding.ASCII.GetBytes(EndPoint.Address.ToString()), null, null) { ncMac = Info().Mac };
+            var info = Info();
+            _panel = new ushort[info.InChnnNum + info.InDigitChnNum + info.OutChnnNum + info.OutDigitChnNum];
             _danteAddr = new DanteLocalAddr { Ip = EndPoint.Address.GetAddressBytes(), Mask = new byte[4], Gateway = new byte[4] };
             ClearDante();
         }
@@ -116,10 +120,25 @@ namespace DspDevice
                     if (_dante) Dante(ep, m, data);
                     else Reply(ep, m, EInfoType.MsgDanteRes, m.MsgSub, null, ack: 1);  // no Dante module
                     break;
+                case EInfoType.MsgGetPanelcfgReq:
+                    Reply(ep, m, EInfoType.MsgGetPanelcfgRes, 0, PanelTable());
+                    break;
+                case EInfoType.MsgSetPanelcfgReq:
+                    // PanelCfgT entries: Index, Value (two ushorts each).
+                    for (int i = 0; i + 4 <= data.Length; i += 4)
+                        if (BitConverter.ToUInt16(data, i) < _panel.Length)
+                            _panel[BitConverter.ToUInt16(data, i)] = BitConverter.ToUInt16(data, i + 2);
+                    Reply(ep, m, EInfoType.MsgSetPanelcfgRes, 0, PanelTable());
+                    break;
                 case EInfoType.MsgPcImageUpReq:
                     Image(ep, m, data);
                     break;
             }
+        }
+
+        private byte[] PanelTable()
+        {
+            return _panel.SelectMany((v, i) => DataPack.ToBytes(new PanelCfgT { Index = (ushort)i, Value = v })).ToArray();
         }
 
         private bool ChangeUser(SubDevice.UserSet_t set)

@@ -41,6 +41,7 @@ namespace Ixdenex.Tests
             SetNetMsg(ref msg, (uint)payload.Length, 0, (byte)EInfoType.MsgGetDevRes, 0, 0, 0, 1, 0, ref payload);
             var bytes = DataPack.ToBytes(msg);
 
+            lock (ProtocolSession.Results) ProtocolSession.Results.Clear();  // replies of earlier tests' searches
             using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
                 device.Send(bytes, (int)msg.MsgLen, new IPEndPoint(IPAddress.Loopback, UDP.LocalPort));
 
