@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Net;
 using System.Security.Principal;
 using System.Threading;
 using System.Diagnostics;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using Ixdenex.app.Forms;
 using Ixdenex.app.Lib;
 using Ixdenex.app.Service;
+using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Lib;
 
@@ -70,6 +72,9 @@ namespace Ixdenex.app
             t.Start();
             MainForm = new MainForm();
             MsgBoxEx.MainWnd = MainForm;
+            // The device addresses come from the settings (the README's start points them at 127.0.0.1).
+            DevManager.LocalAddress = IPAddress.Parse(Configuration.DeviceConfig.SysConfig.LocalIp);
+            DevManager.SearchEndPoint = new IPEndPoint(IPAddress.Parse(Configuration.DeviceConfig.SysConfig.SearchIp), UDP.DevicePort);
             DevManager.Instance.Start(MainForm);
             ParamResetService.Init();
 
