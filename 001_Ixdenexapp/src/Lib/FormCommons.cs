@@ -1,11 +1,14 @@
 using System;
+using System.Drawing;
 using System.Threading;
+using System.Windows.Forms;
 using Ixdenex.app.Forms;
+using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.Lib
 {
-    /// <summary>What every form shares: the handlers of exceptions nothing caught, and (FormCommons.Font.cs) the font.</summary>
-    public static partial class FormCommons
+    /// <summary>What every form shares: the handlers of exceptions nothing caught, and the font.</summary>
+    public static class FormCommons
     {
         /// <summary>An exception on the UI thread: it is written to the error output and shown; the program goes on.</summary>
         public static void SmartExceptionHandle(object sender, ThreadExceptionEventArgs e)
@@ -19,6 +22,17 @@ namespace Ixdenex.app.Lib
         {
             Console.Error.WriteLine(e.ExceptionObject);
             MessageBoxEx2.Show((e.ExceptionObject as Exception)?.Message ?? Convert.ToString(e.ExceptionObject));
+        }
+
+        /// <summary>Gives every control below parent the program's font family, keeping each control's size.</summary>
+        public static void ChangeFontSize(Control.ControlCollection parent)
+        {
+            foreach (Control c in parent)
+            {
+                c.Font = new Font(DevManager.GlobalFont.FontFamily, c.Font.Size);
+                if (c.HasChildren)
+                    ChangeFontSize(c.Controls);
+            }
         }
     }
 }

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Ixdenex.app.Manager;
-using Ixdenex.app.Service.WorkParam;
 using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.Configuration;
-using Ixdenex.bas.Constant;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
-using Ixdenex.bas.MemoryParamPackage;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui;
 

@@ -6,8 +6,9 @@ namespace Ixdenex.app.View.SimpleView
     /// <summary>
     /// XView Data
     /// </summary>
-    public class AnsViewData : ChanViewData<AgcViewData>
+    public class AnsViewData : ViewData<AnsViewData>
     {
+        public int ChanNumber { get; set; } = -1;
         public Mixer MixParam = new Mixer();
         public NotifyValue<string>[] InputChanName;
 

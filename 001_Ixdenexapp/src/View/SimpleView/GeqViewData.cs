@@ -7,7 +7,7 @@ namespace Ixdenex.app.View.SimpleView
     /// <summary>
     /// Eq View Data
     /// </summary>
-    public class GeqViewData : ChanViewData<EqViewData>
+    public class GeqViewData : ChanViewData<GeqViewData>
     {
         public Equalizer_G  GEqParam = new Equalizer_G ();
         /// <summary>

@@ -11,7 +11,7 @@ using Ixdenex.bas.NetData;
 using Ixdenex.bas.Configuration;
 using Ixdenex.gui.UserControls;
 
-using InAfcMixerViewData = Ixdenex.app.Data.SimpleData.InAfcMixerViewData;
+using InAfcMixerViewData = Ixdenex.app.View.SimpleView.InAfcMixerViewData;
 using System.Linq;
 
 #endregion

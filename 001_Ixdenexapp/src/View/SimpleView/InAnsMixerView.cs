@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Ixdenex.app.ViewData.SimpleViewData;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
