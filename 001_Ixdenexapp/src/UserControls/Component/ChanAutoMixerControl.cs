@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Lib;
-using Ixdenex.bas;
+using DspParams = Ixdenex.bas.DspParams;
 using Ixdenex.gui.Lib;
 
 namespace Ixdenex.app.UserControls.Component

@@ -10,7 +10,6 @@ using Ixdenex.bas;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
-using Ixdenex.gui.Tools;
 using Ixdenex.gui.UserControls;
 using ComboFormBox = Ixdenex.gui.UserControls.ComboFormBox;
 
@@ -197,9 +196,9 @@ namespace Ixdenex.app.View.SimpleView
             for (int index = 0; index < _danteRtmInBtnList.Count;index++ )
             {
                 _danteRtmInBtnList[index].Padding = new Padding(1, 0, 0, 0);
-                // This sizing follows OutDigitChnNum, not InDigitChnNum, even though these are
-                // network return inputs.
-                if (BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum <= 8)
+                // These are network return inputs, so the sizing follows InDigitChnNum like the
+                // other Dante input buttons.
+                if (BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum <= 8)
                 {
                             _danteRtmInBtnList[index].Size = new Size(88, 25);
                     _danteRtmInBtnList[index].CheckedBackPic = Properties.Resources.AFC_IN5_L;

@@ -51,7 +51,10 @@ namespace Ixdenex.app.View.SimpleView
                 {
                     _afcMixerData.EQFilter[i].Gain.PropertyChanged -= EQ_PropertyChanged;
                     _afcMixerData.EQFilter[i].Freq.PropertyChanged -= EQ_PropertyChanged;
+                    _afcMixerData.EQFilter[i].QValue.PropertyChanged -= EQ_PropertyChanged;
                 }
+                _afcMixerData.AfcLevel.PropertyChanged -= ANSLevel_PropertyChanged;
+                _afcMixerData.AfcType.PropertyChanged -= AfcType_PropertyChanged;
             }
         }
 

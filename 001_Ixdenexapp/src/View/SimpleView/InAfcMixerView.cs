@@ -303,8 +303,8 @@ namespace Ixdenex.app.View.SimpleView
 
         /// <summary>
         /// Rebinds every control to the current data. The level and type handlers are added with +=
-        /// and are never removed first. Each call to this method therefore adds one more
-        /// subscription to each of those events.
+        /// here; UnBindValue, which the ViewData setter runs first, removes them, so each
+        /// event keeps one subscription.
         /// </summary>
         private void UpdateParam()
         {
@@ -459,7 +459,7 @@ namespace Ixdenex.app.View.SimpleView
 
         /// <summary>
         /// Every subscription here uses +=. Each call to this method therefore adds the handlers
-        /// again, and the loops below subscribe the same events twice within a single call.
+        /// again; the ViewData setter runs UnBindValue first.
         /// </summary>
         private void BindValue()
         {
@@ -474,17 +474,6 @@ namespace Ixdenex.app.View.SimpleView
                 _afcMixerData.ByPass.PropertyChanged += InAutoMixerView_PropertyChanged;
                 // This loop is bounded by InAutoMixerValues.Length. The Anc and Ducker arrays must
                 // be at least as long.
-                for (var i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++)
-                {
-                    _afcMixerData.InAncMixerValues[i].PropertyChanged += InANCMixerView_PropertyChanged;
-                    _afcMixerData.InDuckerMixerValues[i].PropertyChanged += InDuckerMixerView_PropertyChanged;
-                    _afcMixerData.InAutoMixerValues[i].PropertyChanged += InAutoMixerView_PropertyChanged;
-                }
-
-                for (int i = 0; i < _checkedButtonList.Count; i++)
-                {
-                    _afcMixerData.InputChanName[i].PropertyChanged += afcMixerView_PropertyChanged;
-                }
                 for (var i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++)
                 {
                     _afcMixerData.InAncMixerValues[i].PropertyChanged += InANCMixerView_PropertyChanged;

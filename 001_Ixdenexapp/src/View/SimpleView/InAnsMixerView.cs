@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
-using Ixdenex.gui.Utility;
-using Ixdenex.gui.ViewControl;
 
 namespace Ixdenex.app.View.SimpleView
 {
