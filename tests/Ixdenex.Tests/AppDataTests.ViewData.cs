@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Ixdenex.Tests
 {
-    /// <summary>The view-data layer; out of the build with it (see the app csproj) until ViewCollection compiles.</summary>
+    /// <summary>The view-data layer.</summary>
     public partial class AppDataTests
     {
         /// <summary>Runs body on a fresh offline parameter set as CurrentVertex (nothing sent), restoring the old one.</summary>

@@ -60,6 +60,7 @@ namespace Ixdenex.gui.UserControls
         public enum ShowType
         {
             ShowStepAvg = 1, //显示step的倍数平均值
+            Dec = 2, // the plain decimal value (no step snapping)
             ShowDef = 3, //原值
         }
 

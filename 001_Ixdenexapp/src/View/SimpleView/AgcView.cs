@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Ixdenex.gui;
 using Ixdenex.bas.DspParams;
-using Ixdenex.bas.VisicaHost;
 using Ixdenex.bas.NetData;
 using Ixdenex.app.Properties;
 using Ixdenex.app.Configuration;

@@ -8,7 +8,7 @@ using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
-using Ixdenex.app.Configuration.DeviceConfig;
+using static Ixdenex.app.Configuration.DeviceConfig;
 using Ixdenex.app.Service;
 using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.app.Properties;
@@ -143,9 +143,9 @@ namespace Ixdenex.app.View.SimpleView
             else
             {
                 if (inputView.ViewList.Contains(this))
-                    inputView.RemoveDcaView(GroupId);
+                    inputView.RemoveDcaView(GroupId - 21);
                 if (outputView.ViewList.Contains(this))
-                    outputView.RemoveDcaView(GroupId);
+                    outputView.RemoveDcaView(GroupId - 21);
             }
         }
 
@@ -213,9 +213,9 @@ namespace Ixdenex.app.View.SimpleView
             if (DViewData.DcAerParam.ChanType.Value == 0 ||
                        DViewData.DcAerParam.ChanType.Value == 2)
                 // 输入
-                inputView.RemoveDcaView(GroupId);
+                inputView.RemoveDcaView(GroupId - 21);
             else
-                outputView.RemoveDcaView(GroupId);
+                outputView.RemoveDcaView(GroupId - 21);
         }
 
         private void Bind()

@@ -2,7 +2,6 @@ using Ixdenex.gui;
 namespace Ixdenex.app.View.SimpleView
 {
     using Configuration;
-    using IView;
     using System.Windows.Forms;
     using System.ComponentModel;
     using gui.UserControls;
@@ -12,7 +11,6 @@ namespace Ixdenex.app.View.SimpleView
     using bas.Helper;
     using bas.Manager;
     using ThemeForm;
-    using ViewData;
 
     [ToolboxItem(false)]
     // ReSharper disable once InconsistentNaming

@@ -21,7 +21,7 @@ namespace Ixdenex.app.View.SimpleView
         private void InitializeComponent ()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InputSourceView));
-            this.fastChannels1 = new Ixdenex.app.FastChannels();
+            this.fastChannels1 = new Ixdenex.app.View.SimpleView.FastChannels();
             this.radioCheckButton_AnalogSign = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.radioCheckButton_TestSign = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.dantePanel = new Ixdenex.gui.UserControls.UPanel();

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Ixdenex.app.Configuration.DeviceConfig;
+using static Ixdenex.app.Configuration.DeviceConfig;
 using Ixdenex.app.Service;
 using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.bas.Configuration;

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Ixdenex.app.Configuration.DeviceConfig;
+using static Ixdenex.app.Configuration.DeviceConfig;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.Helper;
 using Ixdenex.bas.Manager;

@@ -9,11 +9,10 @@ using Ixdenex.bas.Manager;
 using Ixdenex.app.Forms;
 using System.Resources;
 using System.Globalization;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Configuration;
 using Ixdenex.app.Configuration;
 using Ixdenex.gui.Lib;
-using Ixdenex.gui.Invokers;
 
 namespace Ixdenex.app.View.SimpleView
 {
