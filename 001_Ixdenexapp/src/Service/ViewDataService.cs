@@ -937,6 +937,7 @@ namespace Ixdenex.app.Service
             // Row 17 of the AFC mixer is read as the SPL send for this column. The ANS and AEC
             // pages read the same row in their own columns.
             inAfcMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 0];
+            inAfcMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
             Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
@@ -1046,6 +1047,7 @@ namespace Ixdenex.app.Service
                 inAnsMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, 16];
             }
             inAnsMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 1];
+            inAnsMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 1];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
             Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
@@ -2017,13 +2019,13 @@ namespace Ixdenex.app.Service
                     }
                     if (num4 < 16)
                     {
-                        matrixMixerViewData.MixerValues[n % 16][m % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[n % 16][m % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[n % 16][m % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[n % 16][m % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
                     }
                 }
                 // This loop only counts and changes nothing in the view.

@@ -600,6 +600,7 @@ namespace Ixdenex.app.View.SimpleView
             lbl_reset.Click += NormalButton_ResetAll_Click;
             lbl_reset.Visible = true;
             Controls.Add(lbl_reset);
+            if (_allMixerData == null) ViewData = ViewDataService.GetViewData(typeof(MatrixViewData), CurMatrixParm, CurViList);
         }
 
         private void NormalButton_ResetAll_Click(object sender, EventArgs e)
@@ -623,11 +624,11 @@ namespace Ixdenex.app.View.SimpleView
         private void lbl_MouseLeave(object sender, EventArgs e)
         {
 
-            (sender as Label).Cursor = Cursors.Hand;
+            (sender as Label).Cursor = Cursors.Default;
         }
         private void Lbl_MouseEnter(object sender, EventArgs e)
         {
-            (sender as Label).Cursor = Cursors.Default;
+            (sender as Label).Cursor = Cursors.Hand;
 
         }
 

@@ -29,7 +29,7 @@ namespace Ixdenex.app.View.SimpleView
             for (int i = 0; i < 16; i++)
             {
                 _names.Add(MixerUi.Label(this, 4, 22 + i * 24, 100, (i + 1).ToString()));
-                var tree = MixerUi.Add(this, new ComboBoxTree { BranchSeparator = ":" }, 110, 20 + i * 24, 180, 21);
+                var tree = MixerUi.Add(this, new ComboBoxTree { BranchSeparator = ":", ForeColor = System.Drawing.Color.Black }, 110, 20 + i * 24, 180, 21);
                 tree.Nodes.Add(new TreeNode("-") { Tag = NoSelect });
                 tree.Text = "-";
                 tree.NodeDClicked += Tree_NodeDClicked;

@@ -45,7 +45,7 @@ namespace Ixdenex.app.View.SimpleView
 
         public static ComboFormBox Combo(Control parent, int x, int y, int w, List<DorpDownPair<string, object>> items)
         {
-            var box = Add(parent, new ComboFormBox { ForeColor = Color.Black }, x, y, w, 21);
+            var box = Add(parent, new ComboFormBox(), x, y, w, 21);
             box.DataSource = items;
             return box;
         }

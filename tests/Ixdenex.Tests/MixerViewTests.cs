@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Ixdenex.app.Presenters;
+using Ixdenex.app.Service;
+using Ixdenex.app.View.SimpleView;
+using Ixdenex.bas.Configuration;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.bas.NetData;
+using Ixdenex.gui.Controls;
+using Ixdenex.gui.Lib;
+using Ixdenex.gui.UserControls;
+using Xunit;
+using static Ixdenex.bas.Core.Protocal;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>The routing and mixer views: each opens on the current parameter set and its controls write its boxes.</summary>
+    public partial class MixerViewTests
+    {
+        /// <summary>Runs body as an administrator on a fresh offline set of the model (default: 16 in, 16 out, no Dante).</summary>
+        private static void OnVertex(ModuleInfoT model, Action<Vertex> body)
+        {
+            var oldModel = BasicConfig.ModuleInfo;
+            var old = DevManager.CurrentVertex;
+            BasicConfig.ModuleInfo = model ?? new ModuleInfoT();
+            DevManager.CurrentVertex = new Vertex { IsSendToDevice = false };
+            Win32.IsAdmin = true;
+            try { body(DevManager.CurrentVertex); }
+            finally { DevManager.CurrentVertex = old; BasicConfig.ModuleInfo = oldModel; Win32.IsAdmin = false; }
+        }
+
+        private static T Open<T>() where T : BaseView, new()
+        {
+            var view = new T();
+            view.Init();
+            return view;
+        }
+
+        private static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>The control of the view bound to box.</summary>
+        private static T Bound<T>(Control view, object box) where T : UserControlBase => All(view).OfType<T>().Single(c => c.Value == box);
+
+        private static Mixer Mixer(Vertex v, string key) => (Mixer)v.DspParamDic[key][0];
+
+        private class ClickMatrix : AllMixerViewControl
+        {
+            public void Press(int x, int y) => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        private class ClickDanteMatrix : MixerViewControl
+        {
+            public void Press(int x, int y) => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        [Fact]
+        public void MatrixCellClickTogglesTheRouteOfItsInputAndOutput() => OnVertex(null, v =>
+        {
+            var view = new ClickMatrix { Size = new System.Drawing.Size(1200, 420) };
+            view.Init();
+            var labels = view.Controls.OfType<MyLabel>().ToList();
+            System.Drawing.Rectangle input = labels[2].Bounds, output = labels[19 + 3].Bounds;
+            view.Press(input.X + 5, output.Y + 5);
+            Assert.True(Mixer(v, "AllMixer").MixMatrix[2, 3].Value);
+            Win32.LockControl = true;
+            view.Press(input.X + 5, output.Y + 5);
+            Win32.LockControl = false;
+            Assert.True(Mixer(v, "AllMixer").MixMatrix[2, 3].Value);
+        });
+
+        [Theory]
+        [InlineData(typeof(InAfcMixerView), 0)]
+        [InlineData(typeof(InAnsMixerView), 1)]
+        [InlineData(typeof(AecView), 2)]
+        public void RoutingButtonSendsItsInputToTheProcessor(Type type, int column) => OnVertex(null, v =>
+        {
+            var view = (BaseView)Activator.CreateInstance(type);
+            view.Init();
+            var route = Mixer(v, "INAFCMixer").MixMatrix[3, column];
+            Bound<CheckedButton>(view, route).Checked = true;
+            Assert.True(route.Value);
+        });
+
+        [Fact]
+        public void AfcDuckerSumTakesItsInputsOffTheAfcAndLocksThemWhileOn() => OnVertex(null, v =>
+        {
+            var view = Open<InAfcMixerView>();
+            var route = Mixer(v, "INAFCMixer").MixMatrix[1, 0];
+            var duckerSum = Mixer(v, "INAFCMixer").MixMatrix[16, 0];
+            route.Value = true;
+            Mixer(v, "INDuckerMixer").MixMatrix[1, 0].Value = true;
+            duckerSum.Value = true;
+            Assert.False(route.Value);
+            Assert.False(Bound<CheckedButton>(view, route).Enabled);
+            duckerSum.Value = false;
+            Assert.True(Bound<CheckedButton>(view, route).Enabled);
+        });
+
+        [Fact]
+        public void PlayTransportWritesThePlayerAndWaitsForAPlayList() => OnVertex(null, v =>
+        {
+            var player = (Outputter)v.DspParamDic["Output"][16];
+            var play = Bound<CheckedButton>(Open<PlayView>(), player.playpu);
+            Assert.False(play.Enabled);
+            player.IsPlayListEmpty.Value = false;
+            Assert.True(play.Enabled);
+            play.Checked = true;
+            Assert.True(player.playpu.Value);
+        });
+
+        [Fact]
+        public void RecordAndTelephoneStripsWriteTheirChannels() => OnVertex(null, v =>
+        {
+            var rec = (Outputter)v.DspParamDic["Output"][16];
+            Bound<CheckedButton>(Open<UsbView>(), rec.recstartpau).Checked = true;
+            Assert.True(rec.recstartpau.Value);
+            var tel = Open<TelQicView>();
+            Bound<CheckedButton>(tel, ((Inputter)v.DspParamDic["InputSource"][18]).Mute).Checked = true;
+            Bound<LevelTrackBar>(tel, ((Outputter)v.DspParamDic["Output"][18]).ChanGain).CurrentValue = -1200;
+            Assert.True(((Inputter)v.DspParamDic["InputSource"][18]).Mute.Value);
+            Assert.Equal(-1200, ((Outputter)v.DspParamDic["Output"][18]).ChanGain.Value);
+        });
+
+        [Fact]
+        public void DanteMatrixCellClickTogglesTheDanteRoute() => OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
+        {
+            var view = new ClickDanteMatrix();
+            view.ViewData = ViewDataService.GetViewData(typeof(MatrixMixerViewData), new MatrixParm { CurInIndex = 1, CurOutIndex = 1 }, new List<int>());
+            view.Press(110 + 3 * 34 + 5, 40 + 2 * 34 + 5);
+            Assert.True(Mixer(v, "D1616AllMixer").MixMatrix[16 + 3, 16 + 2].Value);
+        });
+
+        [Fact]
+        public void DanteInputShowsTheTransmitterItTakes()
+        {
+            var view = new MatrixMixerView();
+            var old = DantePresenters.DanteRxChn[2];
+            DantePresenters.DanteRxChn[2] = new DanteRxChannel { Id = 3, Status = 1, SubDevice = Encoding.UTF8.GetBytes("stage"), SubChannel = Encoding.UTF8.GetBytes("mic5") };
+            view.ShowSelChnName(2);
+            DantePresenters.DanteRxChn[2] = old;
+            Assert.Equal("stage:mic5", view.Controls.OfType<ComboBoxTree>().ElementAt(2).Text);
+        }
+    }
+}
