@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Ixdenex.app.Presenters;
 using Ixdenex.app.Service;
+using Ixdenex.app.UserControls.Component;
 using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.DspParams;
@@ -132,6 +133,24 @@ namespace Ixdenex.Tests
             view.ViewData = ViewDataService.GetViewData(typeof(MatrixMixerViewData), new MatrixParm { CurInIndex = 1, CurOutIndex = 1 }, new List<int>());
             view.Press(110 + 3 * 34 + 5, 40 + 2 * 34 + 5);
             Assert.True(Mixer(v, "D1616AllMixer").MixMatrix[16 + 3, 16 + 2].Value);
+        });
+
+        [Fact]
+        public void AutoMixerChannelAndAncGainControlsWriteTheirBoxes() => OnVertex(null, v =>
+        {
+            var channel = ((AutoMixer)v.DspParamDic["AutoMixer"][0]).ChanList[3];
+            var strip = new ChanAutoMixerControl { CamParam = channel };
+            Bound<CheckedButton>(strip, channel.AutoMix).Checked = true;
+            Bound<LevelTrackBar>(strip, channel.Gain).CurrentValue = -600;
+            Assert.Equal(new object[] { true, -600 }, new object[] { channel.AutoMix.Value, channel.Gain.Value });
+
+            var anc = new AncInputGainControl();
+            NotifyValue<bool> mix = new NotifyValue<bool>();
+            var gain = new NotifyValue<short>(-7200, 1200, 0);
+            anc.UpdateParam(mix, gain);
+            Bound<CheckedButton>(anc, mix).Checked = true;
+            Bound<LevelTrackBar>(anc, gain).CurrentValue = 400;
+            Assert.Equal(new object[] { true, (short)400 }, new object[] { mix.Value, gain.Value });
         });
 
         [Fact]

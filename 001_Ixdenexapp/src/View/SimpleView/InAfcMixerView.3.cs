@@ -45,6 +45,7 @@ namespace Ixdenex.app.View.SimpleView
             UpdateData();
             Uiinit();
             ChangeLanguage();
+            Disposed += (s, e) => Watch(false);
         }
 
         /// <summary>Whether the SPL (ANC) stage has inputs, so that its sum can feed the AFC.</summary>
