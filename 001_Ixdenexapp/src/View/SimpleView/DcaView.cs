@@ -350,7 +350,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             var inputView = ViewCollection.GetView<InputCollectionView>();
             var outputView = ViewCollection.GetView<OutputCollectionView>();
-            for (int i = 0; i < DViewData.DcAerParam.ChanValueList.Count; i++)
+            for (int i = 0; i < 16; i++)
             {
                 // Bound channels get one highlight for types 0 and 1 and another for types 2 and
                 // 3. Unbound channels get the default colour for their side.

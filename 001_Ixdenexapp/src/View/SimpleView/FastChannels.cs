@@ -175,7 +175,7 @@ namespace Ixdenex.app.View.SimpleView
 
                         Type type = Assembly.GetExecutingAssembly().GetType(this.GetType().Namespace + ".MatrixMixerViewData", false);
                         MatrixMixerViewData outputView1 = (MatrixMixerViewData)ViewDataService.GetViewData(type, _parm, nIn);
-                        for (int j = 0; j < BasicConfig.ModuleInfo.InDigitChnNum; ++j)
+                        for (int j = 0; j < BasicConfig.ModuleInfo.OutDigitChnNum; ++j)
                         {
                             ToolStripItem item = new ToolStripMenuItem()
                             {

@@ -662,7 +662,6 @@ namespace Ixdenex.app.View.SimpleView
             this.checkedButton_Invert.MyText = g_rs_man.GetString("InputSourceView_Invert", g_cul);
             this.checkedButton_Mute.MyText = g_rs_man.GetString("InputSourceView_Mute", g_cul);
             this.checkedButton_Phant.MyText = g_rs_man.GetString("InputSourceView_Phant", g_cul);
-            this.radioCheckButton_AnalogSign.MyText = g_rs_man.GetString("InputSourceView_AnalogSign", g_cul);
             this.radioCheckButton_Pink.MyText = g_rs_man.GetString("InputSourceView_Pink", g_cul);
             this.radioCheckButton_Sine.MyText = g_rs_man.GetString("InputSourceView_Sine", g_cul);
             this.radioCheckButton_TestSign.MyText = g_rs_man.GetString("InputSourceView_TestSign", g_cul);

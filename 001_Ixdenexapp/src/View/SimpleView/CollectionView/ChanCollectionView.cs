@@ -63,7 +63,12 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
                 var dcas = ViewList.Skip(_chanCount).ToList();
                 ViewList.Clear();
                 for (int i = 0; i < count; i++)
-                    ViewList.Add(_strip(i));
+                {
+                    // A strip's meter updates are marshalled with BeginInvoke, which needs its window handle.
+                    BaseView strip = _strip(i);
+                    strip.CreateControl();
+                    ViewList.Add(strip);
+                }
                 ViewList.AddRange(dcas);
                 _chanCount = count;
                 SelectedBinding.Binding(_group, ViewList.Take(count).ToArray());

@@ -1,0 +1,140 @@
+using System;
+using System.Windows.Forms;
+using Ixdenex.app.Service;
+using Ixdenex.app.View.SimpleView;
+using Ixdenex.app.View.SimpleView.CollectionView;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.bas.NetData;
+using Ixdenex.gui;
+using Ixdenex.gui.UserControls;
+using Xunit;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>The DSP module views joined to the program: the detail panel (MainView), the channel rows, the DCA strips.</summary>
+    public class ViewTests
+    {
+        private static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        private static InputCollectionView Inputs => ViewCollection.GetView<InputCollectionView>();
+        private static OutputCollectionView Outputs => ViewCollection.GetView<OutputCollectionView>();
+
+        /// <summary>Runs body on a fresh offline parameter set, every view rebound to it as after a topology change.</summary>
+        private static void OnFreshSet(Action<Vertex> body)
+        {
+            var old = DevManager.CurrentVertex;
+            DevManager.CurrentVertex = new Vertex { IsSendToDevice = false };
+            try { Rebind(); body(DevManager.CurrentVertex); }
+            finally { DevManager.CurrentVertex = old; Rebind(); }
+        }
+
+        private static void Rebind()
+        {
+            var main = ViewCollection.GetView<MainView>();
+            Inputs.UpdateViewData();
+            Outputs.UpdateViewData();
+            main.UpdateAllData();
+            for (int i = 0; i < 8; i++)
+                ViewCollection.DcaViewList[i].ViewData = ViewDataService.GetViewData(typeof(DcaViewData), i);
+        }
+
+        private static T Find<T>(Control view, string name) where T : Control => (T)view.Controls.Find(name, true)[0];
+
+        /// <summary>Clicks the strip of channel ch on the view's side, as a user picks the channel the detail views edit.</summary>
+        private static BaseView Open(string viewDataKey, int ch)
+        {
+            BaseView view = ViewCollection.BaseMainViewDic[viewDataKey];
+            BaseView strip = view.InOrOut == EViewType.Output ? Outputs.ViewList[ch] : Inputs.ViewList[ch];
+            strip.OnControlAndChild_MouseDown(strip, LeftClick);
+            return view;
+        }
+
+        public static TheoryData<string, string, Func<Vertex, int, INotifyValue>> Knobs => new TheoryData<string, string, Func<Vertex, int, INotifyValue>>
+        {
+            { "EqViewData", "turnKnob_Gain0", (v, ch) => ((Equalizer_P)v.DspParamDic["INPEQ5"][ch]).EQFilter[0].Gain },
+            { "CompressViewData", "turnKnob_ThresHold", (v, ch) => ((Compress)v.DspParamDic["Compress"][ch]).CThresHold },
+            { "ExpanderViewData", "turnKnob_ThresHold", (v, ch) => ((Expander)v.DspParamDic["Expander"][ch]).EThresHold },
+            { "AgcViewData", "turnKnob_ThresHold", (v, ch) => ((AGC)v.DspParamDic["AGC"][ch]).Threshold },
+            { "LimiterViewData", "turnKnob_Threshold", (v, ch) => ((Limiter)v.DspParamDic["Limiter"][ch]).LThresHold },
+        };
+
+        [Theory, MemberData(nameof(Knobs))]
+        public void AModuleViewEditsTheChannelWhoseStripWasClicked(string viewDataKey, string knobName, Func<Vertex, int, INotifyValue> box) => OnFreshSet(v =>
+        {
+            var knob = Find<TurnKnob>(Open(viewDataKey, 3), knobName);
+            int value = knob.CurrentValue == knob.MinValue ? knob.MaxValue : knob.MinValue;
+            knob.CurrentValue = value;
+            Assert.Equal(value, Convert.ToInt32(box(v, 3).Value));
+            Assert.NotEqual(value, Convert.ToInt32(box(v, 2).Value));
+        });
+
+        [Fact]
+        public void TheInputSourceViewSelectsTheGeneratorOfItsChannel() => OnFreshSet(v =>
+        {
+            Find<RadioCheckButton>(Open("InputSourceViewData", 4), "radioCheckButton_Pink").Checked = true;
+            Assert.Equal(GenType.PinkNoise, ((GEN)v.DspParamDic["GEN"][4]).SignalGenType.Value);
+        });
+
+        [Fact]
+        public void TheDetailPanelOpensAndClosesItsViewsBySide()
+        {
+            var main = ViewCollection.GetView<MainView>();
+            main.CloseAllForm();
+            main.OpenOutputForm();
+            Assert.Equal(new[] { false, true, false }, new[] { main.IsClosedOutput(), main.IsClosedInput(), main.IsClosedAll() });
+            main.CloseOutputForm();
+            Assert.True(main.IsClosedAll());
+        }
+
+        [Fact]
+        public void AnInputStripSetsGainAndMuteOfItsChannelAndTheMasterMutesAll() => OnFreshSet(v =>
+        {
+            var strip = Inputs.ViewList[5];
+            var inputter = (Inputter)v.DspParamDic["InputSource"][5];
+            Find<LevelTrackBar>(strip, "levelTrackBar_Gain").CurrentValue = -1200;
+            Find<CheckedButton>(strip, "radioCheckButton_M").Checked = true;
+            Assert.Equal(-1200, inputter.ChanGain.Value);
+            Assert.True(inputter.Mute.Value);
+
+            Inputs.Mute.Value = true;
+            Inputs.Mute.Value = false;
+            Assert.False(inputter.Mute.Value);
+            Assert.False(((Inputter)v.DspParamDic["InputSource"][0]).Mute.Value);
+        });
+
+        [Fact]
+        public void AnOutputStripSetsGainAndLimiterBypassOfItsChannel() => OnFreshSet(v =>
+        {
+            var strip = Outputs.ViewList[6];
+            var outputter = (Outputter)v.DspParamDic["Output"][6];
+            Find<LevelTrackBar>(strip, "levelTrackBar_Gain").CurrentValue = -2400;
+            Assert.Equal(-2400, outputter.ChanGain.Value);
+
+            var bypass = ((Limiter)v.DspParamDic["Limiter"][6]).Bypass;
+            Find<CheckedButton>(strip, "radioCheckButton5").Checked = !bypass.Value;
+            Assert.Equal(Find<CheckedButton>(strip, "radioCheckButton5").Checked, bypass.Value);
+        });
+
+        [Fact]
+        public void ADcaStripShowsWhileChannelsAreAssignedAndScalesTheirGain() => OnFreshSet(v =>
+        {
+            DcaView dca = ViewCollection.DcaViewList[1];
+            var dcaer = (DCAer)v.DspParamDic["DCA"][1];
+            var input = (InputView)Inputs.ViewList[2];
+            dcaer.ChanType.Value = 0;
+            dcaer.ChanValueList[2].Value = true;
+            Assert.Contains(dca, Inputs.ViewList);
+
+            Find<LevelTrackBar>(dca, "levelTrackBar_Gain").CurrentValue = 50;
+            Assert.Equal(50, dcaer.Gain.Value);
+            Assert.Equal(-3600, input.InpViewData.ValidChanGain.Value);
+            dca.OnControlAndChild_MouseDown(dca, LeftClick);
+            Assert.Equal(System.Drawing.Color.FromArgb(185, 121, 0), input.BackColor);
+
+            dcaer.ChanValueList[2].Value = false;
+            Assert.DoesNotContain(dca, Inputs.ViewList);
+            Assert.Equal(0, input.InpViewData.ValidChanGain.Value);
+        });
+    }
+}
