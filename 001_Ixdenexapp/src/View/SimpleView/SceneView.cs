@@ -267,6 +267,7 @@ namespace Ixdenex.app.View.SimpleView
             switch (e.Result)
             {
                 case StrCode.OK:
+                case StrCode.STR_CASCADE_DONE:
                 case StrCode.RunOutRegister:
                     UpdateData(e);
                     break;
@@ -299,7 +300,7 @@ namespace Ixdenex.app.View.SimpleView
             {
                 string presetStr = groupInfo.PresetInfo[i].PresetHeader.PresetStr;
                 int idx = presetStr.IndexOf('\0');
-                presetStr = presetStr.Remove(idx);
+                if (idx >= 0) presetStr = presetStr.Remove(idx);
                 if (string.IsNullOrEmpty(presetStr))
                     presetStr = _sceneDefaultName[i];
 
@@ -533,6 +534,11 @@ namespace Ixdenex.app.View.SimpleView
                 Width = 100,
                 ReadOnly = true
             };
+            // The upload/download buttons of each scene row; the grid and the view grow by the column.
+            dataGridView12.Columns.Add(rowBtnColumn);
+            dataGridView12.Width += rowBtnColumn.Width;
+            myLabel1.Width += rowBtnColumn.Width;
+            Width += rowBtnColumn.Width;
 
             _sceneDefaultName[0] = g_rs_man.GetString("MidForm_Scene0", g_cul);
 

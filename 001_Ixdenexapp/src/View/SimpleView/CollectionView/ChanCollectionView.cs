@@ -7,6 +7,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
     using System.Drawing;
     using System.Globalization;
     using System.Linq;
+    using System.Windows.Forms;
     using Ixdenex.app.Service;
     using Ixdenex.bas.NetData;
     using Ixdenex.gui.Lib;
@@ -30,7 +31,6 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             _group = group;
             _dataType = dataType;
             _strip = strip;
-            Dock = System.Windows.Forms.DockStyle.Fill;
             UpdateViewData();
         }
 
@@ -120,6 +120,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             if (ViewList.Contains(dca)) return;
             ViewList.Add(dca);
             AddView(dca);
+            FitWidth();
         }
 
         public void RemoveDcaView(int dcaIndex)
@@ -127,12 +128,20 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
             DcaView dca = ViewCollection.DcaViewList[dcaIndex];
             if (ViewList.Remove(dca))
                 RemoveView(dca);
+            FitWidth();
         }
 
         private void ShowViews()
         {
             RemoveView(PageFlowLayoutPanel.Controls.OfType<BaseView>().ToArray());
             AddView(ViewList.Where((v, i) => i >= _chanCount || IsVisiable(i)).ToArray());
+            FitWidth();
+        }
+
+        /// <summary>The row is as wide as its strips; the main window's panel slides it.</summary>
+        private void FitWidth()
+        {
+            Width = PageFlowLayoutPanel.Controls.Cast<Control>().Sum(c => c.Width + c.Margin.Horizontal);
         }
     }
 }
