@@ -51,7 +51,7 @@ namespace Ixdenex.app.View.SimpleView
         }
 
         /// <summary>The route under a point (MixerValues[output][input]), or null.</summary>
-        public NotifyValue<bool> RouteAt(Point p)
+        private NotifyValue<bool> RouteAt(Point p)
         {
             int o = (p.Y - Top0) / Cell, i = (p.X - Left0) / Cell;
             if (p.X < Left0 || p.Y < Top0 || o >= Rows.Length || Rows[o] == null || i >= 16) return null;
