@@ -1,5 +1,5 @@
 // STAND-IN for the DSP device (see Program.cs): users, GPIO, licence, network, name, telephone, USB, audio
-// stream, system mute, Dante and firmware upgrade.
+// stream, serial ports, camera tracking, system mute, Dante and firmware upgrade.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +26,10 @@ namespace DspDevice
         private NetCfgInfo _net;
         private TelConf _tel;
         private UsbConfDef _usb;
+        private AudioConnectMsg _stream;
+        private readonly SerialInfo[] _serial = { new SerialInfo { BaudRate = 9600, DataBits = 8, StopBits = 1 },
+            new SerialInfo { BaudRate = 9600, DataBits = 8, StopBits = 1, Port = 1 } };
+        private MeterCustomCmd _trace = new MeterCustomCmd { Points = new ushort[512] };
         private bool _mute;
         private byte[] _danteName;
         private DanteLocalAddr _danteAddr;
@@ -110,7 +114,25 @@ namespace DspDevice
                     Reply(ep, m, EInfoType.MsgUsbListRes, 0, new byte[0]);
                     break;
                 case EInfoType.MsgAudiostreamReq:
-                    Reply(ep, m, EInfoType.MsgAudiostreamRes, m.MsgSub, data, ack: 0);
+                    // A control request starts the stream to its group, a stop ends it; the others read it.
+                    if ((ESubMsgAs)m.MsgSub == ESubMsgAs.AsControlRes) _stream = DataPack.ToStruct<AudioConnectMsg>(m.msg_data);
+                    if ((ESubMsgAs)m.MsgSub == ESubMsgAs.AsStopConnectReq) _stream.Status = 0;
+                    Reply(ep, m, EInfoType.MsgAudiostreamRes, m.MsgSub, DataPack.ToBytes(_stream), ack: 0);
+                    break;
+                case EInfoType.MsgGetSerialReq:
+                    Reply(ep, m, EInfoType.MsgGetSerialRes, 0, _serial.SelectMany(p => DataPack.ToBytes(p)).ToArray());
+                    break;
+                case EInfoType.MsgSetSerialReq:
+                    var port = DataPack.ToStruct<SerialInfo>(m.msg_data);
+                    if (port.Port < _serial.Length) _serial[port.Port] = port;
+                    Reply(ep, m, EInfoType.MsgSetSerialRes, (byte)(port.Port < _serial.Length ? 0 : 1));
+                    break;
+                case EInfoType.MsgGetTraceReq:
+                    Reply(ep, m, EInfoType.MsgGetTraceRes, 0, DataPack.ToBytes(_trace));
+                    break;
+                case EInfoType.MsgSetTraceReq:
+                    _trace = DataPack.ToStruct<MeterCustomCmd>(m.msg_data);
+                    Reply(ep, m, EInfoType.MsgSetTraceRes);
                     break;
                 case EInfoType.MsgDanteReq:
                     if (_dante) Dante(ep, m, data);

@@ -11,7 +11,7 @@ namespace Ixdenex.app.SettingForm
     using Ixdenex.app.Langs;
     using Ixdenex.app.Presenters;
     using Ixdenex.app.Properties;
-    using Ixdenex.bas.Core.Protocal;
+    using static Ixdenex.bas.Core.Protocal;
     using Ixdenex.gui.Controls;
 
     /// <summary>

@@ -11,7 +11,7 @@ using Ixdenex.app.Configuration;
 using Ixdenex.app.Forms;
 using Ixdenex.app.Langs;
 using Ixdenex.app.Presenters;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Controls;
 using Ixdenex.gui.Controls.MyDropDownList;

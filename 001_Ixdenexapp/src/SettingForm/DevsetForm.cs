@@ -9,15 +9,10 @@ using System.Linq;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using Ixdenex.app.App.FormScene;
-using Ixdenex.app.App.FormTel;
-using Ixdenex.app.App.FormUsb;
-using Ixdenex.app.App.FormVioce;
-using Ixdenex.app.App.GpioFrom;
 using Ixdenex.app.Configuration;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.UserControls;
 

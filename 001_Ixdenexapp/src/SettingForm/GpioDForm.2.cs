@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Ixdenex.bas.Configuration;
-using Ixdenex.bas.WavMeter;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas;
 
@@ -163,6 +162,7 @@ namespace Ixdenex.app.SettingForm
         /// </summary>
         public void InitGpioStateUpdate(object obj, NetEventArgs e)
         {
+            GpioChnSelect_Click(ActiveGpiOnum, null);
             InitGpioState();
         }
         public void InitGpioState()

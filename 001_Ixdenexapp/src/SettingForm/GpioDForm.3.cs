@@ -4,14 +4,9 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using Ixdenex.app.Forms;
-using Ixdenex.bas.Config;
-using Ixdenex.bas.DbAccess;
-using Ixdenex.bas.Help;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Controls.MyDropDownList;
-using Ixdenex.gui.Pages;
 using Ixdenex.gui.UserControls;
-using Ixdenex.gui.Class;
 
 namespace Ixdenex.app.SettingForm
 {

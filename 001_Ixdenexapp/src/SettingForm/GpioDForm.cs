@@ -174,7 +174,7 @@ namespace Ixdenex.app.SettingForm
                     //chn
                     DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Channel = cmbDisLevelChn.SelectedIndex;
                     //limit
-                    DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Limit = Convert.ToInt16(this.DisLevel - 20) * 100;
+                    DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Limit = Convert.ToInt16(this.DisLevel - 24) * 100;
                     break;
                 case 131:
                     if (rdoDisMuteLH.Checked)
@@ -217,6 +217,20 @@ namespace Ixdenex.app.SettingForm
         {
             this.ChangedGpioPara(rdoGpioOut.Checked, true);
             btnApply.Enabled = true;
+        }
+
+        /// <summary>
+        /// Shows the page of the chosen event (input events are pages 0..5, output events from page 6 on) and keeps
+        /// its control type for Apply.
+        /// </summary>
+        private void cmbEventType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbEventType.SelectedIndex < 0) return;
+            myTabSet.SelectedIndex = cmbEventType.SelectedIndex + (rdoGpioOut.Checked ? 6 : 0);
+            myTabSet.Visible = true;
+            ActiveGpioType = (uint)cmbEventType.SelectedIndex + 1 + (rdoGpioOut.Checked ? 128U : 0U);
+            if (ActiveGpioType != DevManager.GpiOparamList[ActiveGpiOnum].ControlType)
+                btnApply.Enabled = true;
         }
 
         public uint ActiveGpioType;
@@ -416,8 +430,7 @@ namespace Ixdenex.app.SettingForm
         private MyGroupBox groupBox_Note;
 
         /// <summary>
-        /// This constructor subscribes to GetGpioed so the form refreshes when pin data arrives.
-        /// The constructor that takes a pin number does not subscribe.
+        /// Both constructors subscribe to GetGpioed so the form refreshes when pin data arrives.
         /// </summary>
         public GpioDForm()
         {
@@ -442,6 +455,7 @@ namespace Ixdenex.app.SettingForm
             InitUiString();
             // Pin 0 can only be an input, so the output choice is disabled for it.
             this.rdoGpioOut.Enabled = (this.ActiveGpiOnum != 0);
+            DevManager.GetGpioed += new EventHandler<NetEventArgs>(InitGpioStateUpdate);
             this.ControlBox = false;
             cmbEventType.LostFocus += CmbEventTypeLostFocus;
             myTabSet.SelectedIndexChanged += MyTabSetSelectChanged;

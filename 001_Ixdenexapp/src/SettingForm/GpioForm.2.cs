@@ -194,6 +194,7 @@ namespace Ixdenex.app.SettingForm
         /// <param name="e"></param>
         public void InitGpioStateUpdate(object obj, NetEventArgs e)
         {
+            GpioChnSelect_Click(ActiveGpiOnum, null);
             InitGpioState();
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ixdenex.app.Forms;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Controls.MyDropDownList;
-using Ixdenex.bas.Devices;
 using Ixdenex.gui.Controls;
 using Ixdenex.gui.UserControls;
 

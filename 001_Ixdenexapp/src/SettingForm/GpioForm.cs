@@ -10,7 +10,6 @@ namespace Ixdenex.app.SettingForm
     using Ixdenex.app;
     using Ixdenex.app.Langs;
     using System.Threading;
-    using Ixdenex.bas.IP;
     using Ixdenex.gui.UserControls;
 
     public partial class GpioForm : Form
@@ -52,153 +51,6 @@ namespace Ixdenex.app.SettingForm
         private bool _isCtrlVorC = false;
         private int _disLevel = 0;
 
-        private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.TabPage tabPage5;
-        private System.Windows.Forms.TabPage tabPage6;
-        private System.Windows.Forms.TabPage tabPage7;
-        private System.Windows.Forms.TabPage tabPage8;
-        private System.Windows.Forms.TabPage tabPage9;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblGpioCtrlType;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbEventType;
-        private Ixdenex.gui.UserControls.MyTabControl myTabSet;
-        private System.Windows.Forms.TabPage tabInPreset;
-        private System.Windows.Forms.TabPage tabInMix;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbSetScene;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbSetMixOut;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbSetMixIn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetMixOut;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetMixIn;
-        private System.Windows.Forms.TabPage tabInLevel;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbSetLevelChn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetLevelStep;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetLevelChn;
-        private System.Windows.Forms.TabPage tabInMute;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbSetMuteChn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetMuteChn;
-        private System.Windows.Forms.TabPage tabInSysMute;
-        private System.Windows.Forms.TabPage tabInCommand;
-        private System.Windows.Forms.TextBox txtSetCmd;
-        private System.Windows.Forms.Button btnApply;
-        private System.Windows.Forms.TabPage tabOutPreset;
-        private System.Windows.Forms.TabPage tabOutLevel;
-        private System.Windows.Forms.TabPage tabOutMute;
-        private System.Windows.Forms.TabPage tabOutSysMute;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelOut;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelIn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetLevelType;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelDown;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetLevelDir;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelUp;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetMuteDir;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteOut;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteIn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisScene;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisLevel;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisLevelDir;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisLevelOut;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisLevelIn;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbDisLevelChn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisLevelChn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisMuteSel;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisMuteDir;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisMuteOut;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisMuteIn;
-        private Ixdenex.gui.Controls.MyRadioButton rbSetSceneF;
-        private Ixdenex.gui.Controls.MyRadioButton rbSetSceneR;
-        private Ixdenex.gui.UserControls.MyThemeLabel label22;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMixFR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMixRF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteFR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteRF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetLevelR;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.TabPage tabOutSysFail;
-        private Ixdenex.gui.UserControls.MyThemeLabel label2;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSysMuteF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSysMuteR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetCmdF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetCmdR;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbDisScene;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList cmbDisMuteChn;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisSysMuteInfo;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblDisFail;
-        private Ixdenex.gui.Controls.MyGroupBox gbPresetTrigger;
-        private Ixdenex.gui.Controls.MyGroupBox gbPresetParam;
-        private Ixdenex.gui.Controls.MyGroupBox gbVolumeT;
-        private Ixdenex.gui.Controls.MyGroupBox gbVolumeP;
-        private Ixdenex.gui.UserControls.MyThemeLabel lblSetScene;
-        private Ixdenex.gui.Controls.MyGroupBox gbMixP;
-        private Ixdenex.gui.Controls.MyGroupBox gbMixT;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisSysFailP;
-        private Ixdenex.gui.Controls.MyGroupBox gbMuteP;
-        private Ixdenex.gui.Controls.MyGroupBox gbMuteT;
-        private Ixdenex.gui.Controls.MyGroupBox gbSysMuteT;
-        private Ixdenex.gui.Controls.MyGroupBox gbCmdP;
-        private Ixdenex.gui.Controls.MyGroupBox gbCmdT;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisPresetP;
-        private Ixdenex.gui.Controls.MyGroupBox gbLimitP;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisMuteP;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisSysMuteP;
-        private System.Windows.Forms.TrackBar trackLevelStep;
-        private System.Windows.Forms.TrackBar trackDisLevel;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMixF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMixR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteF;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSetMuteR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSysMuteFR;
-        private Ixdenex.gui.Controls.MyRadioButton rdoSysMuteRF;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisPresetO;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisSceneLH;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisSceneHL;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisMuteO;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisMuteHL;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisMuteLH;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisSysMuteO;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisSysMuteHL;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisSysMuteLH;
-        private Ixdenex.gui.Controls.MyGroupBox gbLimitO;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisLevelHL;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisLevelLH;
-        private Ixdenex.gui.Controls.MyGroupBox gbDisSysFailO;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisFailHL;
-        private Ixdenex.gui.Controls.MyRadioButton rdoDisFailLH;
-        private System.Windows.Forms.Button btnGpio13;
-        private System.Windows.Forms.Button btnGpio12;
-        private System.Windows.Forms.Button btnGpio11;
-        private System.Windows.Forms.Button btnGpio10;
-        private System.Windows.Forms.Button btnGpio9;
-        private System.Windows.Forms.Button btnGpio8;
-        private Ixdenex.gui.Controls.MyRadioButton rdoGpioDisable;
-        public Ixdenex.gui.UserControls.UTextBox txtDisLevel;
-        public Ixdenex.gui.UserControls.UTextBox txtSetLevelStep;
-        private Ixdenex.gui.Controls.MyGroupBox groupBox1;
-        private Ixdenex.gui.UserControls.MyThemeLabel label1;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList comboBox1;
-        private Ixdenex.gui.Controls.MyGroupBox groupBox2;
-        private Ixdenex.gui.Controls.MyRadioButton radioButton1;
-        private Ixdenex.gui.Controls.MyRadioButton radioButton2;
-        private Ixdenex.gui.Controls.MyGroupBox groupBox3;
-        private Ixdenex.gui.UserControls.MyThemeLabel label3;
-        private Ixdenex.gui.Controls.MyDropDownList.MyDropDownList comboBox2;
-        private Ixdenex.gui.Controls.MyGroupBox groupBox4;
-        private Ixdenex.gui.Controls.MyRadioButton radioButton3;
-        private Ixdenex.gui.Controls.MyRadioButton radioButton4;
-        private Ixdenex.gui.Controls.MyGroupBox gbGpioInOutSet;
-        private Ixdenex.gui.Controls.MyRadioButton rdoGpioIn;
-        private Ixdenex.gui.Controls.MyRadioButton rdoGpioOut;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton5;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton4;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton2;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton3;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton1;
-        private Ixdenex.gui.UserControls.MyThemeLabel label_Close;
-        private Ixdenex.gui.UserControls.MyThemeLabel label_InLow;
-        private Ixdenex.gui.UserControls.MyThemeLabel label_InHigh;
-        private Ixdenex.gui.UserControls.MyThemeLabel label_OutLow;
-        private Ixdenex.gui.UserControls.MyThemeLabel label_OutHigh;
-        private Ixdenex.gui.Controls.MyGroupBox groupBox_Note;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -211,8 +63,7 @@ namespace Ixdenex.app.SettingForm
             // command is saved.
             this.txtSetCmd.MaxLength = 95;
             this.InitUiString();
-            // Only this constructor subscribes to GetGpioed. The channel constructor below does
-            // not, so the state update handler never runs for forms built with it.
+            // Both constructors subscribe to GetGpioed, so the device's answer refreshes the page.
             DevManager.GetGpioed += new EventHandler<NetEventArgs>(this.InitGpioStateUpdate);
             this.ControlBox = false;
         }
@@ -229,6 +80,7 @@ namespace Ixdenex.app.SettingForm
             this.InitUiString();
             // Pin 0 cannot be set as an output, so its output radio is disabled.
             this.rdoGpioOut.Enabled = ActiveGpiOnum != 0;
+            DevManager.GetGpioed += new EventHandler<NetEventArgs>(this.InitGpioStateUpdate);
             this.ControlBox = false;
             this.cmbEventType.LostFocus += new System.EventHandler(this.CmbEventTypeLostFocus);
             this.myTabSet.SelectedIndexChanged += new System.EventHandler(this.MyTabSetSelectChanged);
@@ -444,11 +296,11 @@ namespace Ixdenex.app.SettingForm
                         DevManager.GpiOparamList[this.ActiveGpiOnum].DisLevel.Direct = 1;
                     DevManager.GpiOparamList[this.ActiveGpiOnum].DisLevel.Channel = this.cmbDisLevelChn.SelectedIndex;
 
-                    // The limit is offset by 20 and then scaled by 100. For example, a DisLevel of
-                    // 8 gives -12, which is stored as -1200. Convert.ToInt16 throws
+                    // The limit is offset by 24 and then scaled by 100. For example, a DisLevel of
+                    // 8 gives -16, which is stored as -1600. Convert.ToInt16 throws
                     // OverflowException when the difference falls outside the short range, and
                     // nothing in this case catches it.
-                    short tmpLevel = Convert.ToInt16(this.DisLevel - 20);
+                    short tmpLevel = Convert.ToInt16(this.DisLevel - 24);
                     int i16_Limit = tmpLevel * 100;                    
 
                     DevManager.GpiOparamList[this.ActiveGpiOnum].DisLevel.Limit = i16_Limit;
@@ -494,6 +346,20 @@ namespace Ixdenex.app.SettingForm
             // even when nothing is saved yet.
             ChangedGpioPara(rdoGpioOut.Checked, true);
             this.btnApply.Enabled = true;
+        }
+
+        /// <summary>
+        /// Shows the page of the chosen event (input events are pages 0..5, output events from page 6 on) and keeps
+        /// its control type for Apply.
+        /// </summary>
+        private void cmbEventType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbEventType.SelectedIndex < 0) return;
+            myTabSet.SelectedIndex = cmbEventType.SelectedIndex + (rdoGpioOut.Checked ? 6 : 0);
+            myTabSet.Visible = true;
+            ActiveGpioType = (uint)cmbEventType.SelectedIndex + 1 + (rdoGpioOut.Checked ? 128U : 0U);
+            if (ActiveGpioType != DevManager.GpiOparamList[ActiveGpiOnum].ControlType)
+                btnApply.Enabled = true;
         }
 
         private void GpioForm_Load(object sender, EventArgs e)

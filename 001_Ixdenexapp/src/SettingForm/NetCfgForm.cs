@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Forms;
 using Ixdenex.app.Properties;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Helper;
 using Ixdenex.bas.Manager;
 

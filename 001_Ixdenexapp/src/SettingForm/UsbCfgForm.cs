@@ -7,8 +7,6 @@ using Ixdenex.app.Configuration;
 using Ixdenex.bas.Core;
 using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
-using Ixdenex.bas.Statics;
-using Ixdenex.app.Statics;
 
 namespace Ixdenex.app.SettingForm
 {

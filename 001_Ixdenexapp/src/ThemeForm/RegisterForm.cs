@@ -8,7 +8,7 @@ using System.Threading;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Lib;
 using Ixdenex.app.Forms;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.UserControls;
 using System.Text.RegularExpressions;

@@ -37,10 +37,10 @@ namespace Ixdenex.bas.Configuration
         public const string KeyStd = "Std16", KeyDante = "Dante16", KeyDante1616 = "Dante1616";
 
         public string VersionName = "Ixdenex DSP";
-        public int InChnnNum = 16;
-        public int InDigitChnNum;
-        public int OutChnnNum = 16;
-        public int OutDigitChnNum;
+        public uint InChnnNum = 16;
+        public uint InDigitChnNum;
+        public uint OutChnnNum = 16;
+        public uint OutDigitChnNum;
         public bool IsHaveUSB = true;
         public bool IsHaveTEL = true;
         public bool IsHaveDante;

@@ -75,7 +75,7 @@ namespace Ixdenex.bas.Core
             public uint Id;
         }
 
-        /// <summary>The custom meter selection: exactly one full data buffer.</summary>
+        /// <summary>The camera tracking table: the camera preset point of each input channel; exactly one full data buffer.</summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct MeterCustomCmd
         {

@@ -337,6 +337,22 @@ namespace Ixdenex.bas.Manager
             Ask(EInfoType.MsgSetNetcfgReq, info);
         }
 
+        /// <summary>Asks for the serial ports' settings (GetSerialed, SerialInfo[]); SetSerial sets one port (SetSerialed).</summary>
+        public static void GetSerial() { Ask(EInfoType.MsgGetSerialReq, new byte[0]); }
+
+        public static void SetSerial(SerialInfo port) { Ask(EInfoType.MsgSetSerialReq, port); }
+
+        /// <summary>Asks for the camera tracking table (GetTraced, MeterCustomCmd); SetTrace stores one (SetTraced).</summary>
+        public static void GetTrace() { Ask(EInfoType.MsgGetTraceReq, new byte[0]); }
+
+        public static void SetTrace(MeterCustomCmd cmd) { Ask(EInfoType.MsgSetTraceReq, cmd); }
+
+        /// <summary>An audio stream request (AudioStreamEvent answers with the same sub-message).</summary>
+        public static void AudioStream(ESubMsgAs sub, object data)
+        {
+            if (Ip != null) SendData(Ip, data, EInfoType.MsgAudiostreamReq, (byte)sub, 0, 0, 0);
+        }
+
         /// <summary>Asks the device for its licence (GetLicenced).</summary>
         public static void GetLicenceInfo() { Ask(EInfoType.MsgGetLicenceReq, new byte[0]); }
 

@@ -62,7 +62,7 @@ namespace Ixdenex.bas.Manager
             TopoLoaded, TopoRecovered, TopoRecoveredAll, PresetGeted, PresetNewGeted, PresetNewAdded, PresetNewDeleted,
             PresetSetName, PresetNameSeted, PresetSetDef, UpdateImageing, UpdateImaged, UpdateDev, GetLicenced, SetLicenced,
             SetAliased, GetNetCfged, SetNetCfged, TelEvent, UsbPlayStatusGetted, DanteEvent, CpuFullEvent, GpioLevelUpdated,
-            GetGpioed, GetUsered, SetUsered;
+            GetGpioed, GetUsered, SetUsered, GetSerialed, SetSerialed, GetTraced, SetTraced, AudioStreamEvent;
 
         /// <summary>Every reply Protocal posts, on the worker thread, before the session handles it.</summary>
         public static event Action<CorePackData> Received;
@@ -229,6 +229,11 @@ namespace Ixdenex.bas.Manager
                 case EInfoType.MsgTelRes: Raise(TelEvent, Args(p)); break;
                 case EInfoType.MsgUsbPlayRes: Raise(UsbPlayStatusGetted, Args(p)); break;
                 case EInfoType.MsgDanteRes: Raise(DanteEvent, Args(p)); break;
+                case EInfoType.MsgAudiostreamRes: Raise(AudioStreamEvent, Args(p)); break;
+                case EInfoType.MsgGetSerialRes: Raise(GetSerialed, Args(p)); break;
+                case EInfoType.MsgSetSerialRes: Raise(SetSerialed, Args(p)); break;
+                case EInfoType.MsgGetTraceRes: Raise(GetTraced, Args(p)); break;
+                case EInfoType.MsgSetTraceRes: Raise(SetTraced, Args(p)); break;
                 case EInfoType.MsgCpuload: Raise(CpuFullEvent, Args(p)); break;
                 case EInfoType.MsgSysmuteGetRes:
                 case EInfoType.MsgSysmuteSetRes:
