@@ -10,19 +10,23 @@ using Ixdenex.bas.Manager;
 namespace Ixdenex.Tests
 {
     /// <summary>The DSP stand-in (stubs/DspDevice) run as a child process on 127.0.0.1, and the session pointed at it.</summary>
-    public sealed class StandIn : IDisposable
+    public class StandIn : IDisposable
     {
         public const string Password = "s3cret";
         public static readonly IPAddress Ip = IPAddress.Loopback;
         private readonly Process _process;
 
-        public StandIn()
+        public StandIn() : this("plain")
+        {
+        }
+
+        protected StandIn(string model)
         {
             int port;
             using (var probe = new UdpClient(new IPEndPoint(Ip, 0))) port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
             var exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location),
                 "../../../../../stubs/DspDevice/bin/Debug/net48/DspDevice.exe"));
-            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --password {Password}")
+            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --password {Password} --model {model}")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             _process.StandardOutput.ReadLine();
             new Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();

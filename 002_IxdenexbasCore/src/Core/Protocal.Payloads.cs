@@ -19,11 +19,18 @@ namespace Ixdenex.bas.Core
             public PresetHeaderT PresetHeader;
         }
 
-        [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Ansi)]
+        /// <summary>The scene name in 16 bytes; PresetStr is their text with its NUL padding, which the callers cut off.</summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct PresetHeaderT
         {
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
-            public string PresetStr;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            public byte[] Name;
+
+            public string PresetStr
+            {
+                get { return System.Text.Encoding.UTF8.GetString(Fixed(Name, 16)); }
+                set { Name = Fixed(Fixed(System.Text.Encoding.UTF8.GetBytes(value ?? ""), 15), 16); }
+            }
         }
 
         /// <summary>The scene list; MsgTag's low byte is the current scene.</summary>

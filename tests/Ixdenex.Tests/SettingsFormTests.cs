@@ -1,0 +1,504 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Ixdenex.app.Langs;
+using Ixdenex.app.SettingForm;
+using Ixdenex.app.ThemeForm;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.gui.Lib;
+using Ixdenex.gui.UserControls;
+using Xunit;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>
+    /// Settings pages driven on the test thread against a stand-in: DevManager posts its events to a host form of this
+    /// thread and the test pumps. Message boxes are read and closed, scene-name and file dialogs answered.
+    /// </summary>
+    public abstract class PageTests
+    {
+        protected static readonly List<string> Boxes = new List<string>();
+        protected static string SceneName, FileName;
+        private static readonly List<Exception> Errors = new List<Exception>();
+        private static readonly HashSet<Form> Answered = new HashSet<Form>();
+
+        static PageTests()
+        {
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
+            // MsgBoxEx reads its caption and OK text from the entry assembly, which here is the test runner.
+            var cache = (Dictionary<string, string>)typeof(MsgBoxEx).GetField("MsgTipDic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (var key in new[] { "MessageBox_Tip", "MessageBox_OK" })
+                cache["Ixdenex.app_" + Thread.CurrentThread.CurrentUICulture.Name + "_" + key] = key;
+        }
+
+        protected static void Page<T>(Func<T> open, Action<T> job) where T : Form
+        {
+            T page = null;
+            using (var host = new Form())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                Assert.NotEqual(IntPtr.Zero, host.Handle);
+                DevManager.Instance.Start(host);
+                answer.Tick += Answer;
+                answer.Start();
+                Boxes.Clear();
+                Errors.Clear();
+                try
+                {
+                    Login();
+                    page = open();
+                    page.Show();
+                    job(page);
+                    Assert.Empty(Errors);
+                }
+                finally
+                {
+                    page?.Close();
+                    page?.Dispose();
+                    DevManager.Instance.Start(null);
+                }
+            }
+        }
+
+        protected static void Login()
+        {
+            if (DevManager.ConnState) return;
+            NetEventArgs found = null, loaded = null;
+            EventHandler<NetEventArgs> seen = (s, e) => found = e, load = (s, e) => loaded = e;
+            DevManager.ChangeDevEvent += seen;
+            DevManager.TopoAnalysised += load;
+            DevManager.Search();
+            Pump(() => found != null);
+            DevManager.Login(StandIn.Ip, "admin", StandIn.Password);
+            Pump(() => loaded != null);
+            DevManager.ChangeDevEvent -= seen;
+            DevManager.TopoAnalysised -= load;
+        }
+
+        protected static void Pump(Func<bool> done, int seconds = 8, [CallerLineNumber] int line = 0)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.True(done(), "waited in line " + line + string.Concat(Errors));
+        }
+
+        /// <summary>Answers the dialogs open now; the answer runs after this tick, so a box it opens is answered too.</summary>
+        private static void Answer(object sender, EventArgs e)
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && Answered.Add(f)).ToList())
+            {
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    Boxes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.Close();
+                }
+                else if (f is SceneNameForm)
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        ((SceneNameForm)f).NameTextBox.Text = SceneName;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }));
+                else if (f.GetType().Name == "DialogForm")
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        All<ComboBox>(f).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                        All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }));
+            }
+        }
+
+        private static IEnumerable<T> All<T>(Control c) where T : Control
+        {
+            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(All<T>));
+        }
+
+        protected static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        protected static void Call(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        protected static string Text(string key)
+        {
+            return en.ResourceManager.GetString(key);
+        }
+
+        protected static bool Checked(Form f, string radio)
+        {
+            return Get<RadioButton>(f, radio).Checked;
+        }
+    }
+
+    public class DanteStandIn : StandIn
+    {
+        public DanteStandIn() : base("dante1616")
+        {
+        }
+    }
+
+    public class SettingsFormTests : PageTests, IClassFixture<StandIn>
+    {
+        [Fact]
+        public void UsersAreListedAddedEditedAndDeleted()
+        {
+            Page(() => new UserForm(), f =>
+            {
+                var list = Get<ListView>(f, "ListView_User");
+                Func<string[]> names = () => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Pump(() => names().Contains("admin"));
+                list.Items[1].Focused = true;
+                Get<TextBox>(f, "textBox_UserName").Text = "op1";
+                Get<TextBox>(f, "textBox_Pwd").Text = "pw1";
+                Get<ComboBox>(f, "comboBox_UserType").SelectedIndex = 1;
+                Call(f, "button_Add_Click");
+                Pump(() => names().Contains("op1"));
+
+                list.Items[Array.IndexOf(names(), "op1")].Focused = true;
+                Call(f, "ListView_User_SelectedIndexChanged");
+                Get<TextBox>(f, "textBox_Pwd").Text = "pw2";
+                Call(f, "button_Eidt_Click");
+                Pump(() => DevManager.UserParam.Users.Any(u => u.Name == "op1" && u.pwd == "pw2"));
+                Assert.Equal(Text("UserForm_ModifySuccess"), Boxes.Single());
+
+                Call(f, "button_Delete_Click");
+                Pump(() => !names().Contains("op1"));
+            });
+        }
+
+        [Fact]
+        public void DeviceIsRenamedAndRebootsIntoTheSameSession()
+        {
+            Page(() => new DevSetting(), f =>
+            {
+                var name = Get<TextBox>(f, "_dNameBox");
+                Assert.Equal("DSP", name.Text);
+                name.Text = "Hall-2";
+                Call(f, "btnApply4_Click");
+                Pump(() => DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias == "Hall-2");
+
+                bool lost = false, back = false;
+                EventHandler<NetEventArgs> down = (s, e) => lost = true, up = (s, e) => back = true;
+                DevManager.DeviceReconnect += down;
+                DevManager.DeviceRecSucc += up;
+                Call(f, "btnReboot_Click");
+                Pump(() => back, 20);
+                DevManager.DeviceReconnect -= down;
+                DevManager.DeviceRecSucc -= up;
+                Assert.True(lost);
+            });
+        }
+
+        [Fact]
+        public void ReconnectDialogGivesUpWithIgnore()
+        {
+            using (var f = new ReConnectForm())
+            {
+                DevManager.IsReconnect = true;
+                f.Shown += (s, e) => ((Button)f.CancelButton).PerformClick();
+                Assert.Equal(DialogResult.Ignore, f.ShowDialog());
+                Assert.False(DevManager.IsReconnect);
+            }
+        }
+
+        [Fact]
+        public void NetworkConfigIsShownCheckedAndSet()
+        {
+            Page(() => new NetCfgForm(), f =>
+            {
+                var ip = Get<IpTextBox>(f, "ipTextBox_IP");
+                Pump(() => ip.text == StandIn.Ip.ToString());
+                ip.text = "127.0.0.2";
+                Get<IpTextBox>(f, "ipTextBox_Mask").text = "255.255.255.0";
+                Get<IpTextBox>(f, "ipTextBox_Gateway").text = "127.0.1.1";
+                Call(f, "button_Save_Click");
+                Assert.Equal(Text("NetCfgErrorMsg6"), Boxes.Single());
+                Get<IpTextBox>(f, "ipTextBox_Gateway").text = "127.0.0.1";
+                Call(f, "button_Save_Click");
+                Pump(() => Boxes.Count == 2);
+                Assert.Equal(Text("MessageBox_SetNetCfgSuccess"), Boxes[1]);
+                Assert.False(DevManager.ConnState);
+            });
+            Page(() => new NetCfgForm(), f => Pump(() => Get<IpTextBox>(f, "ipTextBox_IP").text == "127.0.0.2"));
+        }
+
+        [Fact]
+        public void UsbAndTelephoneOptionsAreReadAndSet()
+        {
+            Page(() => new UsbCfgForm(), f =>
+            {
+                Pump(() => Checked(f, "rbAutoPlayClose"));
+                Get<RadioButton>(f, "rbAutoPlayOpen").Checked = true;
+                Call(f, "btnApply_Click");
+            });
+            Page(() => new UsbCfgForm(), f => Pump(() => Checked(f, "rbAutoPlayOpen") && Checked(f, "rbAutoRecClose")));
+            Page(() => new TelCfgForm(), f =>
+            {
+                Pump(() => Checked(f, "rbAutoRClose"));
+                Get<RadioButton>(f, "rbAutoROpen").Checked = true;
+                Call(f, "btnApply_Click");
+            });
+            Page(() => new TelCfgForm(), f => Pump(() => Checked(f, "rbAutoROpen")));
+        }
+
+        [Fact]
+        public void ScenesAreListedRenamedAddedMadeDefaultAndDeleted()
+        {
+            Page(() => new SceneForm(), f =>
+            {
+                var list = Get<ListView>(f, "listView_Scenes");
+                Pump(() => list.Items.ContainsKey("8"));
+                list.Items["3"].Focused = true;
+                SceneName = "Talk";
+                Call(f, "ModifyNameBt_Click");
+                Pump(() => list.Items["3"].SubItems[2].Text == "Talk");
+
+                Call(f, "button_Default_Click");
+                DevManager.CurrentPresetInfo.GetPresetList();
+                Pump(() => list.Items.Count == 8 && list.Items[2].SubItems[3].Text == "√");
+                Ixdenex.bas.Core.Protocal.GetPresetNewInfo(0);
+                Pump(() => list.Items.ContainsKey("3"));
+
+                SceneName = "Extra";
+                Call(f, "btnAdd_Click");
+                Pump(() => list.Items.ContainsKey("9") && list.Items["9"].SubItems[2].Text == "Extra");
+                list.Items["3"].Focused = true;
+                Call(f, "btnDel_Click");
+                Pump(() => !list.Items.ContainsKey("3"));
+            });
+        }
+
+        [Fact]
+        public void SceneIsSavedLoadedResetAndCarriedThroughAFile()
+        {
+            FileName = Path.Combine(Path.GetTempPath(), "scene-" + Guid.NewGuid() + ".dat");
+            Page(() => new SceneForm(), f =>
+            {
+                var list = Get<ListView>(f, "listView_Scenes");
+                Pump(() => list.Items.ContainsKey("6"));
+                bool up = false, reset = false;
+                EventHandler<NetEventArgs> uploaded = (s, e) => up = e.Result == Ixdenex.bas.Core.Protocal.StrCode.Success,
+                    recovered = (s, e) => reset = true;
+                DevManager.TopoUpLoaded += uploaded;
+                DevManager.TopoRecovered += recovered;
+                Action<string, bool> load = (id, mute) =>
+                {
+                    Input(2).Mute.Value = !mute;
+                    list.Items[id].Focused = true;
+                    Call(f, "loadBt_Click");
+                    Pump(() => Input(2).Mute.Value == mute);
+                };
+                Input(2).Mute.Value = true;
+                list.Items["5"].Focused = true;
+                Call(f, "SaveBt_Click");
+                Pump(() => up);
+                load("5", true);
+                Call(f, "DownloadBt_Click");
+                Pump(() => File.Exists(FileName));
+
+                Call(f, "btnRecover_Click");
+                Pump(() => reset);
+                load("5", false);
+
+                up = false;
+                list.Items["6"].Focused = true;
+                Call(f, "UploadBt_Click");
+                Pump(() => up);
+                load("6", true);
+                DevManager.TopoUpLoaded -= uploaded;
+                DevManager.TopoRecovered -= recovered;
+            });
+            File.Delete(FileName);
+        }
+
+        [Fact]
+        public void GpioPageShowsTheDevicePinAndStoresAnEvent()
+        {
+            Page(() => new GpioForm(2), f =>
+            {
+                DevManager.GpiOparamList[2].Onoff = false;
+                f.LoadData();
+                Pump(() => Checked(f, "rdoGpioIn"));
+                Get<ComboBox>(f, "cmbEventType").SelectedIndex = 3;
+                var pages = Get<TabControl>(f, "myTabSet");
+                Assert.True(pages.Visible);
+                Assert.Equal(3, pages.SelectedIndex);
+                Get<RadioButton>(f, "rdoSetMuteRF").Checked = true;
+                Get<RadioButton>(f, "rdoSetMuteOut").Checked = true;
+                Get<ComboBox>(f, "cmbSetMuteChn").SelectedIndex = 4;
+                Call(f, "btnApply_Click");
+                DevManager.GpiOparamList[2] = new GpioParam();
+                Pump(() => DevManager.GpiOparamList[2].ControlType == 4);
+                var pin = DevManager.GpiOparamList[2];
+                Assert.Equal(new[] { 3, 1, 4 }, new[] { pin.Trigger, pin.SetMute.Direct, pin.SetMute.Channel });
+            });
+        }
+
+        [Fact]
+        public void GpioLevelLimitComesBackAsItWasSet()
+        {
+            Page(() => new GpioForm(3), f =>
+            {
+                f.LoadData();
+                Get<RadioButton>(f, "rdoGpioOut").Checked = true;
+                Get<ComboBox>(f, "cmbEventType").SelectedIndex = 1;
+                Get<TrackBar>(f, "trackDisLevel").Value = -10;
+                Call(f, "btnApply_Click");
+                DevManager.GpiOparamList[3] = new GpioParam();
+                Pump(() => DevManager.GpiOparamList[3].ControlType == 130);
+            });
+            Page(() => new GpioForm(3), f =>
+            {
+                f.LoadData();
+                Pump(() => Get<TrackBar>(f, "trackDisLevel").Value == -10);
+            });
+        }
+
+        [Fact]
+        public void LicenceShowsNotActivatedAndARefusedKeyIsShown()
+        {
+            Page(() => new RegisterForm(), f =>
+            {
+                var state = Get<TextBox>(f, "txtState");
+                Pump(() => state.Text == Text("RegisterForm_KeyLock"));
+                Get<TextBox>(f, "txtKey").Text = "0123456789ABCDEF";
+                Call(f, "btnOK_Click");
+                Pump(() => Boxes.Count == 1);
+                Assert.Equal(Text("Register_SetFailure"), Boxes[0]);
+                Assert.Equal(Text("RegisterForm_KeyLock"), state.Text);
+            });
+        }
+
+        [Fact]
+        public void SerialPortsCameraTrackingAndAudioStreamAreReadAndSet()
+        {
+            Page(() => new SetserialForm(), f =>
+            {
+                var baud = Get<ComboBox>(f, "_baud");
+                Pump(() => Get<ComboBox>(f, "_port").Items.Count == 2 && (string)baud.SelectedItem == "9600");
+                Get<ComboBox>(f, "_port").SelectedIndex = 1;
+                baud.SelectedItem = "38400";
+                Get<ComboBox>(f, "_parity").SelectedIndex = 2;
+                Call(f, "Apply");
+            });
+            Page(() => new SetserialForm(), f =>
+            {
+                Pump(() => Get<ComboBox>(f, "_port").Items.Count == 2);
+                Get<ComboBox>(f, "_port").SelectedIndex = 1;
+                Assert.Equal(new object[] { "38400", 2 }, new object[] { Get<ComboBox>(f, "_baud").SelectedItem, Get<ComboBox>(f, "_parity").SelectedIndex });
+            });
+            Page(() => new VoiceForm(), f =>
+            {
+                var grid = Get<DataGridView>(f, "_grid");
+                grid.Rows[4].Cells[1].Value = "7";
+                Call(f, "Apply");
+                grid.Rows[4].Cells[1].Value = "0";
+                Pump(() => (string)grid.Rows[4].Cells[1].Value == "7");
+            });
+            Page(() => new AudioStreamForm(), f =>
+            {
+                var status = Get<Label>(f, "_status");
+                Pump(() => status.Text == Text("MainForm_StatusUnlink"));
+                Get<NumericUpDown>(f, "_group").Value = 5;
+                f.Controls.OfType<Button>().First(b => b.Text == Text("DevForm_Connect")).PerformClick();
+                Pump(() => status.Text == Text("MainForm_StatusLink"));
+            });
+        }
+
+        private static Inputter Input(int i)
+        {
+            return (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
+        }
+    }
+
+    public class SettingsDanteFormTests : PageTests, IClassFixture<DanteStandIn>
+    {
+        [Fact]
+        public void DanteNameAndLatencyAreReadAndSetAndClearingRestoresTheName()
+        {
+            Page(() => new DanteDev(), f =>
+            {
+                var name = Get<TextBox>(f, "dNameBox");
+                var latency = Get<ComboBox>(f, "cmblatency");
+                Pump(() => name.Text.StartsWith("dsp-") && latency.SelectedIndex == 2);
+                var first = name.Text;
+                name.Text = "stage-box";
+                Call(f, "btnApply_Click");
+                latency.SelectedIndex = 3;
+                Call(f, "btnApply3_Click");
+                name.Text = "";
+                latency.SelectedIndex = 0;
+                DantePresenters_GetAgain();
+                Pump(() => name.Text == "stage-box" && latency.SelectedIndex == 3);
+
+                using (var clear = new ClearForm())
+                {
+                    clear.Show();
+                    Call(clear, "btnOk_Click");
+                }
+                DantePresenters_GetAgain();
+                Pump(() => name.Text == first);
+            });
+        }
+
+        [Fact]
+        public void DanteStatusAndNetworkAddressAreReadAndSet()
+        {
+            Page(() => new DanteStatus(), f =>
+            {
+                var rows = Get<ListView>(f, "_list").Items.Cast<ListViewItem>();
+                Pump(() => rows.All(r => r.SubItems[1].Text != ""));
+                Assert.Equal("48000 Hz", rows.ElementAt(2).SubItems[1].Text);
+            });
+            Page(() => new DanteNet(), f =>
+            {
+                var ip = Get<TextBox>(f, "_ip");
+                Pump(() => ip.Text == StandIn.Ip.ToString());
+                Get<CheckBox>(f, "_static").Checked = true;
+                ip.Text = "127.0.0.9";
+                Get<TextBox>(f, "_mask").Text = "255.0.0.0";
+                Get<TextBox>(f, "_gateway").Text = "127.0.0.1";
+                Call(f, "Apply");
+                ip.Text = "";
+                Pump(() => ip.Text == "127.0.0.9");
+            });
+        }
+
+        [Fact]
+        public void GpioPageOfTheDanteModelStoresAnEvent()
+        {
+            Page(() => new GpioDForm(1), f =>
+            {
+                DevManager.GpiOparamList[1].Onoff = false;
+                f.LoadData();
+                Pump(() => Checked(f, "rdoGpioIn"));
+                Get<ComboBox>(f, "cmbEventType").SelectedIndex = 1;
+                Assert.Equal(1, Get<TabControl>(f, "myTabSet").SelectedIndex);
+                Get<ComboBox>(f, "cmbSetMixIn").SelectedIndex = 20;
+                Call(f, "btnApply_Click");
+                DevManager.GpiOparamList[1] = new GpioParam();
+                Pump(() => DevManager.GpiOparamList[1].ControlType == 2);
+                Assert.Equal(20, DevManager.GpiOparamList[1].SetMix.InputChannel);
+            });
+        }
+
+        private static void DantePresenters_GetAgain()
+        {
+            Ixdenex.app.Presenters.DantePresenters.DanteGetDevName();
+            Ixdenex.app.Presenters.DantePresenters.DanteGetLatency();
+        }
+    }
+}
