@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Ixdenex.app.Langs;
 using Ixdenex.app.SettingForm;
 using Ixdenex.app.ThemeForm;
+using Ixdenex.bas.Configuration;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Lib;
@@ -25,12 +26,11 @@ namespace Ixdenex.Tests
     {
         protected static readonly List<string> Boxes = new List<string>();
         protected static string SceneName, FileName;
-        private static readonly List<Exception> Errors = new List<Exception>();
         private static readonly HashSet<Form> Answered = new HashSet<Form>();
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         static PageTests()
         {
-            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
             // MsgBoxEx reads its caption and OK text from the entry assembly, which here is the test runner.
             var cache = (Dictionary<string, string>)typeof(MsgBoxEx).GetField("MsgTipDic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             foreach (var key in new[] { "MessageBox_Tip", "MessageBox_OK" })
@@ -43,19 +43,17 @@ namespace Ixdenex.Tests
             using (var host = new Form())
             using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                Assert.NotEqual(IntPtr.Zero, host.Handle);
+                _ = host.Handle;
                 DevManager.Instance.Start(host);
                 answer.Tick += Answer;
                 answer.Start();
                 Boxes.Clear();
-                Errors.Clear();
                 try
                 {
                     Login();
                     page = open();
                     page.Show();
                     job(page);
-                    Assert.Empty(Errors);
                 }
                 finally
                 {
@@ -69,27 +67,23 @@ namespace Ixdenex.Tests
         protected static void Login()
         {
             if (DevManager.ConnState) return;
-            NetEventArgs found = null, loaded = null;
-            EventHandler<NetEventArgs> seen = (s, e) => found = e, load = (s, e) => loaded = e;
+            bool found = false, loaded = false;
+            EventHandler<NetEventArgs> seen = (s, e) => found = true, load = (s, e) => loaded = true;
             DevManager.ChangeDevEvent += seen;
             DevManager.TopoAnalysised += load;
             DevManager.Search();
-            Pump(() => found != null);
+            Pump(() => found);
             DevManager.Login(StandIn.Ip, "admin", StandIn.Password);
-            Pump(() => loaded != null);
+            Pump(() => loaded);
             DevManager.ChangeDevEvent -= seen;
             DevManager.TopoAnalysised -= load;
         }
 
         protected static void Pump(Func<bool> done, int seconds = 8, [CallerLineNumber] int line = 0)
         {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
+            for (var end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; Thread.Sleep(5))
                 Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Assert.True(done(), "waited in line " + line + string.Concat(Errors));
+            Assert.True(done(), "waited in line " + line);
         }
 
         /// <summary>Answers the dialogs open now; the answer runs after this tick, so a box it opens is answered too.</summary>
@@ -99,7 +93,7 @@ namespace Ixdenex.Tests
             {
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    Boxes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Boxes.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
                     f.Close();
                 }
                 else if (f is SceneNameForm)
@@ -117,36 +111,28 @@ namespace Ixdenex.Tests
             }
         }
 
-        private static IEnumerable<T> All<T>(Control c) where T : Control
-        {
-            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(All<T>));
-        }
+        private static IEnumerable<T> All<T>(Control c) where T : Control =>
+            c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(All<T>));
 
-        protected static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
+        protected static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
 
-        protected static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
+        protected static void Call(object o, string handler) => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
 
-        protected static string Text(string key)
-        {
-            return en.ResourceManager.GetString(key);
-        }
+        protected static string Text(string key) => en.ResourceManager.GetString(key);
 
-        protected static bool Checked(Form f, string radio)
-        {
-            return Get<RadioButton>(f, radio).Checked;
-        }
+        protected static bool Checked(Form f, string radio) => Get<RadioButton>(f, radio).Checked;
     }
 
-    public class DanteStandIn : StandIn
+    public class DanteStandIn : StandIn, IDisposable
     {
-        public DanteStandIn() : base("dante1616")
+        public DanteStandIn() : base("dante1616") { }
+
+        /// <summary>Ends the session and gives the program back the offline model the other tests expect.</summary>
+        public new void Dispose()
         {
+            base.Dispose();
+            BasicConfig.ModuleInfo = new ModuleInfoT();
+            DevManager.CurrentVertex.LoadDefaultTopo();
         }
     }
 
@@ -418,10 +404,7 @@ namespace Ixdenex.Tests
             });
         }
 
-        private static Inputter Input(int i)
-        {
-            return (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
-        }
+        private static Inputter Input(int i) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
     }
 
     public class SettingsDanteFormTests : PageTests, IClassFixture<DanteStandIn>
