@@ -12,7 +12,7 @@ namespace Ixdenex.app.SettingForm
     {
         private readonly ListView _list = new ListView
         {
-            View = View.Details, Location = new Point(12, 12), Size = new Size(330, 180), FullRowSelect = true,
+            View = System.Windows.Forms.View.Details, Location = new Point(12, 12), Size = new Size(330, 180), FullRowSelect = true,
         };
 
         public DanteStatus()
