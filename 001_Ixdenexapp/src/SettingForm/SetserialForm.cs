@@ -48,6 +48,7 @@ namespace Ixdenex.app.SettingForm
 
         private void ShowPort()
         {
+            if (_port.SelectedIndex < 0) return;
             var p = _ports[_port.SelectedIndex];
             _baud.SelectedItem = p.BaudRate.ToString();
             _dataBits.SelectedItem = p.DataBits.ToString();

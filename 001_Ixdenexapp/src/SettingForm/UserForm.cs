@@ -174,7 +174,7 @@ namespace Ixdenex.app.SettingForm
                 button_Add.Enabled = CurrentIsAdmin;
                 button_Delete.Enabled = CurrentIsAdmin;
 
-                label_CurrentUser.Text=g_rs_man.GetString("UserForm_CurrentUser",g_cul)+":" + DevManager.CurrentUser.Name + "   "+ g_rs_man.GetString("UserForm_UserType",g_cul)+":" + g_rs_man.GetString("UserForm_Admin",g_cul);
+                label_CurrentUser.Text=g_rs_man.GetString("UserForm_CurrentUser",g_cul)+":" + DevManager.CurrentUser.Name + "   "+ g_rs_man.GetString("UserForm_UserType",g_cul)+":" + g_rs_man.GetString(CurrentIsAdmin ? "UserForm_Admin" : "UserForm_CommonUser",g_cul);
 
                 DevManager.SetUsered += UserInfoManager_SetUsered;
                 DevManager.GetUsered += UserInfoManager_GetUsered;
