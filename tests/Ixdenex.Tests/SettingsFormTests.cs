@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,8 +8,10 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Service;
 using Ixdenex.app.SettingForm;
 using Ixdenex.app.ThemeForm;
+using Ixdenex.app.View.SimpleView.CollectionView;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
@@ -57,7 +60,7 @@ namespace Ixdenex.Tests
                 }
                 finally
                 {
-                    page?.Close();
+                    if (page?.IsDisposed == false) page.Close();
                     page?.Dispose();
                     DevManager.Instance.Start(null);
                 }
@@ -369,6 +372,56 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
+        public void HubShowsThePageOfTheChosenNodeAndClosesWhenTheDeviceLogsOff()
+        {
+            Page(() => new DevsetForm(), f =>
+            {
+                var tree = Get<TreeView>(f, "treeView1");
+                tree.SelectedNode = tree.Nodes["NetCfgForm"];
+                Assert.True(tree.Nodes["NetCfgForm"].Tag is NetCfgForm page && page.Visible);
+                var gpio = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "GPIO").Nodes["GPIO-4"];
+                tree.SelectedNode = gpio;
+                Assert.Equal(3, ((GpioForm)gpio.Tag).ActiveGpiOnum);
+                Assert.False(tree.Nodes["NetCfgForm"].Tag is NetCfgForm shown && shown.Visible);
+                DevManager.LoginOff();
+                Assert.True(f.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void ChannelColoursAndVisibilityAreSavedAndGivenToTheStrips()
+        {
+            var dir = Path.Combine(Application.StartupPath, "Config");
+            var made = !Directory.Exists(dir);
+            Directory.CreateDirectory(dir);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config"), "*Channel.xml")
+                .Concat(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config"), "*.Default.xml")))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)), true);
+            try
+            {
+                Page(() => new ChanConfigForm(), f =>
+                {
+                    var grid = Get<DataGridView>(f, "dataGridView_Input");
+                    Assert.Equal(16, grid.Rows.Count);
+                    grid.Rows[1].Cells[1].Value = Color.Red;
+                    grid.Rows[1].Cells[2].Value = false;
+                    Call(f, "btnApply_Output_Click");
+                    var strips = ViewCollection.GetView<InputCollectionView>();
+                    Assert.Equal(Color.Red.ToArgb(), strips.ViewList[1].BackColor.ToArgb());
+                    Assert.False(strips.IsVisiable(1));
+                    Assert.Contains("Red", File.ReadAllText(Path.Combine(dir, "InChannel.xml")));
+                    Call(f, "button_SetDefault_Click");
+                    Assert.True(strips.IsVisiable(1));
+                    Assert.DoesNotContain("Red", File.ReadAllText(Path.Combine(dir, "InChannel.xml")));
+                });
+            }
+            finally
+            {
+                if (made) Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void SerialPortsCameraTrackingAndAudioStreamAreReadAndSet()
         {
             Page(() => new SetserialForm(), f =>
@@ -458,6 +511,22 @@ namespace Ixdenex.Tests
                 ip.Text = "";
                 Pump(() => ip.Text == "127.0.0.9");
             });
+        }
+
+        [Fact]
+        public void DanteChannelNameEditedOnThePageIsKeptByTheDevice()
+        {
+            Page(() => new DanteChnView(), f =>
+            {
+                var grid = Get<DataGridView>(f, "dgvRecv");
+                Assert.Equal(16, grid.Rows.Count);
+                grid[1, 2].Value = "Podium";
+                f.GetType().GetMethod("OutlookGrid1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(1, 2) });
+            });
+            DevManager.LoginOff();
+            Login();
+            Assert.Equal("Podium", ((Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][20]).Alias.Value.TrimEnd('\0'));
         }
 
         [Fact]
