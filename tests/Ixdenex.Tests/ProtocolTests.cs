@@ -57,6 +57,7 @@ namespace Ixdenex.Tests
         public void ReliableSendWithoutReplyTimesOut()
         {
             ProtocolSession.EnsureStarted();
+            lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
             var silent = IPAddress.Parse("127.0.0.9");
             Assert.True(SendUploadDataMsg(silent, new byte[10], EDataType.TopoUpInf, EInfoType.MsgPcTopoUpReq,
                 EInfoType.MsgPcTopoUpRes, 5, 0, false, 2));

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Ixdenex.bas.Configuration;
-using Ixdenex.bas.WavMeter;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas;
 
@@ -72,8 +71,8 @@ namespace Ixdenex.app.SettingForm
             lblSetMixOut.Text = _szlblOut;
             cmbSetMixIn.Items.Clear();
             // The mix lists count analog and digital channels together.
-            uint inchn=BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum;
-            uint outchn = BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum;
+            uint inchn=(uint)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
+            uint outchn = (uint)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
             for (int i=0;i<inchn;++i)
                 cmbSetMixIn.Items.Add(_szInputChn + (i + 1));
 
@@ -163,6 +162,7 @@ namespace Ixdenex.app.SettingForm
         /// </summary>
         public void InitGpioStateUpdate(object obj, NetEventArgs e)
         {
+            GpioChnSelect_Click(ActiveGpiOnum, null);
             InitGpioState();
         }
         public void InitGpioState()
@@ -181,7 +181,7 @@ namespace Ixdenex.app.SettingForm
             {
                 cmbSetLevelChn.Items.Clear();
                 // The channel count is analog plus digital inputs, shown 1-based.
-                uint n = BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbSetLevelChn.Items.Add(_szInputChn + i);
@@ -206,7 +206,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoSetLevelOut.Checked)
             {
                 cmbSetLevelChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbSetLevelChn.Items.Add(_szOutputChn + i);
@@ -434,7 +434,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoSetMuteIn.Checked)
             {
                 cmbSetMuteChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbSetMuteChn.Items.Add(_szInputChn + i);
@@ -459,7 +459,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoSetMuteOut.Checked)
             {
                 cmbSetMuteChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbSetMuteChn.Items.Add(_szOutputChn + i);
@@ -482,7 +482,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoDisMuteIn.Checked)
             {
                 cmbDisMuteChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbDisMuteChn.Items.Add(_szInputChn + i);
@@ -505,7 +505,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoDisMuteOut.Checked)
             {
                 cmbDisMuteChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbDisMuteChn.Items.Add(_szOutputChn + i);
@@ -529,7 +529,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoDisLevelIn.Checked)
             {
                 cmbDisLevelChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleInfo.InDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbDisLevelChn.Items.Add(_szInputChn + i);
@@ -552,7 +552,7 @@ namespace Ixdenex.app.SettingForm
             if (rdoDisLevelOut.Checked)
             {
                 cmbDisLevelChn.Items.Clear();
-                uint n = BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum;
+                uint n = (uint)(BasicConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleInfo.OutDigitChnNum);
                 for (int i = 1; i < n + 1; i++)
                 {
                     cmbDisLevelChn.Items.Add(_szOutputChn + i);

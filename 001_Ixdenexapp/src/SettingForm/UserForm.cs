@@ -8,9 +8,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
-using Ixdenex.bas.Core.Protocal;
+using static Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
-using Ixdenex.bas.Core.SubDevice;
+using static Ixdenex.bas.Core.SubDevice;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Helper;
 using Ixdenex.app.Configuration;
@@ -174,7 +174,7 @@ namespace Ixdenex.app.SettingForm
                 button_Add.Enabled = CurrentIsAdmin;
                 button_Delete.Enabled = CurrentIsAdmin;
 
-                label_CurrentUser.Text=g_rs_man.GetString("UserForm_CurrentUser",g_cul)+":" + DevManager.CurrentUser.Name + "   "+ g_rs_man.GetString("UserForm_UserType",g_cul)+":" + g_rs_man.GetString("UserForm_Admin",g_cul);
+                label_CurrentUser.Text=g_rs_man.GetString("UserForm_CurrentUser",g_cul)+":" + DevManager.CurrentUser.Name + "   "+ g_rs_man.GetString("UserForm_UserType",g_cul)+":" + g_rs_man.GetString(CurrentIsAdmin ? "UserForm_Admin" : "UserForm_CommonUser",g_cul);
 
                 DevManager.SetUsered += UserInfoManager_SetUsered;
                 DevManager.GetUsered += UserInfoManager_GetUsered;
