@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
 using Ixdenex.app.View.SimpleView;
@@ -9,6 +10,7 @@ using Ixdenex.bas.NetData;
 using Ixdenex.gui;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.bas.Core.Protocal;
 
 namespace Ixdenex.Tests
 {
@@ -136,5 +138,30 @@ namespace Ixdenex.Tests
             Assert.DoesNotContain(dca, Inputs.ViewList);
             Assert.Equal(0, input.InpViewData.ValidChanGain.Value);
         });
+    }
+
+    /// <summary>The scene list (the main window's scene popup), filled from the device's list.</summary>
+    public class SceneViewTests : IClassFixture<StandIn>
+    {
+        [Fact]
+        public void TheSceneListIsFilledFromTheDevicesPresetList()
+        {
+            var scenes = new SceneView();
+            var grid = (DataGridView)scenes.Controls.Find("dataGridView12", true)[0];
+            string defaultName = (string)grid.Rows[0].Cells[1].Value;
+            StandIn.Login();
+            try
+            {
+                StandIn.Await(h => DevManager.PresetNameSeted += h, h => DevManager.PresetNameSeted -= h,
+                    () => DevManager.CurrentPresetInfo.SetName(3, "Stage", 0, 0));
+                var list = StandIn.Await(h => DevManager.PresetGeted += h, h => DevManager.PresetGeted -= h,
+                    DevManager.CurrentPresetInfo.GetPresetList);
+                Assert.NotNull(list);
+                Assert.Equal(new object[] { defaultName, (ushort)1, "Stage", (ushort)3 },
+                    new[] { grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells["Pid"].Value, grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells["Pid"].Value });
+                Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.CellTemplate is DataGridViewCustomer2ButtonCell);
+            }
+            finally { DevManager.LoginOff(); }
+        }
     }
 }
