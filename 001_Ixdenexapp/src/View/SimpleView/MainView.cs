@@ -58,7 +58,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             ChangeReource();
             BorderWidth = 0f;
-            Height = _bar.Height + 370;
+            Height = _bar.Height + 370 + SystemInformation.HorizontalScrollBarHeight;
             Controls.Add(_viewPanel);
             Controls.Add(_bar);
             CreateDcaViews();
