@@ -7,7 +7,7 @@ namespace Ixdenex.gui.Controls
     /// <summary>
     /// Status-strip progress label: DisBackColor (or BackImage) as background, the share
     /// Value / (MaxValue - MinValue) filled with the ProBackColor to ProBackColor1 gradient (or
-    /// ProcessImage), and MyText centred over it in FdisColor.
+    /// ProcessImage), and MyText centred over it: in FdisColor over the empty bar, in ForeColor over a filled one.
     /// </summary>
     public class MyToolStripLabel : ToolStripLabel
     {
@@ -63,7 +63,7 @@ namespace Ixdenex.gui.Controls
                     g.Restore(state);
                 }
             }
-            TextRenderer.DrawText(g, _myText, Font, rect, FdisColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, _myText, Font, rect, width > 0 ? ForeColor : FdisColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 }

@@ -69,6 +69,9 @@ namespace Ixdenex.app.View.SimpleView
             set { _list.Visible = _showList = value; }
         }
 
+        // Under Mono a menu item's shortcut lookup casts the key's top-level control to Form; in a popup it is the drop-down.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         public virtual void ChangeLanuage()
         {
             _search.Text = Lang.Get("DevForm");

@@ -36,6 +36,9 @@ namespace Ixdenex.app.View.SimpleView
             ChangeLanguage();
         }
 
+        // Under Mono a menu item's shortcut lookup casts the key's top-level control to Form; in a popup it is the drop-down.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) => TopLevelControl is Form && base.ProcessCmdKey(ref msg, keyData);
+
         public void ChangeLanguage()
         {
             _lblIp.Text = Lang.Get("NetCfgForm_IP");
