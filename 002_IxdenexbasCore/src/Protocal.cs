@@ -820,11 +820,11 @@ namespace Ixdenex.bas.Core
             // thread can still find it.
             AddRecordtoSndlist(rec);
             var bData = DataPack.ToBytes(stMsgBody);
-            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
-            // The timer starts only after the first send, so the first resend comes a full
-            // interval later.
+            // The timer starts before the send: a fast reply on the parsing thread stops it only
+            // once it runs (Mono's timer breaks when stopped while it is being started).
             rec.Timer.Enabled = true;
             rec.Timer.Start();
+            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
             return true;
         }
 
@@ -959,9 +959,9 @@ namespace Ixdenex.bas.Core
             rec.Timer.ParamString = targetIp;
             AddRecordtoSndlist(rec);
             var bData = DataPack.ToBytes(stMsgBody);
-            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
             rec.Timer.Enabled = true;
             rec.Timer.Start();
+            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
             return true;
         }
 
@@ -999,9 +999,9 @@ namespace Ixdenex.bas.Core
             rec.Timer.ParamString = targetIp;
             AddRecordtoSndlist(rec);
             var bData = DataPack.ToBytes(stMsgBody);
-            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
             rec.Timer.Enabled = true;
             rec.Timer.Start();
+            UDP.UdpSend(targetIp, ref bData, (int)stMsgBody.MsgLen);
             return true;
         }
 

@@ -29,6 +29,8 @@ namespace Ixdenex.Tests
     {
         protected static readonly List<string> Boxes = new List<string>();
         protected static string SceneName, FileName;
+        protected static DialogResult Reply = DialogResult.Cancel;
+        protected static readonly HashSet<Type> Shut = new HashSet<Type>();
         private static readonly HashSet<Form> Answered = new HashSet<Form>();
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
@@ -44,19 +46,18 @@ namespace Ixdenex.Tests
         {
             T page = null;
             using (var host = new Form())
-            using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 _ = host.Handle;
                 DevManager.Instance.Start(host);
-                answer.Tick += Answer;
-                answer.Start();
-                Boxes.Clear();
                 try
                 {
-                    Login();
-                    page = open();
-                    page.Show();
-                    job(page);
+                    Answering(() =>
+                    {
+                        Login();
+                        page = open();
+                        page.Show();
+                        job(page);
+                    });
                 }
                 finally
                 {
@@ -64,6 +65,18 @@ namespace Ixdenex.Tests
                     page?.Dispose();
                     DevManager.Instance.Start(null);
                 }
+            }
+        }
+
+        /// <summary>Runs job while the dialogs it opens are answered (message boxes get Reply, forms of a type in Shut are closed).</summary>
+        protected static void Answering(Action job)
+        {
+            using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                answer.Tick += Answer;
+                answer.Start();
+                Boxes.Clear();
+                job();
             }
         }
 
@@ -97,7 +110,12 @@ namespace Ixdenex.Tests
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Boxes.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                    f.Close();
+                    f.DialogResult = Reply;
+                }
+                else if (Shut.Contains(f.GetType()))
+                {
+                    Boxes.Add(f.GetType().Name);
+                    f.BeginInvoke((Action)(() => { if (f.CancelButton is Button b) b.PerformClick(); else f.Close(); }));
                 }
                 else if (f is SceneNameForm)
                     f.BeginInvoke((Action)(() =>

@@ -142,6 +142,8 @@ namespace Ixdenex.bas.Manager
             BLoadTopo = false;
             DownLoadTopo(0, null);
             SendData(ip, new byte[0], EInfoType.MsgSysmuteGetReq, 0);
+            // The scene list of the main window's scene popup (SceneView, PresetGeted).
+            CurrentPresetInfo.GetPresetList();
         }
 
         private static void OnLogout(CorePackData p)

@@ -95,6 +95,17 @@ namespace Ixdenex.app.View.SimpleView
             _flows.Add(Tuple.Create(flow, view, button));
         }
 
+        /// <summary>The bar's texts in the language chosen now.</summary>
+        public override void ChangeLanguage()
+        {
+            base.ChangeLanguage();
+            ChangeReource();
+            foreach (var side in _sideLabels)
+                side.Value.Text = g_rs_man.GetString(side.Key == Out ? "MainView_Output" : "MainView_Input", g_cul);
+            foreach (var f in _flows)
+                f.Item3.Text = f.Item1.ViewTextKey == null ? f.Item1.ViewName : g_rs_man.GetString(f.Item1.ViewTextKey, g_cul) ?? f.Item1.ViewName;
+        }
+
         /// <summary>Gives the view the boxes of the current channel of its side (or the module-wide data).</summary>
         private void SetData(FlowViewData flow, BaseView view)
         {

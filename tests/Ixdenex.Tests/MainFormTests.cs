@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Ixdenex.app;
+using Ixdenex.app.Configuration;
+using Ixdenex.app.Forms;
+using Ixdenex.app.Langs;
+using Ixdenex.app.SettingForm;
+using Ixdenex.app.Service;
+using Ixdenex.app.ThemeForm;
+using Ixdenex.app.View.SimpleView;
+using Ixdenex.bas.Core;
+using Ixdenex.bas.DspParams;
+using Ixdenex.bas.Manager;
+using Ixdenex.gui.Controls;
+using Ixdenex.gui.Controls.Popup;
+using Ixdenex.gui.Lib;
+using Ixdenex.gui.UserControls;
+using Xunit;
+using static Ixdenex.bas.Core.Protocal;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>
+    /// The main window started as Program starts it (DevManager started on it, then shown) against the stand-in; the
+    /// jobs are driven through its own menu items, buttons and handlers on the test thread, which pumps.
+    /// </summary>
+    public class MainFormTests : PageTests, IClassFixture<MainFormTests.Window>
+    {
+        public class Window : StandIn, IDisposable
+        {
+            public readonly MainForm Form;
+
+            public Window()
+            {
+                Form = new MainForm();
+                DevManager.Instance.Start(Form);
+                ParamResetService.Init();
+                Form.Show();
+                Pump(() => Get<SmartPanel>(Form, "panelInput").Controls.Count > 0, 20);
+            }
+
+            /// <summary>The window stays (its closing ends the process); its handlers leave the events of the session.</summary>
+            public new void Dispose()
+            {
+                foreach (var source in new object[] { typeof(DevManager), typeof(ParmControl), DevManager.CurrentVertex })
+                    foreach (var field in (source as Type ?? source.GetType()).GetFields(BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic)
+                                 .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && f.IsStatic == source is Type))
+                    {
+                        var target = source is Type ? null : source;
+                        var d = (Delegate)field.GetValue(target);
+                        foreach (var h in d?.GetInvocationList().Where(h => h.Target == Form) ?? new Delegate[0])
+                            d = Delegate.Remove(d, h);
+                        field.SetValue(target, d);
+                    }
+                Form.Hide();
+                DevManager.Instance.Start(null);
+                base.Dispose();
+            }
+        }
+
+        private readonly MainForm _f;
+
+        public MainFormTests(Window w)
+        {
+            _f = w.Form;
+            Reply = DialogResult.Cancel;
+        }
+
+        private T F<T>(string field) => Get<T>(_f, field);
+
+        private void Click(string item) => F<ToolStripItem>(item).PerformClick();
+
+        private string Say(string key) => F<ResourceManager>("g_rs_man").GetString(key);
+
+        private BaseView[] Strips(string panel) => F<SmartPanel>(panel).Controls[0].Controls[0].Controls.OfType<BaseView>().ToArray();
+
+        private static Inputter Input(int i) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
+
+        private static Outputter Output(int i) => (Outputter)DevManager.CurrentVertex.DspParamDic["Output"][i];
+
+        private void LogOut()
+        {
+            Call(_f, "ConStatusLable_DClick");
+            Pump(() => !DevManager.ConnState && F<MyToolStripLabel>("progressBarInfo").MyText == Say("MainForm_StatusUnlink"));
+        }
+
+        [Fact]
+        public void StartShowsTheStripsAndTheSearchListsTheStandIn()
+        {
+            Assert.Equal(new[] { 16, 16 }, new[] { Strips("panelInput").OfType<InputView>().Count(), Strips("panelOutput").OfType<OutputView>().Count() });
+            Assert.True(F<MainView>("_panelDetail").Visible);
+            Click("SearchBtn");
+            Assert.True(F<Popup>("_searchPopup").Visible);
+            var list = F<DevListView>("_devListView").Controls.OfType<ListBox>().Single();
+            Pump(() => list.Items.Cast<LogicDevice>().Any(d => d.Ip.Equals(StandIn.Ip)));
+            F<Popup>("_searchPopup").Close();
+        }
+
+        [Fact]
+        public void LoginFromTheWindowDownloadsIntoTheStripsAndAWrongPasswordIsRefused()
+        {
+            Answering(() =>
+            {
+                Login();
+                int want = Input(1).ChanGain.Value == -650 ? -1250 : -650;
+                lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+                Input(1).ChanGain.Value = want;
+                Assert.NotNull(ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetVertexRes, 3000));
+                var gain = (LevelTrackBar)Strips("panelInput")[1].Controls.Find("levelTrackBar_Gain", true)[0];
+                LogOut();
+                Assert.Equal(0, gain.CurrentValue);
+
+                var progress = new List<float>();
+                EventHandler<NetEventArgs> loading = (s, e) => progress.Add(F<MyToolStripLabel>("progressBarInfo").Value);
+                DevManager.TopoDownLoading += loading;
+                var view = F<LoginView>("_myLoginView");
+                Action<string> login = pwd =>
+                {
+                    Click("ConnectBtn");
+                    Assert.True(F<Popup>("_loginPopup").Visible);
+                    view.ShowIp(new LogicDevice { Ip = StandIn.Ip });
+                    view.Controls.Find("user", true)[0].Text = "admin";
+                    view.Controls.Find("pwd", true)[0].Text = pwd;
+                    ((Button)view.Controls.Find("connect", true)[0]).PerformClick();
+                };
+                login("wrong");
+                Pump(() => Boxes.Count > 0);
+                login(StandIn.Password);
+                Pump(() => gain.CurrentValue == want);
+                DevManager.TopoDownLoading -= loading;
+                Assert.Equal(new[] { Say("MainForm_LoginFailed") }, Boxes);
+                Assert.Equal(StandIn.Ip.ToString(), F<MyToolStripLabel>("progressBarInfo").MyText);
+                Assert.Contains(progress, p => p > 0 && p < 100);
+                Assert.True(F<ToolStripItem>("toolStrip_DevSet").Enabled && !F<ToolStripItem>("ToolStripMenuItem_New").Enabled);
+                LogOut();
+            });
+        }
+
+        [Fact]
+        public void FilesAreSavedOpenedAndNewedOfflineAndADatFileGoesIntoTheDevicesScene()
+        {
+            var files = new[] { ".dat", ".xml" }.Select(e => Path.Combine(Path.GetTempPath(), "set-" + Guid.NewGuid() + e)).ToArray();
+            Answering(() =>
+            {
+                foreach (var file in files)
+                {
+                    FileName = file;
+                    Input(3).Mute.Value = true;
+                    Call(_f, "SaveSubMenuItem_Click");
+                    Pump(() => File.Exists(file));
+                    Reply = DialogResult.No;
+                    Click("ToolStripMenuItem_New");
+                    Assert.False(Input(3).Mute.Value);
+                    Call(_f, "OpenSubMenuItem_Click");
+                    Pump(() => Input(3).Mute.Value);
+                }
+                Login();
+                Input(3).Mute.Value = false;
+                FileName = files[0];
+                Call(_f, "OpenSubMenuItem_Click");
+                Pump(() => Input(3).Mute.Value);
+                Input(3).Mute.Value = false;
+                LogOut();
+            });
+            foreach (var file in files) File.Delete(file);
+        }
+
+        [Fact]
+        public void LanguageMenuRetextsTheWindowAndItsViewsAndKeepsTheChoice()
+        {
+            string was = DeviceConfig.SysConfig.Language;
+            var languages = new Dictionary<string, ResourceManager>
+            {
+                ["ToolStripMenuItem_CN"] = chs.ResourceManager, ["ToolStripMenuItem_CHT"] = cht.ResourceManager,
+                ["ToolStripMenuItem_FR"] = fr.ResourceManager, ["ToolStripMenuItem_EN"] = en.ResourceManager,
+            };
+            var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<CheckBox>()).First();
+            foreach (var language in languages.OrderBy(l => F<ToolStripItem>(l.Key).Tag.Equals(was)))
+            {
+                Click(language.Key);
+                Assert.Equal(F<ToolStripItem>(language.Key).Tag, DeviceConfig.LoadSysConfig().Language);
+                Assert.Equal(language.Value.GetString("MainForm_File"), F<ToolStripItem>("ToolStripMenuItem_File").Text);
+                Assert.Equal(language.Value.GetString("InputSourceView_Text"), bar.Text);
+            }
+        }
+
+        [Fact]
+        public void WindowMenuOpensAndClosesTheDetailViewsAndShowsWhatIsOpen()
+        {
+            var main = F<MainView>("_panelDetail");
+            main.CloseAllForm();
+            Click("toolStrip_OpenInput");
+            Assert.Equal(new[] { false, true }, new[] { main.IsClosedInput(), main.IsClosedOutput() });
+            Click("toolStrip_OpenOutput");
+            Call(_f, "OpenWindowMenuUpdate");
+            Assert.True(F<ToolStripMenuItem>("toolStrip_OpenAll").Checked);
+            Assert.All(ViewCollection.BaseMainViewDic.Values, v => Assert.True(v.Visible && v.IsHandleCreated));
+            Click("toolStrip_OpenAll");
+            Assert.True(main.IsClosedAll());
+        }
+
+        [Fact]
+        public void QuickButtonsSetEveryChannelCtrlMMutesTheOutputsTheArrowsPageAndTheLockLocks()
+        {
+            var inputs = Strips("panelInput").OfType<InputView>().Select(v => (InputViewData)v.ViewData).ToArray();
+            foreach (var on in new[] { true, false })
+            {
+                foreach (var button in new[] { "radioCheckButton_M", "radioCheckButton1", "radioCheckButton3" })
+                    F<CheckedButton>(button).Checked = on;
+                Assert.All(inputs, d => Assert.Equal(new[] { on, on, on }, new[] { d.Mute.Value, d.Phant.Value, d.EqualizerBypass.Value }));
+                Key(Keys.M);
+                Assert.All(Enumerable.Range(0, 16), i => Assert.Equal(on, Output(i).Mute.Value));
+            }
+            var panel = F<SmartPanel>("panelInput");
+            Call(_f, "InDown_Click");
+            Pump(() => panel.GetScrollPosition() < 0 && F<CheckedButton>("inUp").Enabled);
+            Call(_f, "InUp_Click");
+            Pump(() => panel.GetScrollPosition() == 0);
+            Click("lockBtn");
+            Assert.True(Win32.LockControl);
+            Click("lockBtn");
+            Assert.False(Win32.LockControl);
+        }
+
+        [Fact]
+        public void CtrlCAndCtrlVCopyOneStripIntoAnother()
+        {
+            var strips = Strips("panelInput");
+            Input(4).ChanGain.Value = -900;
+            strips[4].IsSelected = true;
+            Key(Keys.C);
+            strips[4].IsSelected = false;
+            strips[6].IsSelected = true;
+            Key(Keys.V);
+            strips[6].IsSelected = false;
+            Assert.Equal(-900, Input(6).ChanGain.Value);
+            Input(4).ChanGain.Value = Input(6).ChanGain.Value = 0;
+        }
+
+        [Fact]
+        public void ScenePopupListsTheScenesAndSaveSceneStoresAChange()
+        {
+            Answering(() =>
+            {
+                Login();
+                Click("SceneBtn");
+                Assert.True(F<Popup>("_sceneViewPopup").Visible);
+                var grid = (DataGridView)F<SceneView>("_sceneView").Controls.Find("dataGridView12", true)[0];
+                Pump(() => grid.Rows[0].Cells["Pid"].Value != null);
+                Input(5).Mute.Value = !Input(5).Mute.Value;
+                Pump(() => F<ToolStripItem>("Button_SaveSence").Enabled);
+                bool saved = false;
+                EventHandler<NetEventArgs> up = (s, e) => saved = e.Result == StrCode.Success;
+                DevManager.TopoUpLoaded += up;
+                Click("Button_SaveSence");
+                Pump(() => saved);
+                DevManager.TopoUpLoaded -= up;
+                F<Popup>("_sceneViewPopup").Close();
+                LogOut();
+            });
+        }
+
+        [Fact]
+        public void SettingsAndHelpMenusOpenTheirDialogs()
+        {
+            var dialogs = new[] { typeof(DevsetForm), typeof(PanelForm), typeof(CcDForm), typeof(FormAbout) };
+            Shut.UnionWith(dialogs);
+            try
+            {
+                Answering(() =>
+                {
+                    Login();
+                    foreach (var item in new[] { "toolStrip_DevSet", "toolStrip_Panel", "toolStrip_CCGen", "toolStrip_About" })
+                        Click(item);
+                    LogOut();
+                    Assert.Equal(dialogs.Select(t => t.Name), Boxes);
+                });
+            }
+            finally
+            {
+                Shut.Clear();
+            }
+        }
+
+        [Fact]
+        public void UpgradeSendsTheImageWithProgressAndEndsTheSessionWithItsResult()
+        {
+            FileName = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid() + ".upd");
+            File.WriteAllBytes(FileName, new byte[5000]);
+            var progress = new List<float>();
+            EventHandler<NetEventArgs> sending = (s, e) => progress.Add(F<MyToolStripLabel>("progressBarInfo").Value);
+            Answering(() =>
+            {
+                Login();
+                DevManager.UpdateImageing += sending;
+                Call(_f, "UpgradeSubMenuItem_Click");
+                Pump(() => Boxes.Count > 0);
+                DevManager.UpdateImageing -= sending;
+                Assert.Equal(new[] { Say("MainForm_UpgradeComplete") }, Boxes);
+            });
+            File.Delete(FileName);
+            Assert.Contains(progress, p => p > 0 && p < 100);
+            Assert.False(DevManager.ConnState);
+        }
+
+        [Fact]
+        public void LampsShowTheGpioLevelsAndTheMetersMoveWhileLoggedIn()
+        {
+            var lamps = F<List<CheckedButton>>("_btnGpioStatus");
+            var meter = (LevelDisplay)Strips("panelInput")[0].Controls.Find("levelDisplay_Meter", true)[0];
+            Answering(() =>
+            {
+                Login();
+                Pump(() => lamps.All(l => l.UnEnabledColor == Color.Pink) && meter.CurrentValue > meter.MinValue);
+                LogOut();
+            });
+            Assert.All(lamps, l => Assert.Equal(Color.Gray, l.UnEnabledColor));
+        }
+
+        [Fact]
+        public void ReconnectDialogComesWhenTheDeviceGoesAwayAndIgnoreGivesItUp()
+        {
+            int port = UDP.DevicePort;
+            var search = DevManager.SearchEndPoint;
+            var gone = new StandIn();
+            Shut.Add(typeof(ReConnectForm));
+            try
+            {
+                Answering(() =>
+                {
+                    Login();
+                    Get<Process>(gone, "_process").Kill();
+                    Pump(() => Boxes.Contains(nameof(ReConnectForm)) && !DevManager.IsReconnect, 30);
+                });
+            }
+            finally
+            {
+                Shut.Clear();
+                UDP.DevicePort = port;
+                DevManager.SearchEndPoint = search;
+            }
+            Assert.False(DevManager.ConnState);
+        }
+
+        private void Key(Keys key) => _f.GetType().GetMethod("MainForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(_f, new object[] { _f, new KeyEventArgs(Keys.Control | key) });
+    }
+}
