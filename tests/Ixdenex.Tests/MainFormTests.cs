@@ -23,10 +23,20 @@ using Ixdenex.gui.Controls.Popup;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using Xunit.Abstractions;
 using static Ixdenex.bas.Core.Protocal;
+
+[assembly: TestCollectionOrderer("Ixdenex.Tests.MainWindowLast", "Ixdenex.Tests")]
 
 namespace Ixdenex.Tests
 {
+    /// <summary>The main window's tests run last: the window takes the run's shared views, and they go with it.</summary>
+    public class MainWindowLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections) =>
+            collections.OrderBy(c => c.DisplayName.Contains(nameof(MainFormTests)));
+    }
+
     /// <summary>
     /// The main window started as Program starts it (DevManager started on it, then shown) against the stand-in; the
     /// jobs are driven through its own menu items, buttons and handlers on the test thread, which pumps.
@@ -44,24 +54,18 @@ namespace Ixdenex.Tests
                 ParamResetService.Init();
                 Form.Show();
                 Pump(() => Get<SmartPanel>(Form, "panelInput").Controls.Count > 0, 20);
+                // Its views are the run's cached ones, which other tests left on older sets: rebound as after a new set.
+                Form.GetType().GetMethod("ReBindDataEvent_Handle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[2]);
             }
 
-            /// <summary>The window stays (its closing ends the process); its handlers leave the events of the session.</summary>
+            /// <summary>Ends the session; the window goes with its popups (disposed: closing it ends the process).</summary>
             public new void Dispose()
             {
-                foreach (var source in new object[] { typeof(DevManager), typeof(ParmControl), DevManager.CurrentVertex })
-                    foreach (var field in (source as Type ?? source.GetType()).GetFields(BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic)
-                                 .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && f.IsStatic == source is Type))
-                    {
-                        var target = source is Type ? null : source;
-                        var d = (Delegate)field.GetValue(target);
-                        foreach (var h in d?.GetInvocationList().Where(h => h.Target == Form) ?? new Delegate[0])
-                            d = Delegate.Remove(d, h);
-                        field.SetValue(target, d);
-                    }
-                Form.Hide();
-                DevManager.Instance.Start(null);
                 base.Dispose();
+                DevManager.Instance.Start(null);
+                foreach (var popup in new[] { "_searchPopup", "_sceneViewPopup", "_loginPopup" })
+                    Get<Popup>(Form, popup).Dispose();
+                Form.Dispose();
             }
         }
 
@@ -125,8 +129,11 @@ namespace Ixdenex.Tests
                 {
                     Click("ConnectBtn");
                     Assert.True(F<Popup>("_loginPopup").Visible);
+                    var user = view.Controls.Find("user", true)[0];
+                    var key = Message.Create(user.Handle, 0x100, (IntPtr)Keys.A, IntPtr.Zero);
+                    user.PreProcessMessage(ref key);
                     view.ShowIp(new LogicDevice { Ip = StandIn.Ip });
-                    view.Controls.Find("user", true)[0].Text = "admin";
+                    user.Text = "admin";
                     view.Controls.Find("pwd", true)[0].Text = pwd;
                     ((Button)view.Controls.Find("connect", true)[0]).PerformClick();
                 };

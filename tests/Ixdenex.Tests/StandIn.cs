@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
@@ -31,6 +32,9 @@ namespace Ixdenex.Tests
             _process.StandardOutput.ReadLine();
             new Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
             UDP.DevicePort = port;
+            // A new device at this address: a login asks it for its info, not what an earlier stand-in told.
+            var known = (System.Collections.IDictionary)typeof(SubDevice).GetField("Devices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (known) known.Remove(Ip);
             DevManager.SearchEndPoint = new IPEndPoint(Ip, port);
             ProtocolSession.EnsureStarted();
         }
