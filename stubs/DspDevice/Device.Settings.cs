@@ -30,7 +30,6 @@ namespace DspDevice
         private readonly SerialInfo[] _serial = { new SerialInfo { BaudRate = 9600, DataBits = 8, StopBits = 1 },
             new SerialInfo { BaudRate = 9600, DataBits = 8, StopBits = 1, Port = 1 } };
         private MeterCustomCmd _trace = new MeterCustomCmd { Points = new ushort[512] };
-        private bool _mute;
         private byte[] _danteName;
         private DanteLocalAddr _danteAddr;
         private uint _latency = 1000, _rate = 48000, _encoding = 24;
@@ -42,8 +41,8 @@ namespace DspDevice
         private void InitSettings()
         {
             for (uint i = 0; i < 8; i++) _gpio[i] = new SubDevice.gpiochan_t { Index = i, Onoff = 1, Cmd = new byte[32] };
-            _net = new NetCfgInfo(Encoding.ASCII.GetBytes(EndPoint.Address.ToString()), null, null) { ncMac = Info().Mac };
             var info = Info();
+            _net = new NetCfgInfo(Encoding.ASCII.GetBytes(EndPoint.Address.ToString()), null, null) { ncMac = info.Mac };
             _panel = new ushort[info.InChnnNum + info.InDigitChnNum + info.OutChnnNum + info.OutDigitChnNum];
             _danteAddr = new DanteLocalAddr { Ip = EndPoint.Address.GetAddressBytes(), Mask = new byte[4], Gateway = new byte[4] };
             ClearDante();
@@ -102,20 +101,13 @@ namespace DspDevice
                     Reply(ep, m, EInfoType.MsgSetAliasRes, 0, FieldBytes(_alias, 16));
                     break;
                 case EInfoType.MsgSysmuteGetReq:
-                    Reply(ep, m, EInfoType.MsgSysmuteGetRes, 0, ack: _mute ? 1u : 0u);
-                    break;
-                case EInfoType.MsgSysmuteSetReq:
-                    _mute = m.MsgAck != 0;
-                    foreach (var pc in _sessions.Keys) Reply(pc, m, EInfoType.MsgSysmuteSetRes, 0, ack: _mute ? 1u : 0u);
+                    Reply(ep, m, EInfoType.MsgSysmuteGetRes, 0, ack: 0);  // not muted
                     break;
                 case EInfoType.MsgTelReq:
                     Tel(ep, m, data);
                     break;
                 case EInfoType.MsgUsbPlayReq:
                     Usb(ep, m);
-                    break;
-                case EInfoType.MsgUsbListReq:
-                    Reply(ep, m, EInfoType.MsgUsbListRes, 0, new byte[0]);
                     break;
                 case EInfoType.MsgAudiostreamReq:
                     // A control request starts the stream to its group, a stop ends it; the others read it.

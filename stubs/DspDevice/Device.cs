@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
@@ -139,11 +138,6 @@ namespace DspDevice
                     if (loaded) _current = m.MsgTag;
                     Reply(ep, m, EInfoType.MsgPcTopoLoadRes, (byte)(loaded ? 0 : 1));
                     break;
-                case EInfoType.MsgPcTopoSaveReq:
-                    if (m.MsgTag != 0) SceneAt(m.MsgTag).Blob = _live.ToTopoBlob();
-                    Reply(ep, m, EInfoType.MsgPcTopoSaveRes, (byte)(m.MsgTag != 0 ? 0 : 1));
-                    break;
-                case EInfoType.MsgDspTopoReq: Reply(ep, m, EInfoType.MsgDspTopoRes); break;
                 case EInfoType.MsgPcTopoRecoverReq:
                     Recover(data.Length >= 4 ? (ushort)BitConverter.ToUInt32(data, 0) : m.MsgTag);
                     Reply(ep, m, EInfoType.MsgPcTopoRecoverRes);
@@ -208,7 +202,7 @@ namespace DspDevice
                 Reply(ep, m, EInfoType.MsgPcTopoDownRes, 1);
                 return;
             }
-            var t = new Transfer { Ep = ep, Data = blob, Count = (blob.Length + Chunk - 1) / Chunk, Tag = m.MsgTag };
+            var t = new Transfer { Ep = ep, Data = blob, Count = (blob.Length + Chunk - 1) / Chunk };
             _downs[++_nextId] = t;
             Reply(ep, m, EInfoType.MsgPcTopoDownRes, 0, null, 0, (ushort)t.Count, _nextId, (uint)blob.Length);
         }
@@ -312,9 +306,10 @@ namespace DspDevice
 
         private void ManageScene(IPEndPoint ep, TagNetMsg m)
         {
-            var action = (EDSPTopoAction)m.MsgSub;
-            var id = DataPack.ToStruct<PresetInfo>(m.msg_data).PresetIndex;
-            switch (action)
+            var info = DataPack.ToStruct<PresetInfo>(m.msg_data);
+            var id = info.PresetIndex;
+            var s = Find(id);
+            switch ((EDSPTopoAction)m.MsgSub)
             {
                 case EDSPTopoAction.DSP_TOPO_GET:
                     var per = Chunk / System.Runtime.InteropServices.Marshal.SizeOf(typeof(PresetInfo));
@@ -323,8 +318,8 @@ namespace DspDevice
                     Reply(ep, m, EInfoType.MsgDspTopoManageRes, m.MsgSub, list, m.MsgNum, (ushort)pages, tag: _current);
                     return;
                 case EDSPTopoAction.DSP_TOPO_ADD:
-                    if (id != 0 && Find(id) == null)
-                        _scenes[id] = new Scene { Name = SubDevice.Text(DataPack.ToStruct<PresetInfo>(m.msg_data).PresetName), Blob = _live.ToTopoBlob() };
+                    if (id != 0 && s == null)
+                        _scenes[id] = new Scene { Name = SubDevice.Text(info.PresetName), Blob = _live.ToTopoBlob() };
                     break;
                 case EDSPTopoAction.DSP_TOPO_DELETE:
                     if (id != _current) _scenes.Remove(id);
@@ -333,10 +328,7 @@ namespace DspDevice
                     Recover(id);
                     break;
                 case EDSPTopoAction.DSP_TOPO_SET_PRESET_NAME:
-                    if (Find(id) != null) Find(id).Name = SubDevice.Text(DataPack.ToStruct<PresetInfo>(m.msg_data).PresetName);
-                    break;
-                case EDSPTopoAction.DSP_TOPO_SET_DEF:
-                    if (Find(id) != null) _startup = id;
+                    if (s != null) s.Name = SubDevice.Text(info.PresetName);
                     break;
             }
             Reply(ep, m, EInfoType.MsgDspTopoManageRes, m.MsgSub, DataPack.ToBytes(Preset(id)));
@@ -424,21 +416,6 @@ namespace DspDevice
             var b = DataPack.ToBytes(m);
             BitConverter.GetBytes(DataPack.CalCrc32(b, m.MsgLen)).CopyTo(b, 28);
             _socket.SendTo(b, (int)m.MsgLen, SocketFlags.None, ep);
-        }
-
-        private static byte[] Fixed(byte[] src, int size)
-        {
-            var b = new byte[size];
-            if (src != null) Array.Copy(src, b, Math.Min(size, src.Length));
-            return b;
-        }
-
-        private static byte[] FieldBytes(string text, int size)
-        {
-            var b = new byte[size];
-            var t = Encoding.UTF8.GetBytes(text ?? "");
-            Array.Copy(t, b, Math.Min(t.Length, size - 1));
-            return b;
         }
     }
 }

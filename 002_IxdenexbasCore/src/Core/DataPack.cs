@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace Ixdenex.bas.Core
 {
@@ -82,13 +81,7 @@ namespace Ixdenex.bas.Core
         /// </summary>
         public static bool CheckTopoValid(byte[] topo)
         {
-            if (topo == null || topo.Length < Topo_S.HeaderLen || Encoding.ASCII.GetString(topo, 0, 4) != Topo_S.Magic)
-                return false;
-            var len = BitConverter.ToUInt32(topo, 4);
-            if (len != topo.Length - Topo_S.HeaderLen) return false;
-            var payload = new byte[len];
-            Array.Copy(topo, Topo_S.HeaderLen, payload, 0, len);
-            return CalCrc32(payload, len) == BitConverter.ToUInt32(topo, 8);
+            return Topo_S.Unwrap(topo) != null;
         }
 
         private static uint[] MakeCrcTable()

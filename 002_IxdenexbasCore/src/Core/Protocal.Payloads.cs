@@ -29,7 +29,7 @@ namespace Ixdenex.bas.Core
             public string PresetStr
             {
                 get { return System.Text.Encoding.UTF8.GetString(Fixed(Name, 16)); }
-                set { Name = Fixed(Fixed(System.Text.Encoding.UTF8.GetBytes(value ?? ""), 15), 16); }
+                set { Name = FieldBytes(value, 16); }
             }
         }
 
@@ -321,11 +321,17 @@ namespace Ixdenex.bas.Core
         }
 
         /// <summary>Copies src into a zero-filled array of the given size (cut if longer).</summary>
-        internal static byte[] Fixed(byte[] src, int size)
+        public static byte[] Fixed(byte[] src, int size)
         {
             var b = new byte[size];
             if (src != null) Array.Copy(src, b, Math.Min(size, src.Length));
             return b;
+        }
+
+        /// <summary>Text as a NUL-terminated field of size bytes (at most size-1 bytes of UTF-8).</summary>
+        public static byte[] FieldBytes(string text, int size)
+        {
+            return Fixed(Fixed(System.Text.Encoding.UTF8.GetBytes(text ?? ""), size - 1), size);
         }
     }
 }

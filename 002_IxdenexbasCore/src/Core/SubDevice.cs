@@ -77,7 +77,6 @@ namespace Ixdenex.bas.Core
         public class devinfo
         {
             public AudDev_t Info;
-            public IPAddress Ip;
             public int sourceIndex;
             public MainCtrlInfoT MainCtrlInfo = new MainCtrlInfoT();
             public Topo_S.topomatStruct_t topomatStruct = new Topo_S.topomatStruct_t();
@@ -183,7 +182,7 @@ namespace Ixdenex.bas.Core
             {
                 devinfo dev;
                 if (!Devices.TryGetValue(ip, out dev))
-                    Devices[ip] = dev = new devinfo { Ip = ip };
+                    Devices[ip] = dev = new devinfo();
                 dev.Info = info;
                 dev.MainCtrlInfo.MainCtrlAlias = Text(info.DevAlias);
                 return dev;
@@ -194,6 +193,13 @@ namespace Ixdenex.bas.Core
         {
             lock (Devices)
                 return Devices.TryGetValue(ip, out dev);
+        }
+
+        /// <summary>Changes the entry of a known device; an unknown address is ignored.</summary>
+        private static void Set(IPAddress ip, Action<devinfo> change)
+        {
+            devinfo dev;
+            if (GetDevInfo(ip, out dev)) change(dev);
         }
 
         public static bool IsDevValid(IPAddress ip)
@@ -210,31 +216,24 @@ namespace Ixdenex.bas.Core
 
         public static void SetDevOnLine(IPAddress ip)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev))
-            {
-                dev.IsOnline = true;
-                dev.LastAlive = DateTime.Now;
-            }
+            Set(ip, d => { d.IsOnline = true; d.LastAlive = DateTime.Now; });
         }
 
         public static void SetDevOffLine(IPAddress ip)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.IsOnline = false;
+            Set(ip, d => d.IsOnline = false);
         }
 
         /// <summary>A packet came from the device: it is alive now.</summary>
         public static void SetOnlinePlus(IPAddress ip)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.LastAlive = DateTime.Now;
+            Set(ip, d => d.LastAlive = DateTime.Now);
         }
 
         public static void SetUserInfo(IPAddress ip, ref tagUserInfo user)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.UserInfo = user;
+            var u = user;
+            Set(ip, d => d.UserInfo = u);
         }
 
         public static tagUserInfo GetUserInfo(IPAddress ip)
@@ -245,21 +244,19 @@ namespace Ixdenex.bas.Core
 
         public static void SetDevGpioInfoToList(IPAddress ip, gpioinfo_t info)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.GpioInfo = info;
+            Set(ip, d => d.GpioInfo = info);
         }
 
         public static void SetDevTopomatStruct(IPAddress ip, ref Topo_S.topomatStruct_t topo)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.topomatStruct = topo;
+            var t = topo;
+            Set(ip, d => d.topomatStruct = t);
         }
 
         /// <summary>Where the next downloaded topology of this device is written (null: nowhere).</summary>
         public static void SetDevTopoSavePath(IPAddress ip, string path)
         {
-            devinfo dev;
-            if (GetDevInfo(ip, out dev)) dev.TopoSavePath = path;
+            Set(ip, d => d.TopoSavePath = path);
         }
 
         public static bool GetDevTopoSavePath(IPAddress ip, out string path)

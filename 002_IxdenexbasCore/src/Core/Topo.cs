@@ -10,8 +10,8 @@ namespace Ixdenex.bas.Core
     /// </summary>
     public static class Topo_S
     {
-        public const string Magic = "IXTP";
-        public const int HeaderLen = 12;
+        private const string Magic = "IXTP";
+        private const int HeaderLen = 12;
 
         /// <summary>Wraps a payload in the blob header that DataPack.CheckTopoValid checks.</summary>
         public static byte[] Wrap(byte[] payload)
@@ -24,13 +24,15 @@ namespace Ixdenex.bas.Core
             return blob;
         }
 
-        /// <summary>The payload of a valid blob, or null.</summary>
+        /// <summary>The payload of a valid blob (magic, length and CRC-32 right), or null.</summary>
         public static byte[] Unwrap(byte[] blob)
         {
-            if (!DataPack.CheckTopoValid(blob)) return null;
+            if (blob == null || blob.Length < HeaderLen || Encoding.ASCII.GetString(blob, 0, 4) != Magic
+                || BitConverter.ToUInt32(blob, 4) != blob.Length - HeaderLen)
+                return null;
             var payload = new byte[blob.Length - HeaderLen];
             Array.Copy(blob, HeaderLen, payload, 0, payload.Length);
-            return payload;
+            return DataPack.CalCrc32(payload, (uint)payload.Length) == BitConverter.ToUInt32(blob, 8) ? payload : null;
         }
 
         public class topomatStruct_t

@@ -19,13 +19,13 @@ namespace Ixdenex.bas.Core
         private static Socket _socket;
         private static Thread _recvThread;
 
-        /// <summary>Binds the socket to the local address (port 0 picks a free one) and starts receiving.</summary>
-        public static void Open(IPAddress localIp, int localPort = 0)
+        /// <summary>Binds the socket to the local address on a free port and starts receiving.</summary>
+        public static void Open(IPAddress localIp)
         {
             Close();
             LocalIP = localIp;
             _socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { EnableBroadcast = true };
-            _socket.Bind(new IPEndPoint(localIp, localPort));
+            _socket.Bind(new IPEndPoint(localIp, 0));
             _recvThread = new Thread(ReceiveLoop) { IsBackground = true, Name = "UdpRecv" };
             _recvThread.Start(_socket);
         }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using static Ixdenex.bas.Core.Protocal;
 
@@ -130,10 +131,9 @@ namespace Ixdenex.bas.Manager
             CurrentDevice = LastDevice = dev;
             Ip = ip;
             ConnState = true;
-            IsRecvMsg = true;
             CurrentPresetInfo = new PresetManager();
             CurrentUser = new SubDevice.UserInfo_t { UserName = user.UserName, Password = user.Password, UserType = user.UserType };
-            SetModuleInfo(dev.DevInfo.Info);
+            BasicConfig.ModuleInfo = ModuleInfoT.FromDevice(dev.DevInfo.Info);
             var restored = IsReconnect;
             IsReconnect = false;
             Raise(DeviceLogining, Args(p));
@@ -158,7 +158,6 @@ namespace Ixdenex.bas.Manager
             SubDevice.SetDevOffLine(ip);
             Ip = null;
             ConnState = false;
-            IsRecvMsg = false;
             CurrentDevice = null;
             CurrentPresetInfo = null;
             _down = _up = null;
@@ -194,7 +193,7 @@ namespace Ixdenex.bas.Manager
         {
             if (Ip == null) return;
             SubDevice.SetDevTopoSavePath(Ip, file);
-            _down = new Transfer { Tag = tag, File = file };
+            _down = new Transfer { File = file };
             Protocal.DownLoadTopo(Ip, tag);
         }
 
@@ -361,7 +360,8 @@ namespace Ixdenex.bas.Manager
         /// <summary>Passes the key to the device, which decides (SetLicenced).</summary>
         public static void SetLicenceInfo(string key) { Ask(EInfoType.MsgSetLicenceReq, Encoding.ASCII.GetBytes(key ?? "")); }
 
-        private static void Ask(EInfoType type, object data)
+        /// <summary>A single send to the connected device; nothing without one.</summary>
+        internal static void Ask(EInfoType type, object data)
         {
             if (Ip != null) SendData(Ip, data, type, 0);
         }

@@ -1,5 +1,4 @@
 using System.Net;
-using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.DspParams;
 
@@ -14,12 +13,6 @@ namespace Ixdenex.bas.Manager
         public static IPAddress Ip { get; set; }
 
         public static bool ConnState { get; set; }
-
-        /// <summary>Takes the model a device reports as the current one (its parameter set follows with the next load).</summary>
-        internal static void SetModuleInfo(SubDevice.AudDev_t info)
-        {
-            BasicConfig.ModuleInfo = ModuleInfoT.FromDevice(info);
-        }
 
         /// <summary>A level report (MsgLevelReportRes): MsgTag 0 the inputs, 1 the outputs, one short per channel in dB times 100.</summary>
         internal static void OnLevels(CorePackData p)

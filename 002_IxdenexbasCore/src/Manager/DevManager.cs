@@ -27,7 +27,7 @@ namespace Ixdenex.bas.Manager
         public static Font GlobalFont = new Font(FontFamily.GenericSansSerif, 9F);
 
         /// <summary>A device session is up: device messages (the CPU warning ...) are shown.</summary>
-        public static bool IsRecvMsg;
+        public static bool IsRecvMsg => ConnState;
         /// <summary>The device was lost and the session is being restored.</summary>
         public static bool IsReconnect;
         /// <summary>The running download loads a scene (not the first download after login).</summary>

@@ -1,5 +1,4 @@
 using System.Net;
-using System.Text;
 using Ixdenex.bas.Core;
 using static Ixdenex.bas.Core.Protocal;
 
@@ -29,7 +28,6 @@ namespace Ixdenex.bas.Manager
     /// <summary>A GPIO pin's direction (GpioParam.GpioDirect and the Direct fields).</summary>
     public enum eGPIO_DIR_E
     {
-        _INGPIO = 0,
         _OUTGPIO = 1,
     }
 
@@ -60,8 +58,7 @@ namespace Ixdenex.bas.Manager
         /// <summary>Sends this pin's configuration to the connected device (MsgSetGpiochnReq).</summary>
         public void SetDevGpioChnnInfo()
         {
-            if (DevManager.Ip != null)
-                SendData(DevManager.Ip, ToChan(), EInfoType.MsgSetGpiochnReq, 0);
+            DevManager.Ask(EInfoType.MsgSetGpiochnReq, ToChan());
         }
 
         public SubDevice.gpiochan_t ToChan()
@@ -99,8 +96,7 @@ namespace Ixdenex.bas.Manager
 
         public void GetAllUser()
         {
-            if (DevManager.Ip != null)
-                SendData(DevManager.Ip, new byte[0], EInfoType.MsgGetUserReq, 0);
+            DevManager.Ask(EInfoType.MsgGetUserReq, new byte[0]);
         }
 
         public void AddUser(SubDevice.UserInfo_t user)
@@ -120,9 +116,7 @@ namespace Ixdenex.bas.Manager
 
         private static void Set(SubDevice.UserSet_e type, SubDevice.UserInfo_t oldUser, SubDevice.UserInfo_t newUser)
         {
-            if (DevManager.Ip == null) return;
-            var set = new SubDevice.UserSet_t { Type = type, OldUser = Full(oldUser), NewUser = Full(newUser) };
-            SendData(DevManager.Ip, set, EInfoType.MsgSetUserReq, 0);
+            DevManager.Ask(EInfoType.MsgSetUserReq, new SubDevice.UserSet_t { Type = type, OldUser = Full(oldUser), NewUser = Full(newUser) });
         }
 
         private static SubDevice.UserInfo_t Full(SubDevice.UserInfo_t u)
@@ -130,15 +124,6 @@ namespace Ixdenex.bas.Manager
             u.UserName = Fixed(u.UserName, 32);
             u.Password = Fixed(u.Password, 32);
             return u;
-        }
-    }
-
-    /// <summary>Text as a NUL-terminated field of size bytes (at most size-1 bytes of UTF-8).</summary>
-    internal static class FieldText
-    {
-        public static byte[] Bytes(string text, int size)
-        {
-            return Fixed(Fixed(Encoding.UTF8.GetBytes(text ?? ""), size - 1), size);
         }
     }
 }

@@ -12,8 +12,7 @@ namespace Ixdenex.bas.Manager
         /// <summary>Asks for the scene list (MsgGetPresetRes, raised as PresetGeted).</summary>
         public void GetPresetList()
         {
-            if (DevManager.Ip != null)
-                SendData(DevManager.Ip, new byte[0], EInfoType.MsgGetPresetReq, 0);
+            DevManager.Ask(EInfoType.MsgGetPresetReq, new byte[0]);
         }
 
         /// <summary>Makes scene id the device's current set (TopoLoaded), then downloads it into CurrentVertex.</summary>
@@ -37,7 +36,7 @@ namespace Ixdenex.bas.Manager
             var info = new PresetInfo
             {
                 PresetIndex = (ushort)id,
-                PresetName = FieldText.Bytes(name, 16),
+                PresetName = FieldBytes(name, 16),
                 DefaultStartUp = defaultId,
             };
             SendData(DevManager.Ip, info, EInfoType.MsgSetPresetNameReq, (byte)mode, 0, 0, 0);

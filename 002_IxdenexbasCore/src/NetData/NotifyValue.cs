@@ -28,11 +28,10 @@ namespace Ixdenex.bas.NetData
 
         public NotifyValue() : this(default(T)) { }
 
-        /// <param name="isChanged">false marks a local box whose changes are never sent or marked modified</param>
+        /// <param name="isChanged">false marks a local box (outside any parameter set, so its changes are never sent or marked modified)</param>
         public NotifyValue(T value = default(T), bool isChanged = true)
         {
             _value = value;
-            IsChanged = isChanged;
             if (typeof(T) == typeof(bool))
             {
                 max = (T)(object)true;
@@ -45,9 +44,6 @@ namespace Ixdenex.bas.NetData
             this.min = min;
             this.max = max;
         }
-
-        /// <summary>False for placeholder boxes that are never sent to the device.</summary>
-        public bool IsChanged { get; set; }
 
         public bool IsSetp { get; set; }
 
@@ -83,7 +79,7 @@ namespace Ixdenex.bas.NetData
         /// <summary>A new box with the same value and range and no subscribers.</summary>
         public object Clone()
         {
-            return new NotifyValue<T>(min, max, _value) { IsChanged = IsChanged, IsSetp = IsSetp };
+            return new NotifyValue<T>(min, max, _value) { IsSetp = IsSetp };
         }
 
         private static T ConvertTo(object value)
