@@ -16,14 +16,15 @@ namespace Ixdenex.gui.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             var g = e.Graphics;
-            g.Clear(BackColor.A == 255 || Parent == null ? BackColor : Parent.BackColor);
+            var back = BackColor.A == 255 || Parent == null ? BackColor : Parent.BackColor;
+            g.Clear(back);
             var size = TextRenderer.MeasureText(Text, Font);
             int top = size.Height / 2;
             using (var pen = new Pen(BorderColor)) g.DrawRectangle(pen, 0, top, Width - 1, Height - top - 1);
             using (var pen = new Pen(InnerborderColor)) g.DrawRectangle(pen, 1, top + 1, Width - 3, Height - top - 3);
             if (string.IsNullOrEmpty(Text)) return;
             var caption = new Rectangle(8, 0, size.Width, size.Height);
-            using (var brush = new SolidBrush(BackColor.A == 255 || Parent == null ? BackColor : Parent.BackColor)) g.FillRectangle(brush, caption);
+            using (var brush = new SolidBrush(back)) g.FillRectangle(brush, caption);
             TextRenderer.DrawText(g, Text, Font, caption, ForeColor);
         }
     }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
 
 namespace Ixdenex.gui.UserControls
 {
@@ -14,12 +13,11 @@ namespace Ixdenex.gui.UserControls
     /// text whose octets are not four numbers 0..255 (or blank) is refused. A bound Value (a
     /// string box) follows the typed address.
     /// </summary>
-    public class IpTextBox : UserControl
+    public class IpTextBox : UserControlBase
     {
         private readonly TextBox[] _octets = new TextBox[4];
         private readonly string[] _accepted = { "", "", "", "" };
         private Color _sprColor = Color.Black;
-        private INotifyValue _value;
         private bool _setting;
 
         public event KeyEventHandler IpKeyUp;
@@ -67,27 +65,13 @@ namespace Ixdenex.gui.UserControls
                 _setting = true;
                 for (int i = 0; i < 4; i++) _octets[i].Text = parts[i];
                 _setting = false;
-                if (_value != null) _value.Value = text;
+                SetValue(text);
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public INotifyValue Value
+        protected override void Value_Changed(object sender, PropertyChangedEventArgs e)
         {
-            get { return _value; }
-            set
-            {
-                if (_value != null) _value.PropertyChanged -= Value_PropertyChanged;
-                _value = value;
-                if (_value == null) return;
-                _value.PropertyChanged += Value_PropertyChanged;
-                Value_PropertyChanged(_value, null);
-            }
-        }
-
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            text = Convert.ToString(_value.Value);
+            text = Convert.ToString(Value.Value);
         }
 
         private static bool IsOctet(string s)
@@ -124,7 +108,7 @@ namespace Ixdenex.gui.UserControls
             }
             _accepted[i] = box.Text;
             if (box.TextLength == 3 && box.Focused && i < 3) _octets[i + 1].Focus();
-            if (_value != null && !_setting) _value.Value = text;
+            if (!_setting) SetValue(text);
         }
 
         protected override void OnLayout(LayoutEventArgs e)

@@ -72,16 +72,7 @@ namespace Ixdenex.gui.UserControls
 
         private float[] Scale => _dividedPoints != null && _dividedPoints.Length >= 2 ? _dividedPoints : new[] { MinValue, MaxValue };
 
-        /// <summary>Share 0..1 of the scale below the value.</summary>
-        private float Fraction(float value)
-        {
-            float[] p = Scale;
-            if (value <= p[0]) return 0;
-            if (value >= p[p.Length - 1]) return 1;
-            int i = 0;
-            while (value > p[i + 1]) i++;
-            return (i + (value - p[i]) / (p[i + 1] - p[i])) / (p.Length - 1);
-        }
+        private float Fraction(float value) => (float)ScaleFraction(value, Array.ConvertAll(Scale, p => (double)p));
 
         protected override void OnDraw(PaintEventArgs e)
         {

@@ -155,18 +155,7 @@ namespace Ixdenex.gui.UserControls
 
         private int Travel => Math.Max(1, (Vertical ? Height : Width) - ButtonLength);
 
-        /// <summary>
-        /// Share 0..1 of the track below the value.
-        /// </summary>
-        private double Fraction(int value)
-        {
-            int[] p = Scale;
-            if (value <= p[0]) return 0;
-            if (value >= p[p.Length - 1]) return 1;
-            int i = 0;
-            while (value > p[i + 1]) i++;
-            return (i + (double)(value - p[i]) / (p[i + 1] - p[i])) / (p.Length - 1);
-        }
+        private double Fraction(int value) => ScaleFraction(value, Array.ConvertAll(Scale, p => (double)p));
 
         /// <summary>
         /// Offset of the button from the top (vertical: MaxValue at 0) or from the left

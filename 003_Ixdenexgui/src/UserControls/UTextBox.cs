@@ -9,7 +9,7 @@ namespace Ixdenex.gui.UserControls
     /// user's edit raises Textchanged when it is committed (Enter or leaving the box), or at every
     /// change while IsTrigger is on. BackAlpha blends BackColor over the parent's colour.
     /// </summary>
-    public class UTextBox : TextBox, IPaintIts
+    public class UTextBox : TextBox
     {
         private byte _backAlpha = 255;
         private Color _backColor = SystemColors.Window;
@@ -96,15 +96,6 @@ namespace Ixdenex.gui.UserControls
             if (Text == _committed) return;
             _committed = Text;
             Textchanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void PaintIts(PaintEventArgs e)
-        {
-            var rect = new Rectangle(e.ClipRectangle.Location, Size);
-            using (var brush = new SolidBrush(base.BackColor)) e.Graphics.FillRectangle(brush, rect);
-            TextRenderer.DrawText(e.Graphics, Text, Font, rect, ForeColor,
-                TextAlign == HorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter
-                : TextAlign == HorizontalAlignment.Right ? TextFormatFlags.Right : TextFormatFlags.Left);
         }
     }
 }

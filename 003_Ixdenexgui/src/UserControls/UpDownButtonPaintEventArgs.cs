@@ -1,15 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
+using System;
 
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// Args of UpDownButtonPaintEventHandler: the Graphics and bounds of an up/down button.
+    /// Args of UpDownButtonPaintEventHandler (no raiser exists yet).
     /// </summary>
-    public class UpDownButtonPaintEventArgs : PaintEventArgs
+    public class UpDownButtonPaintEventArgs : EventArgs
     {
-        public UpDownButtonPaintEventArgs(Graphics graphics, Rectangle clipRect) : base(graphics, clipRect)
-        {
-        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ixdenex.bas.NetData;
+using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
 {
@@ -103,14 +104,25 @@ namespace Ixdenex.gui.UserControls
         /// </summary>
         protected int GetMultiple(int decimalOffset)
         {
-            return (int)GetRMultiple(decimalOffset);
+            return StepValueByOffset.GetPreStepByOffset(decimalOffset);
         }
 
         protected long GetRMultiple(int decimalOffset)
         {
-            long multiple = 1;
-            for (int i = 0; i < decimalOffset; i++) multiple *= 10;
-            return multiple;
+            return GetMultiple(decimalOffset);
+        }
+
+        /// <summary>
+        /// Share 0..1 of a scale below a value; with more than two ascending points every segment
+        /// between two points gets an equal share.
+        /// </summary>
+        protected static double ScaleFraction(double value, double[] points)
+        {
+            if (value <= points[0]) return 0;
+            if (value >= points[points.Length - 1]) return 1;
+            int i = 0;
+            while (value > points[i + 1]) i++;
+            return (i + (value - points[i]) / (points[i + 1] - points[i])) / (points.Length - 1);
         }
 
         protected override void Dispose(bool disposing)

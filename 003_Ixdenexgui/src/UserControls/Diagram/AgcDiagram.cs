@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using Ixdenex.bas.DspParams;
 
@@ -13,6 +12,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class AgcDiagram : DynamicDiagram
     {
+        private readonly DiagramWatch _watch = new DiagramWatch();
         private AGC _agcParam;
 
         public AGC AgcParam
@@ -20,16 +20,9 @@ namespace Ixdenex.gui.UserControls.Diagram
             get { return _agcParam; }
             set
             {
-                if (_agcParam != null) DiagramValue.Watch(Param_Changed, false, _agcParam.Threshold, _agcParam.Ratio, _agcParam.TargetLevel);
                 _agcParam = value;
-                if (_agcParam != null) DiagramValue.Watch(Param_Changed, true, _agcParam.Threshold, _agcParam.Ratio, _agcParam.TargetLevel);
-                Invalidate();
+                _watch.Set(this, value?.Threshold, value?.Ratio, value?.TargetLevel);
             }
-        }
-
-        private void Param_Changed(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         protected override void UpdateLineAndPoint()
@@ -59,7 +52,7 @@ namespace Ixdenex.gui.UserControls.Diagram
             else if (IsControlPoints[1])
             {
                 float target = DiagramValue.Get(_agcParam.TargetLevel, 10);
-                float rise = DiagramValue.YAt(this, point.Y) - target;
+                float rise = GetGainByVerticalPoint(point.Y) - target;
                 if (rise != 0 && (max - target) / rise >= 1) DiagramValue.Set(_agcParam.Ratio, (max - target) / rise, 10);
             }
             Invalidate();

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using Ixdenex.bas.DspParams;
 
@@ -12,6 +11,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class CompDiagram : DynamicDiagram
     {
+        private readonly DiagramWatch _watch = new DiagramWatch();
         private Compress _compParam;
 
         public Compress CompParam
@@ -19,16 +19,9 @@ namespace Ixdenex.gui.UserControls.Diagram
             get { return _compParam; }
             set
             {
-                if (_compParam != null) DiagramValue.Watch(Param_Changed, false, _compParam.CThresHold, _compParam.CRatio, _compParam.CGain);
                 _compParam = value;
-                if (_compParam != null) DiagramValue.Watch(Param_Changed, true, _compParam.CThresHold, _compParam.CRatio, _compParam.CGain);
-                Invalidate();
+                _watch.Set(this, value?.CThresHold, value?.CRatio, value?.CGain);
             }
-        }
-
-        private void Param_Changed(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         protected override void UpdateLineAndPoint()
@@ -57,7 +50,7 @@ namespace Ixdenex.gui.UserControls.Diagram
                 DiagramValue.Set(_compParam.CThresHold, GetFreqByHorizontalPoint(point.X), 10);
             else if (IsControlPoints[1])
             {
-                float rise = DiagramValue.YAt(this, point.Y) - DiagramValue.Get(_compParam.CGain, 100) - t;
+                float rise = GetGainByVerticalPoint(point.Y) - DiagramValue.Get(_compParam.CGain, 100) - t;
                 if (rise > 0) DiagramValue.Set(_compParam.CRatio, Math.Max(1, (max - t) / rise), 10);
             }
             Invalidate();

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
 using Ixdenex.bas.NetData;
 
 namespace Ixdenex.gui.UserControls.Diagram
@@ -32,18 +34,29 @@ namespace Ixdenex.gui.UserControls.Diagram
             min = Math.Min(left, right);
             max = Math.Max(left, right);
         }
+    }
 
-        /// <summary>The output (y) level at a pixel row of a transfer chart.</summary>
-        public static float YAt(DiagramBase diagram, int y)
+    /// <summary>
+    /// Redraws a diagram (on its own thread) whenever one of the boxes it was last given changes;
+    /// giving new boxes lets go of the old ones. Null boxes (no parameter set) are skipped.
+    /// </summary>
+    internal sealed class DiagramWatch
+    {
+        private INotifyValue[] _values = new INotifyValue[0];
+        private Control _diagram;
+
+        public void Set(Control diagram, params INotifyValue[] values)
         {
-            return diagram.GetGainByVerticalPoint(y);
+            foreach (var value in _values) value.PropertyChanged -= Changed;
+            _diagram = diagram;
+            _values = values.Where(v => v != null).ToArray();
+            foreach (var value in _values) value.PropertyChanged += Changed;
+            diagram.Invalidate();
         }
 
-        public static void Watch(PropertyChangedEventHandler handler, bool on, params INotifyValue[] values)
+        private void Changed(object sender, PropertyChangedEventArgs e)
         {
-            foreach (var value in values)
-                if (on) value.PropertyChanged += handler;
-                else value.PropertyChanged -= handler;
+            if (_diagram.IsHandleCreated) _diagram.BeginInvoke(new Action(_diagram.Invalidate));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using Ixdenex.bas.DspParams;
 
@@ -12,6 +11,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class ExpanderDiagram : DynamicDiagram
     {
+        private readonly DiagramWatch _watch = new DiagramWatch();
         private Expander _expParam;
 
         public Expander ExpParam
@@ -19,16 +19,9 @@ namespace Ixdenex.gui.UserControls.Diagram
             get { return _expParam; }
             set
             {
-                if (_expParam != null) DiagramValue.Watch(Param_Changed, false, _expParam.EThresHold, _expParam.ERatio);
                 _expParam = value;
-                if (_expParam != null) DiagramValue.Watch(Param_Changed, true, _expParam.EThresHold, _expParam.ERatio);
-                Invalidate();
+                _watch.Set(this, value?.EThresHold, value?.ERatio);
             }
-        }
-
-        private void Param_Changed(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         protected override void UpdateLineAndPoint()
@@ -55,7 +48,7 @@ namespace Ixdenex.gui.UserControls.Diagram
             if (IsControlPoints[0])
                 DiagramValue.Set(_expParam.EThresHold, GetFreqByHorizontalPoint(point.X), 10);
             else if (IsControlPoints[1] && t > min)
-                DiagramValue.Set(_expParam.ERatio, Math.Max(1, (t - DiagramValue.YAt(this, point.Y)) / (t - min)), 10);
+                DiagramValue.Set(_expParam.ERatio, Math.Max(1, (t - GetGainByVerticalPoint(point.Y)) / (t - min)), 10);
             Invalidate();
         }
     }

@@ -1,5 +1,3 @@
-using System;
-using System.ComponentModel;
 using System.Drawing;
 using Ixdenex.bas.DspParams;
 
@@ -11,6 +9,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class LimiterDiagram : DynamicDiagram
     {
+        private readonly DiagramWatch _watch = new DiagramWatch();
         private Limiter _limitParam;
 
         protected override int CtrlPointNumber => 1;
@@ -20,16 +19,9 @@ namespace Ixdenex.gui.UserControls.Diagram
             get { return _limitParam; }
             set
             {
-                if (_limitParam != null) DiagramValue.Watch(Param_Changed, false, _limitParam.LThresHold);
                 _limitParam = value;
-                if (_limitParam != null) DiagramValue.Watch(Param_Changed, true, _limitParam.LThresHold);
-                Invalidate();
+                _watch.Set(this, value?.LThresHold);
             }
-        }
-
-        private void Param_Changed(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         protected override void UpdateLineAndPoint()

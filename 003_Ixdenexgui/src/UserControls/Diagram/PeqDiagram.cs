@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.bas.DspParams;
+using Ixdenex.bas.NetData;
 
 namespace Ixdenex.gui.UserControls.Diagram
 {
@@ -15,6 +16,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// </summary>
     public class PeqDiagram : EqDiagram
     {
+        private readonly DiagramWatch _watch = new DiagramWatch();
         private Equalizer_P _peqParam;
 
         public event EventHandler CurrentEqIndexChanged;
@@ -33,14 +35,12 @@ namespace Ixdenex.gui.UserControls.Diagram
             get { return _peqParam; }
             set
             {
-                Watch(false);
                 _peqParam = value;
                 FilterParamList = value == null ? new List<Filter>() : new List<Filter>(value.EQFilter);
                 ParamByPassAll = value?.ByPassAll;
                 while (EqColorList.Count < FilterParamList.Count) EqColorList.Add(Color.White);
                 InitEqCircularPointList();
-                Watch(true);
-                Invalidate();
+                _watch.Set(this, FilterParamList.SelectMany(f => new INotifyValue[] { f.ByPass, f.Freq, f.Gain, f.QValue }).Append(value?.ByPassAll).ToArray());
             }
         }
 
@@ -55,19 +55,6 @@ namespace Ixdenex.gui.UserControls.Diagram
                 Invalidate();
                 CurrentEqIndexChanged?.Invoke(this, EventArgs.Empty);
             }
-        }
-
-        private void Watch(bool on)
-        {
-            if (_peqParam == null) return;
-            DiagramValue.Watch(Param_Changed, on, _peqParam.ByPassAll);
-            foreach (var filter in FilterParamList)
-                DiagramValue.Watch(Param_Changed, on, filter.ByPass, filter.Freq, filter.Gain, filter.QValue);
-        }
-
-        private void Param_Changed(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         protected override void Draw(Graphics g)
