@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
 using static Ixdenex.bas.Core.Protocal;
@@ -23,12 +24,7 @@ namespace Ixdenex.app.Forms
 
         public PanelForm(int inCount, int outCount)
         {
-            Text = Lang.Get("PanelForm_Text");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            FormCommons.FixedDialog(this, Lang.Get("PanelForm_Text"), FormStartPosition.CenterParent);
             int y = AddGroup(Lang.Get("MainView_Input"), "in", inCount, 8);
             y = AddGroup(Lang.Get("MainView_Output"), "out", outCount, y + 8);
             var ok = new Button { Name = "ok", Text = Lang.Get("RegisterForm_OK"), Location = new Point(PerRow * 50 - 150, y + 10), Size = new Size(76, 26) };

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
 
@@ -19,12 +20,7 @@ namespace Ixdenex.app.Forms
 
         public Upgrading()
         {
-            Text = Lang.Get("Upgrading_Text");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            FormCommons.FixedDialog(this, Lang.Get("Upgrading_Text"), FormStartPosition.CenterParent);
             ClientSize = new Size(360, 80);
             _label = new Label { Location = new Point(16, 14), Size = new Size(328, 20), Text = Lang.Get("MainForm_DspUpgrade") + "0%" };
             _bar = new ProgressBar { Location = new Point(16, 42), Size = new Size(328, 18) };

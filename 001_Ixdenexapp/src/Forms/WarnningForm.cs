@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 
 namespace Ixdenex.app.Forms
 {
@@ -9,12 +10,7 @@ namespace Ixdenex.app.Forms
     {
         public WarnningForm()
         {
-            Text = Lang.Get("WarnningForm_Text");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
+            FormCommons.FixedDialog(this, Lang.Get("WarnningForm_Text"), FormStartPosition.CenterScreen);
             ClientSize = new Size(320, 110);
             var label = new Label { Location = new Point(16, 14), Size = new Size(288, 50), Text = Lang.Get("WarnningForm_CpuFull") };
             var ok = new Button { Location = new Point(122, 72), Size = new Size(76, 26), Text = Lang.Get("RegisterForm_OK") };

@@ -7,7 +7,7 @@ using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.Lib
 {
-    /// <summary>What every form shares: the handlers of exceptions nothing caught, and the font.</summary>
+    /// <summary>What every form shares: the handlers of exceptions nothing caught, the dialog frame and the font.</summary>
     public static class FormCommons
     {
         /// <summary>An exception on the UI thread: it is written to the error output and shown; the program goes on.</summary>
@@ -22,6 +22,15 @@ namespace Ixdenex.app.Lib
         {
             Console.Error.WriteLine(e.ExceptionObject);
             MessageBoxEx2.Show((e.ExceptionObject as Exception)?.Message ?? Convert.ToString(e.ExceptionObject));
+        }
+
+        /// <summary>Makes form a small fixed dialog with the title: no minimise or maximise box, not in the taskbar, placed at start.</summary>
+        public static void FixedDialog(Form form, string title, FormStartPosition start)
+        {
+            form.Text = title;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = form.MinimizeBox = form.ShowInTaskbar = false;
+            form.StartPosition = start;
         }
 
         /// <summary>Gives every control below parent the program's font family, keeping each control's size.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Langs;
 using Ixdenex.bas.Manager;
 using static Ixdenex.bas.Core.Protocal;
 
@@ -17,9 +18,9 @@ namespace Ixdenex.app.SettingForm
             ControlBox = false;
             ClientSize = new Size(300, 130);
             SettingPage.Row(this, 0, "Group", _group);
-            SettingPage.Row(this, 1, SettingPage.Text("DanteChnView_Status"), _status);
+            SettingPage.Row(this, 1, Lang.Get("DanteChnView_Status"), _status);
             SettingPage.Row(this, 2, "Bytes", _bytes);
-            var connect = new Button { Text = SettingPage.Text("DevForm_Connect"), Location = new Point(124, 100) };
+            var connect = new Button { Text = Lang.Get("DevForm_Connect"), Location = new Point(124, 100) };
             connect.Click += (s, e) => DevManager.AudioStream(ESubMsgAs.AsControlRes, new AudioConnectMsg { Group = (uint)_group.Value, Status = 1 });
             var stop = new Button { Text = "Stop", Location = new Point(205, 100) };
             stop.Click += (s, e) => DevManager.AudioStream(ESubMsgAs.AsStopConnectReq, new AudioConnectMsg { Group = (uint)_group.Value });
@@ -32,7 +33,7 @@ namespace Ixdenex.app.SettingForm
 
         private void ShowState(uint status)
         {
-            _status.Text = SettingPage.Text(status != 0 ? "MainForm_StatusLink" : "MainForm_StatusUnlink");
+            _status.Text = Lang.Get(status != 0 ? "MainForm_StatusLink" : "MainForm_StatusUnlink");
         }
 
         private void Answered(object sender, NetEventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Forms;
+using Ixdenex.app.Langs;
 using Ixdenex.app.Presenters;
 using Ixdenex.bas.Helper;
 using Ixdenex.bas.Manager;
@@ -17,14 +18,14 @@ namespace Ixdenex.app.SettingForm
 
         public DanteNet()
         {
-            Text = SettingPage.Text("Dante_Net_Conf");
+            Text = Lang.Get("Dante_Net_Conf");
             ControlBox = false;
             ClientSize = new Size(300, 150);
             SettingPage.Row(this, 0, "", _static);
-            _ip = SettingPage.Row(this, 1, SettingPage.Text("NetCfgForm_IP"), new TextBox());
-            _mask = SettingPage.Row(this, 2, SettingPage.Text("NetCfgForm_Mask"), new TextBox());
-            _gateway = SettingPage.Row(this, 3, SettingPage.Text("NetCfgForm_GateWay"), new TextBox());
-            var apply = new Button { Text = SettingPage.Text("GPIOForm_btnApply"), Location = new Point(205, 120) };
+            _ip = SettingPage.Row(this, 1, Lang.Get("NetCfgForm_IP"), new TextBox());
+            _mask = SettingPage.Row(this, 2, Lang.Get("NetCfgForm_Mask"), new TextBox());
+            _gateway = SettingPage.Row(this, 3, Lang.Get("NetCfgForm_GateWay"), new TextBox());
+            var apply = new Button { Text = Lang.Get("GPIOForm_btnApply"), Location = new Point(205, 120) };
             apply.Click += Apply;
             Controls.Add(apply);
             DevManager.DanteEvent += DanteAnswered;
@@ -50,7 +51,7 @@ namespace Ixdenex.app.SettingForm
             var fault = _static.Checked ? NetHelper.IsValidIp(_ip.Text, _mask.Text, _gateway.Text) : 0;
             if (fault != 0)
             {
-                MessageBoxEx2.Show(SettingPage.Text("NetCfgErrorMsg" + fault));
+                MessageBoxEx2.Show(Lang.Get("NetCfgErrorMsg" + fault));
                 return;
             }
             DantePresenters.DanteSetDevIp(new DanteLocalAddr

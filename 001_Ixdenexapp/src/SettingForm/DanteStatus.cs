@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Langs;
 using Ixdenex.app.Presenters;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
@@ -17,12 +18,12 @@ namespace Ixdenex.app.SettingForm
 
         public DanteStatus()
         {
-            Text = SettingPage.Text("Dante_Status");
+            Text = Lang.Get("Dante_Status");
             ControlBox = false;
             ClientSize = new Size(354, 204);
             _list.Columns.Add("", 130);
-            _list.Columns.Add(SettingPage.Text("DanteChnView_Status"), 190);
-            foreach (var name in new[] { "Link", "Speed", SettingPage.Text("Dante_S_Rate"), "Manufacturer", "Model", "Software version", "Module version" })
+            _list.Columns.Add(Lang.Get("DanteChnView_Status"), 190);
+            foreach (var name in new[] { "Link", "Speed", Lang.Get("Dante_S_Rate"), "Manufacturer", "Model", "Software version", "Module version" })
                 _list.Items.Add(new ListViewItem(new[] { name, "" }));
             Controls.Add(_list);
             DevManager.DanteEvent += DanteAnswered;

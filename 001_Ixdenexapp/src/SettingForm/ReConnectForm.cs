@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.SettingForm
@@ -12,17 +14,14 @@ namespace Ixdenex.app.SettingForm
     {
         public ReConnectForm()
         {
-            Text = SettingPage.Text("MessageBox_DeviceOff");
-            Controls.Add(new Label { Text = SettingPage.Text("MessageBox_DeviceOff") + "\n...", Location = new Point(12, 15), Size = new Size(300, 40) });
-            var giveUp = new Button { Text = SettingPage.Text("IPLink_Cancel"), DialogResult = DialogResult.Ignore, Location = new Point(230, 60) };
+            Controls.Add(new Label { Text = Lang.Get("MessageBox_DeviceOff") + "\n...", Location = new Point(12, 15), Size = new Size(300, 40) });
+            var giveUp = new Button { Text = Lang.Get("IPLink_Cancel"), DialogResult = DialogResult.Ignore, Location = new Point(230, 60) };
             giveUp.Click += (s, e) => DevManager.IsReconnect = false;
             Controls.Add(giveUp);
             CancelButton = giveUp;
             ClientSize = new Size(320, 95);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            FormCommons.FixedDialog(this, Lang.Get("MessageBox_DeviceOff"), FormStartPosition.CenterParent);
             ControlBox = false;
-            ShowInTaskbar = false;
         }
     }
 }

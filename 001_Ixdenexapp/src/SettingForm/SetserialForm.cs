@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Langs;
 using Ixdenex.bas.Manager;
 using static Ixdenex.bas.Core.Protocal;
 
@@ -14,7 +15,7 @@ namespace Ixdenex.app.SettingForm
 
         public SetserialForm()
         {
-            Text = SettingPage.Text("DevsetForm_SetserialForm");
+            Text = Lang.Get("DevsetForm_SetserialForm");
             ControlBox = false;
             ClientSize = new Size(300, 180);
             _port = SettingPage.Row(this, 0, "Port", SettingPage.List());
@@ -22,7 +23,7 @@ namespace Ixdenex.app.SettingForm
             _dataBits = SettingPage.Row(this, 2, "Data bits", SettingPage.List("5", "6", "7", "8"));
             _stopBits = SettingPage.Row(this, 3, "Stop bits", SettingPage.List("1", "2"));
             _parity = SettingPage.Row(this, 4, "Parity", SettingPage.List("None", "Odd", "Even"));
-            var apply = new Button { Text = SettingPage.Text("GPIOForm_btnApply"), Location = new Point(205, 150) };
+            var apply = new Button { Text = Lang.Get("GPIOForm_btnApply"), Location = new Point(205, 150) };
             apply.Click += Apply;
             Controls.Add(apply);
             _port.SelectedIndexChanged += (s, e) => ShowPort();

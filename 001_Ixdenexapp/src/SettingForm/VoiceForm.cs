@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Langs;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Manager;
 using static Ixdenex.bas.Core.Protocal;
@@ -19,16 +20,16 @@ namespace Ixdenex.app.SettingForm
 
         public VoiceForm()
         {
-            Text = SettingPage.Text("DevsetForm_VoiceForm");
+            Text = Lang.Get("DevsetForm_VoiceForm");
             ControlBox = false;
             ClientSize = new Size(300, 350);
-            _grid.Columns.Add("Chn", SettingPage.Text("DanteChnView_Chn"));
+            _grid.Columns.Add("Chn", Lang.Get("DanteChnView_Chn"));
             _grid.Columns.Add("Point", "Camera preset");
             _grid.Columns[0].ReadOnly = true;
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
-                _grid.Rows.Add(SettingPage.Text("GPIO_Form_szInputChn") + (i + 1), "0");
+                _grid.Rows.Add(Lang.Get("GPIO_Form_szInputChn") + (i + 1), "0");
             Controls.Add(_grid);
-            var apply = new Button { Text = SettingPage.Text("GPIOForm_btnApply"), Location = new Point(213, 320) };
+            var apply = new Button { Text = Lang.Get("GPIOForm_btnApply"), Location = new Point(213, 320) };
             apply.Click += Apply;
             Controls.Add(apply);
             DevManager.GetTraced += GetTraced;

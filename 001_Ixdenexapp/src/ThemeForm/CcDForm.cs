@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
@@ -25,11 +26,7 @@ namespace Ixdenex.app.ThemeForm
 
         public CcDForm()
         {
-            Text = Lang.Get("CcDForm_Text");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
+            FormCommons.FixedDialog(this, Lang.Get("CcDForm_Text"), FormStartPosition.WindowsDefaultLocation);
             ClientSize = new Size(420, 236);
             string input = Lang.Get("MainView_Input") + " ", output = Lang.Get("MainView_Output") + " ";
             string mute = Lang.Get("InputSourceView_Mute"), gain = Lang.Get("EQView_Gain") + " (dB)";

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Lib;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Manager;
@@ -21,12 +22,7 @@ namespace Ixdenex.app.ThemeForm
         /// <summary>showName false: the OEM form, without the software's name.</summary>
         protected FormAbout(bool showName)
         {
-            Text = Lang.Get("FormAbout_Text");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            FormCommons.FixedDialog(this, Lang.Get("FormAbout_Text"), FormStartPosition.CenterParent);
             ClientSize = new Size(360, 140);
             string info = "";
             if (showName && !DeviceConfig.SysConfig.IsHideSoftwareName)

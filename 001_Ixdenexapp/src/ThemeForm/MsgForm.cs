@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Ixdenex.app.Lib;
 using Ixdenex.app.Properties;
 
 namespace Ixdenex.app.ThemeForm
@@ -10,10 +11,7 @@ namespace Ixdenex.app.ThemeForm
         public MsgForm(string message, Font font)
         {
             Font = font;
-            Text = Resources.MessageBox_Tip;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            FormCommons.FixedDialog(this, Resources.MessageBox_Tip, FormStartPosition.CenterParent);
             BackColor = Color.FromArgb(0, 13, 26);
             ForeColor = Color.White;
             ClientSize = new Size(300, 110);
