@@ -25,6 +25,7 @@ using Ixdenex.gui.UserControls;
 using Xunit;
 using Xunit.Abstractions;
 using static Ixdenex.bas.Core.Protocal;
+using static Ixdenex.Tests.StandIn;
 
 [assembly: TestCollectionOrderer("Ixdenex.Tests.MainWindowLast", "Ixdenex.Tests")]
 
@@ -84,8 +85,6 @@ namespace Ixdenex.Tests
         private string Say(string key) => F<ResourceManager>("g_rs_man").GetString(key);
 
         private BaseView[] Strips(string panel) => F<SmartPanel>(panel).Controls[0].Controls[0].Controls.OfType<BaseView>().ToArray();
-
-        private static Inputter Input(int i) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
 
         private static Outputter Output(int i) => (Outputter)DevManager.CurrentVertex.DspParamDic["Output"][i];
 

@@ -5,6 +5,7 @@ using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Xunit;
 using static Ixdenex.bas.Core.Protocal;
+using static Ixdenex.Tests.StandIn;
 
 namespace Ixdenex.Tests
 {
@@ -64,51 +65,30 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void SceneSavedThenLoadedRestoresItsValues()
+        public void SceneSavedThenLoadedRestoresItsValues() => LoggedIn(() =>
         {
-            StandIn.Login();
-            try
-            {
-                var saved = !Input(2).Mute.Value;
-                Input(2).Mute.Value = saved;
-                var up = StandIn.Await(h => DevManager.TopoUpLoaded += h, h => DevManager.TopoUpLoaded -= h,
-                    () => DevManager.CurrentPresetInfo.SaveAsTopo(3));
-                Assert.Equal(StrCode.Success, up.Result);
-                Input(2).Mute.Value = !saved;
+            var saved = !Input(2).Mute.Value;
+            Input(2).Mute.Value = saved;
+            var up = StandIn.Await(h => DevManager.TopoUpLoaded += h, h => DevManager.TopoUpLoaded -= h,
+                () => DevManager.CurrentPresetInfo.SaveAsTopo(3));
+            Assert.Equal(StrCode.Success, up.Result);
+            Input(2).Mute.Value = !saved;
 
-                var loaded = StandIn.Await(h => DevManager.TopoAnalysised += h, h => DevManager.TopoAnalysised -= h,
-                    () => DevManager.CurrentPresetInfo.LoadTopo(3));
-                Assert.Equal(StrCode.Success, loaded.Result);
-                Assert.Equal(saved, Input(2).Mute.Value);
-                Assert.Equal(3, DevManager.CurrentDevice.CurrSceneNum);
-            }
-            finally
-            {
-                DevManager.LoginOff();
-            }
-        }
+            var loaded = StandIn.Await(h => DevManager.TopoAnalysised += h, h => DevManager.TopoAnalysised -= h,
+                () => DevManager.CurrentPresetInfo.LoadTopo(3));
+            Assert.Equal(StrCode.Success, loaded.Result);
+            Assert.Equal(saved, Input(2).Mute.Value);
+            Assert.Equal(3, DevManager.CurrentDevice.CurrSceneNum);
+        });
 
         [Fact]
-        public void LicenceIsNotActivatedAndTheDeviceRefusesAKey()
+        public void LicenceIsNotActivatedAndTheDeviceRefusesAKey() => LoggedIn(() =>
         {
-            StandIn.Login();
-            try
-            {
-                var info = StandIn.Await(h => DevManager.GetLicenced += h, h => DevManager.GetLicenced -= h, DevManager.GetLicenceInfo);
-                Assert.NotEqual(0u, ((LicenceInfo)info.Obj).Status);
-                var set = StandIn.Await(h => DevManager.SetLicenced += h, h => DevManager.SetLicenced -= h,
-                    () => DevManager.SetLicenceInfo("0123456789ABCDEF"));
-                Assert.NotEqual(0, Convert.ToInt32(set.Obj));
-            }
-            finally
-            {
-                DevManager.LoginOff();
-            }
-        }
-
-        private static Inputter Input(int i)
-        {
-            return (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
-        }
+            var info = StandIn.Await(h => DevManager.GetLicenced += h, h => DevManager.GetLicenced -= h, DevManager.GetLicenceInfo);
+            Assert.NotEqual(0u, ((LicenceInfo)info.Obj).Status);
+            var set = StandIn.Await(h => DevManager.SetLicenced += h, h => DevManager.SetLicenced -= h,
+                () => DevManager.SetLicenceInfo("0123456789ABCDEF"));
+            Assert.NotEqual(0, Convert.ToInt32(set.Obj));
+        });
     }
 }

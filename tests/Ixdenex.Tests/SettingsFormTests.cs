@@ -18,6 +18,7 @@ using Ixdenex.bas.Manager;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Xunit;
+using static Ixdenex.Tests.StandIn;
 
 namespace Ixdenex.Tests
 {
@@ -40,6 +41,8 @@ namespace Ixdenex.Tests
             var cache = (Dictionary<string, string>)typeof(MsgBoxEx).GetField("MsgTipDic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             foreach (var key in new[] { "MessageBox_Tip", "MessageBox_OK" })
                 cache["Ixdenex.app_" + Thread.CurrentThread.CurrentUICulture.Name + "_" + key] = key;
+            // Mono's file dialogs open in the folder last used (~/.mono/mwf_config); in one removed since, Save does not close.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
         }
 
         protected static void Page<T>(Func<T> open, Action<T> job) where T : Form
@@ -474,8 +477,6 @@ namespace Ixdenex.Tests
                 Pump(() => status.Text == Text("MainForm_StatusLink"));
             });
         }
-
-        private static Inputter Input(int i) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
     }
 
     public class SettingsDanteFormTests : PageTests, IClassFixture<DanteStandIn>

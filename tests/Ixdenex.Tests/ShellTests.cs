@@ -10,6 +10,7 @@ using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Xunit;
 using static Ixdenex.bas.Core.Protocal;
+using static Ixdenex.Tests.StandIn;
 
 namespace Ixdenex.Tests
 {
@@ -50,31 +51,23 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void PanelFormReadsAndWritesTheDevicesPanelConfiguration()
+        public void PanelFormReadsAndWritesTheDevicesPanelConfiguration() => LoggedIn(() =>
         {
-            StandIn.Login();
-            try
+            using (var form = new PanelForm(16, 16))
             {
-                using (var form = new PanelForm(16, 16))
-                {
-                    form.Show();
-                    Find<CheckBox>(form, "out3").Checked = true;
-                    lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
-                    Find<Button>(form, "ok").PerformClick();
-                    Assert.NotNull(ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetPanelcfgRes, 3000));
-                }
-                using (var form = new PanelForm(16, 16))
-                {
-                    form.Show();
-                    Assert.True(Pump(() => Find<CheckBox>(form, "out3").Checked, 3000));
-                    Assert.False(Find<CheckBox>(form, "in3").Checked);
-                }
+                form.Show();
+                Find<CheckBox>(form, "out3").Checked = true;
+                lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+                Find<Button>(form, "ok").PerformClick();
+                Assert.NotNull(ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetPanelcfgRes, 3000));
             }
-            finally
+            using (var form = new PanelForm(16, 16))
             {
-                DevManager.LoginOff();
+                form.Show();
+                Assert.True(Pump(() => Find<CheckBox>(form, "out3").Checked, 3000));
+                Assert.False(Find<CheckBox>(form, "in3").Checked);
             }
-        }
+        });
 
         [Fact]
         public void CcDFormShowsAChannelCommandAndSendsItToTheDevice()
@@ -130,11 +123,6 @@ namespace Ixdenex.Tests
                 Thread.Sleep(20);
             }
             return done();
-        }
-
-        private static Inputter Input(int i)
-        {
-            return (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Ixdenex.bas.Core;
+using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 
 namespace Ixdenex.Tests
@@ -76,5 +77,16 @@ namespace Ixdenex.Tests
             return Await(h => DevManager.TopoAnalysised += h, h => DevManager.TopoAnalysised -= h,
                 () => DevManager.Login(Ip, "admin", Password));
         }
+
+        /// <summary>Runs body logged in, and logs off after it.</summary>
+        public static void LoggedIn(Action body)
+        {
+            Login();
+            try { body(); }
+            finally { DevManager.LoginOff(); }
+        }
+
+        /// <summary>Input channel i of the current set.</summary>
+        public static Inputter Input(int i) => (Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i];
     }
 }

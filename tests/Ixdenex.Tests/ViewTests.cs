@@ -149,8 +149,7 @@ namespace Ixdenex.Tests
             var scenes = new SceneView();
             var grid = (DataGridView)scenes.Controls.Find("dataGridView12", true)[0];
             string defaultName = (string)grid.Rows[0].Cells[1].Value;
-            StandIn.Login();
-            try
+            StandIn.LoggedIn(() =>
             {
                 StandIn.Await(h => DevManager.PresetNameSeted += h, h => DevManager.PresetNameSeted -= h,
                     () => DevManager.CurrentPresetInfo.SetName(3, "Stage", 0, 0));
@@ -160,8 +159,7 @@ namespace Ixdenex.Tests
                 Assert.Equal(new object[] { defaultName, (ushort)1, "Stage", (ushort)3 },
                     new[] { grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells["Pid"].Value, grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells["Pid"].Value });
                 Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.CellTemplate is DataGridViewCustomer2ButtonCell);
-            }
-            finally { DevManager.LoginOff(); }
+            });
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Ixdenex.app.UserControls.Component
     /// </summary>
     public class ChanAutoMixerControl : UserControl
     {
-        private Ixdenex.bas.DspParams.ChanAutoMixer_t _camParam;
+        private DspParams.ChanAutoMixer_t _camParam;
 
         private readonly bool _isMouseDown = false;
 
@@ -61,7 +61,7 @@ namespace Ixdenex.app.UserControls.Component
         /// <para name="Language">Ch</para>
         /// 自动混音参数
         /// </summary>
-        public Ixdenex.bas.DspParams.ChanAutoMixer_t CamParam
+        public DspParams.ChanAutoMixer_t CamParam
         {
             get
             {

@@ -21,7 +21,6 @@ namespace Ixdenex.app.View.SimpleView
     {
         private AecViewData _localAecMixerData;
         private AllMixerViewData _allMixerViewData;
-        private IContainer components;
         private readonly ToolTip _toolTip = new ToolTip();
         /// <summary>16 local inputs, then the auto-mixer, ducker and SPL sums (ExtMixerValues 0..2).</summary>
         private List<CheckedButton> _checkedButtonList;
@@ -30,7 +29,7 @@ namespace Ixdenex.app.View.SimpleView
         private ComboFormBox comboBox_level, comboBox_ns_level;
         private CheckedButton checkedButton_USB, checkedButton_TEL, checkedButton_AutoMixer;
         private UPanel _inPanel, uPanel1, uPanel2, _danteInPanel, _danteRtmPanel, _danteOutPanel, _aecPanel;
-        private Label _lblIn, _lblRemote, _lblOut, _lblDanteIn, _lblDanteRtm, _lblDanteOut, _lblLevel, _lblNsLevel;
+        private Label _lblIn, _lblOut, _lblDanteIn, _lblDanteRtm, _lblDanteOut;
         private readonly bool[] _saveStatus = new bool[BasicConfig.MaxChannelCount], _claimed = new bool[BasicConfig.MaxChannelCount];
         private readonly bool[] _saveDanteStatus = new bool[BasicConfig.MaxDanteChannelCount], _danteClaimed = new bool[BasicConfig.MaxDanteChannelCount];
 
@@ -94,7 +93,6 @@ namespace Ixdenex.app.View.SimpleView
         {
             var d = _localAecMixerData;
             UpdateUi();
-            checkedButton_AutoMixer.Visible = false;
             if (d == null) return;
             for (int i = 0; i < _checkedButtonList.Count; i++)
                 if (i >= 16 || i < BasicConfig.ModuleInfo.InChnnNum) _checkedButtonList[i].Value = d.LocalMixerValues[i];
@@ -109,14 +107,9 @@ namespace Ixdenex.app.View.SimpleView
                 _checkedOutButtonList[i].Value = d.LocalOutMixerValues[i];
                 _checkedOutButtonList[i].Visible = i < BasicConfig.ModuleInfo.OutChnnNum;
             }
-            for (int i = 0; i < 16; i++)
-            {
-                bool din = i < BasicConfig.ModuleInfo.InDigitChnNum, dout = i < BasicConfig.ModuleInfo.OutDigitChnNum;
-                _danteInBtnList[i].Visible = _danteRtmInBtnList[i].Visible = din;
-                _danteOutBtnList[i].Visible = dout;
-                if (din) { _danteInBtnList[i].Value = d.DanteMixerValues[i]; _danteRtmInBtnList[i].Value = d.DanteRemoteMixerValues[i]; }
-                if (dout) _danteOutBtnList[i].Value = d.DanteOutMixerValues[i];
-            }
+            MixerUi.Bind(_danteInBtnList, d.DanteMixerValues, BasicConfig.ModuleInfo.InDigitChnNum);
+            MixerUi.Bind(_danteRtmInBtnList, d.DanteRemoteMixerValues, BasicConfig.ModuleInfo.InDigitChnNum);
+            MixerUi.Bind(_danteOutBtnList, d.DanteOutMixerValues, BasicConfig.ModuleInfo.OutDigitChnNum);
             checkedButton_USB.Value = d.UsbMixerValue;
             // The AEC return is source 18 of the compact matrix (AFC 16, ANS 17, AEC 18); row 17 is the telephone output.
             if (_allMixerViewData != null) checkedButton_TEL.Value = _allMixerViewData.MixerValues[17][18];
@@ -138,19 +131,13 @@ namespace Ixdenex.app.View.SimpleView
         {
             var d = _localAecMixerData;
             if (d == null) return;
-            var hooks = new List<Tuple<IEnumerable<NotifyValue<bool>>, PropertyChangedEventHandler>>
-            {
-                Tuple.Create(d.LocalMixerValues.Take(16).Concat(d.DanteMixerValues), (PropertyChangedEventHandler)localAECMixerData_PropertyChanged),
-                Tuple.Create(d.ExtBypass.AsEnumerable(), (PropertyChangedEventHandler)ExtMixerBypass_PropertyChanged),
-                Tuple.Create(d.ExtMixerValues.SelectMany(v => v), (PropertyChangedEventHandler)ExtMixerValues_PropertyChanged),
-                Tuple.Create(d.RemoteMixerValues.Take(16), (PropertyChangedEventHandler)RemoteMixerValues_PropertyChanged),
-                Tuple.Create(d.DanteRemoteMixerValues.Where((v, i) => d.DanteInAutoMixerValues[i] != null), (PropertyChangedEventHandler)Dante_RemoteMixerValues_PropertyChanged),
-            };
-            foreach (var hook in hooks)
-                foreach (var v in hook.Item1.Where(v => v != null))
-                    if (on) v.PropertyChanged += hook.Item2; else v.PropertyChanged -= hook.Item2;
-            if (on) { d.AecLevel.PropertyChanged += AECLevel_PropertyChanged; d.AecNsLevel.PropertyChanged += AECNsLevel_PropertyChanged; }
-            else { d.AecLevel.PropertyChanged -= AECLevel_PropertyChanged; d.AecNsLevel.PropertyChanged -= AECNsLevel_PropertyChanged; }
+            MixerUi.Hook(on, localAECMixerData_PropertyChanged, d.LocalMixerValues.Take(16), d.DanteMixerValues);
+            MixerUi.Hook(on, ExtMixerBypass_PropertyChanged, d.ExtBypass);
+            MixerUi.Hook(on, ExtMixerValues_PropertyChanged, d.ExtMixerValues.SelectMany(v => v));
+            MixerUi.Hook(on, RemoteMixerValues_PropertyChanged, d.RemoteMixerValues.Take(16));
+            MixerUi.Hook(on, Dante_RemoteMixerValues_PropertyChanged, d.DanteRemoteMixerValues.Where((v, i) => d.DanteInAutoMixerValues[i] != null));
+            MixerUi.Hook(on, AECLevel_PropertyChanged, new[] { d.AecLevel });
+            MixerUi.Hook(on, AECNsLevel_PropertyChanged, new[] { d.AecNsLevel });
         }
 
         /// <summary>
@@ -213,42 +200,24 @@ namespace Ixdenex.app.View.SimpleView
 
         private void InitializeComponent()
         {
-            components = new Container();
             SuspendLayout();
-            _inPanel = MixerUi.Panel(this, 2, 22, 110, 340);
-            _lblIn = MixerUi.Label(_inPanel, 14, 0);
-            _checkedButtonList = MixerUi.Buttons(_inPanel, 19);
+            _inPanel = MixerUi.Column(this, 2, 340, 19, out _lblIn, out _checkedButtonList);
             checkedButton_AutoMixer = _checkedButtonList[16];
-            uPanel1 = MixerUi.Panel(this, 117, 22, 110, 340);
-            _lblRemote = MixerUi.Label(uPanel1, 14, 0, 90, "Remote");
-            _remoteCheckedList = MixerUi.Buttons(uPanel1, 16);
-            uPanel2 = MixerUi.Panel(this, 232, 22, 110, 340);
-            _lblOut = MixerUi.Label(uPanel2, 14, 0);
-            _checkedOutButtonList = MixerUi.Buttons(uPanel2, 16);
+            uPanel1 = MixerUi.Column(this, 117, 340, 16, out Label remote, out _remoteCheckedList);
+            remote.Text = "Remote";
+            uPanel2 = MixerUi.Column(this, 232, 340, 16, out _lblOut, out _checkedOutButtonList);
             checkedButton_USB = MixerUi.Button(uPanel2, "");
             checkedButton_TEL = MixerUi.Button(uPanel2, "");
-            _danteInPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            _lblDanteIn = MixerUi.Label(_danteInPanel, 14, 0);
-            _danteInBtnList = MixerUi.Buttons(_danteInPanel, 16);
-            _danteRtmPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            _lblDanteRtm = MixerUi.Label(_danteRtmPanel, 14, 0);
-            _danteRtmInBtnList = MixerUi.Buttons(_danteRtmPanel, 16);
-            _danteOutPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            _lblDanteOut = MixerUi.Label(_danteOutPanel, 14, 0);
-            _danteOutBtnList = MixerUi.Buttons(_danteOutPanel, 16);
+            _danteInPanel = MixerUi.Column(this, 0, 280, 16, out _lblDanteIn, out _danteInBtnList);
+            _danteRtmPanel = MixerUi.Column(this, 0, 280, 16, out _lblDanteRtm, out _danteRtmInBtnList);
+            _danteOutPanel = MixerUi.Column(this, 0, 280, 16, out _lblDanteOut, out _danteOutBtnList);
             _aecPanel = MixerUi.Panel(this, 0, 22, 120, 340);
-            _lblLevel = MixerUi.Label(_aecPanel, 8, 8, 100, "AEC");
+            MixerUi.Label(_aecPanel, 8, 8, 100, "AEC");
             comboBox_level = MixerUi.Combo(_aecPanel, 8, 28, 100, null);
-            _lblNsLevel = MixerUi.Label(_aecPanel, 8, 60, 100, "NS");
+            MixerUi.Label(_aecPanel, 8, 60, 100, "NS");
             comboBox_ns_level = MixerUi.Combo(_aecPanel, 8, 80, 100, null);
             Name = "AecView";
             ResumeLayout(false);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) components?.Dispose();
-            base.Dispose(disposing);
         }
     }
 }

@@ -32,12 +32,6 @@ namespace Ixdenex.app.View.SimpleView
             DevManager.TelEvent += TelEventHandle;
         }
 
-        /// <summary>Asks the device for its phone book.</summary>
-        public void GetContacts()
-        {
-            if (DevManager.Ip != null) SendTelData(DevManager.Ip, new byte[0], EMsgTel.MsgTelPbGetRes);
-        }
-
         /// <summary>The device's answers: the whole book, an added or changed entry, or a deleted one.</summary>
         public void TelEventHandle(object sender, NetEventArgs e)
         {

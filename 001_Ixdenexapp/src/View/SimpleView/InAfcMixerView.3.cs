@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
 using Ixdenex.bas.Configuration;
-using Ixdenex.bas.NetData;
 using Ixdenex.gui;
 using Ixdenex.gui.UserControls;
 using Ixdenex.gui.UserControls.Diagram;
@@ -79,13 +78,8 @@ namespace Ixdenex.app.View.SimpleView
 
         private void Watch(bool on)
         {
-            var values = new List<NotifyValue<bool>>();
-            if (_afcMixerData != null) values.AddRange(_afcMixerData.MixerValues.Concat(_afcMixerData.DanteMixerValues).Where(v => v != null));
-            foreach (var v in values)
-                if (on) v.PropertyChanged += afcMixerData_PropertyChanged; else v.PropertyChanged -= afcMixerData_PropertyChanged;
-            if (_allMixerViewData == null) return;
-            if (on) _allMixerViewData.ExtBypass[0].PropertyChanged += ExtBypass_PropertyChanged;
-            else _allMixerViewData.ExtBypass[0].PropertyChanged -= ExtBypass_PropertyChanged;
+            if (_afcMixerData != null) MixerUi.Hook(on, afcMixerData_PropertyChanged, _afcMixerData.MixerValues, _afcMixerData.DanteMixerValues);
+            if (_allMixerViewData != null) MixerUi.Hook(on, ExtBypass_PropertyChanged, new[] { _allMixerViewData.ExtBypass[0] });
         }
 
         /// <summary>Places the panels side by side: inputs, Dante inputs, outputs, Dante outputs, the AFC settings (Dante ones only with Dante channels).</summary>
@@ -100,23 +94,15 @@ namespace Ixdenex.app.View.SimpleView
             components = new Container();
             _toolTip = new ToolTip(components);
             SuspendLayout();
-            _inPanel = MixerUi.Panel(this, 2, 22, 110, 340);
-            label_In = MixerUi.Label(_inPanel, 14, 0);
-            _checkedButtonList = MixerUi.Buttons(_inPanel, 16);
+            _inPanel = MixerUi.Column(this, 2, 340, 16, out label_In, out _checkedButtonList);
             checkedButton_AutoMixer = MixerUi.Button(_inPanel, "");
             checkedButton_SPL = MixerUi.Button(_inPanel, "");
             checkedButton_Ducker = MixerUi.Button(_inPanel, "");
-            uPanel1 = MixerUi.Panel(this, 117, 22, 110, 340);
-            label_Out = MixerUi.Label(uPanel1, 14, 0);
-            _checkedOutButtonList = MixerUi.Buttons(uPanel1, 16);
+            uPanel1 = MixerUi.Column(this, 117, 340, 16, out label_Out, out _checkedOutButtonList);
             checkedButton_USB = MixerUi.Button(uPanel1, "");
             checkedButton_TEL = MixerUi.Button(uPanel1, "");
-            _danteInPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            label_DanteInput = MixerUi.Label(_danteInPanel, 14, 0);
-            _danteInBtnList = MixerUi.Buttons(_danteInPanel, 16);
-            _danteOutPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            label_DanteOutput = MixerUi.Label(_danteOutPanel, 14, 0);
-            _danteOutBtnList = MixerUi.Buttons(_danteOutPanel, 16);
+            _danteInPanel = MixerUi.Column(this, 0, 280, 16, out label_DanteInput, out _danteInBtnList);
+            _danteOutPanel = MixerUi.Column(this, 0, 280, 16, out label_DanteOutput, out _danteOutBtnList);
 
             _afcPanel = MixerUi.Panel(this, 232, 22, 600, 340);
             checkedButton_Enable = MixerUi.Button(_afcPanel, "AFC", 8, 6, 80, 22);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Ixdenex.app.Service;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Manager;
-using Ixdenex.bas.NetData;
 using Ixdenex.gui;
 using Ixdenex.gui.UserControls;
 
@@ -103,12 +102,9 @@ namespace Ixdenex.app.View.SimpleView
                     _myCheckButtonList[i].Value = d.MixerValues[i];
                     _outButtonList[i].Value = d.LocalOutMixerValues[i];
                     _toolTip.SetToolTip(_myCheckButtonList[i], d.InputChanName[i].Value);
-                    bool din = i < BasicConfig.ModuleInfo.InDigitChnNum, dout = i < BasicConfig.ModuleInfo.OutDigitChnNum;
-                    _danteInBtnList[i].Visible = din;
-                    _danteOutBtnList[i].Visible = dout;
-                    if (din) _danteInBtnList[i].Value = d.DanteMixerValues[i];
-                    if (dout) _danteOutBtnList[i].Value = d.DanteOutMixerValues[i];
                 }
+                MixerUi.Bind(_danteInBtnList, d.DanteMixerValues, BasicConfig.ModuleInfo.InDigitChnNum);
+                MixerUi.Bind(_danteOutBtnList, d.DanteOutMixerValues, BasicConfig.ModuleInfo.OutDigitChnNum);
                 checkedButton_AutoMixer.Value = checkedButton_Ducker.Value = d.DuckerMixerValues;
                 checkedButton_SPL.Value = d.SplMixerValues;
                 checkedButton_USB.Value = d.UsbMixerValue;
@@ -129,20 +125,14 @@ namespace Ixdenex.app.View.SimpleView
         {
             var d = _ansMixerViewData;
             if (d == null) return;
-            var hooks = new List<Tuple<IEnumerable<INotifyValue>, PropertyChangedEventHandler>>
-            {
-                Tuple.Create(new INotifyValue[] { d.DuckerMixerValues }.AsEnumerable(), (PropertyChangedEventHandler)DuckerMixerValues_PropertyChanged),
-                Tuple.Create(new INotifyValue[] { d.DuckerMixerValues }.AsEnumerable(), (PropertyChangedEventHandler)AutoMixerValues_PropertyChanged),
-                Tuple.Create(new INotifyValue[] { d.SplMixerValues }.AsEnumerable(), (PropertyChangedEventHandler)SPLMixerValues_PropertyChanged),
-                Tuple.Create(d.InAncMixerValues.Cast<INotifyValue>().Concat(new[] { d.InAnCrouter }), (PropertyChangedEventHandler)InANCMixerView_PropertyChanged),
-                Tuple.Create(d.InDuckerMixerValues.Cast<INotifyValue>().Concat(new[] { d.InDuckerrouter }), (PropertyChangedEventHandler)InDuckerMixerView_PropertyChanged),
-                Tuple.Create(d.InAutoMixerValues.Concat(d.DanteInAutoMixerValues).Cast<INotifyValue>().Concat(new[] { d.ByPass }), (PropertyChangedEventHandler)InAutoMixerView_PropertyChanged),
-                Tuple.Create(d.MixerValues.Concat(d.DanteMixerValues).Cast<INotifyValue>(), (PropertyChangedEventHandler)MixerValues_PropertyChanged),
-                Tuple.Create(new INotifyValue[] { d.AnsLevel }.AsEnumerable(), (PropertyChangedEventHandler)AnsLevel_PropertyChanged),
-            };
-            foreach (var hook in hooks)
-                foreach (var v in hook.Item1.Where(v => v != null))
-                    if (on) v.PropertyChanged += hook.Item2; else v.PropertyChanged -= hook.Item2;
+            MixerUi.Hook(on, DuckerMixerValues_PropertyChanged, new[] { d.DuckerMixerValues });
+            MixerUi.Hook(on, AutoMixerValues_PropertyChanged, new[] { d.DuckerMixerValues });
+            MixerUi.Hook(on, SPLMixerValues_PropertyChanged, new[] { d.SplMixerValues });
+            MixerUi.Hook(on, InANCMixerView_PropertyChanged, d.InAncMixerValues, new[] { d.InAnCrouter });
+            MixerUi.Hook(on, InDuckerMixerView_PropertyChanged, d.InDuckerMixerValues, new[] { d.InDuckerrouter });
+            MixerUi.Hook(on, InAutoMixerView_PropertyChanged, d.InAutoMixerValues, d.DanteInAutoMixerValues, new[] { d.ByPass });
+            MixerUi.Hook(on, MixerValues_PropertyChanged, d.MixerValues, d.DanteMixerValues);
+            MixerUi.Hook(on, AnsLevel_PropertyChanged, new[] { d.AnsLevel });
         }
 
         private void MixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -196,23 +186,15 @@ namespace Ixdenex.app.View.SimpleView
         private void InitializeComponent()
         {
             SuspendLayout();
-            _inPanel = MixerUi.Panel(this, 2, 22, 110, 340);
-            _lblIn = MixerUi.Label(_inPanel, 14, 0);
-            _myCheckButtonList = MixerUi.Buttons(_inPanel, 16);
+            _inPanel = MixerUi.Column(this, 2, 340, 16, out _lblIn, out _myCheckButtonList);
             checkedButton_AutoMixer = MixerUi.Button(_inPanel, "");
             checkedButton_SPL = MixerUi.Button(_inPanel, "");
             checkedButton_Ducker = MixerUi.Button(_inPanel, "");
-            _danteInPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            _lblDanteIn = MixerUi.Label(_danteInPanel, 14, 0);
-            _danteInBtnList = MixerUi.Buttons(_danteInPanel, 16);
-            _outPanel = MixerUi.Panel(this, 0, 22, 110, 340);
-            _lblOut = MixerUi.Label(_outPanel, 14, 0);
-            _outButtonList = MixerUi.Buttons(_outPanel, 16);
+            _danteInPanel = MixerUi.Column(this, 0, 280, 16, out _lblDanteIn, out _danteInBtnList);
+            _outPanel = MixerUi.Column(this, 0, 340, 16, out _lblOut, out _outButtonList);
             checkedButton_USB = MixerUi.Button(_outPanel, "");
             checkedButton_TEL = MixerUi.Button(_outPanel, "");
-            _danteOutPanel = MixerUi.Panel(this, 0, 22, 110, 280);
-            _lblDanteOut = MixerUi.Label(_danteOutPanel, 14, 0);
-            _danteOutBtnList = MixerUi.Buttons(_danteOutPanel, 16);
+            _danteOutPanel = MixerUi.Column(this, 0, 280, 16, out _lblDanteOut, out _danteOutBtnList);
             _ansPanel = MixerUi.Panel(this, 0, 22, 120, 340);
             MixerUi.Label(_ansPanel, 8, 8, 100, "ANS");
             _comboBoxLevel = MixerUi.Combo(_ansPanel, 8, 28, 100, null);

@@ -13,7 +13,7 @@ namespace Ixdenex.app.View.SimpleView
 {
     /// <summary>
     /// The detail panel above the channel strips. It makes the processing views named in its
-    /// MainViewData (a view whose type is not in the program is left out), registers each in
+    /// MainViewData, registers each in
     /// ViewCollection.BaseMainViewDic under its view-data name, and has one bar of buttons per
     /// side that open and close them. Input views edit the current input channel, output views
     /// the current output channel. It also makes the eight DCA/group strips (DcaViewList).
@@ -51,7 +51,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private static FlowViewData Flow(string key, EViewType type, string textKey, string name = null)
         {
-            return new FlowViewData { Key = key, ViewDataKey = key + "Data", ViewType = type, ViewTextKey = textKey, ViewName = name ?? key, IsCreate = true };
+            return new FlowViewData { Key = key, ViewDataKey = key + "Data", ViewType = type, ViewTextKey = textKey, ViewName = name ?? key };
         }
 
         public MainView()
@@ -62,7 +62,7 @@ namespace Ixdenex.app.View.SimpleView
             Controls.Add(_viewPanel);
             Controls.Add(_bar);
             CreateDcaViews();
-            foreach (var flow in MainViewData.FlowViewDatas.Where(f => f.IsCreate))
+            foreach (var flow in MainViewData.FlowViewDatas)
                 CreateView(flow);
         }
 
@@ -70,9 +70,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private void CreateView(FlowViewData flow)
         {
-            string ns = MainViewData.ViewNameSpace;
-            if (Assembly.GetExecutingAssembly().GetType(ns + "." + flow.Key, false) == null) return;
-            BaseView view = ViewCollection.GetBaseView(flow.Key, ns);
+            BaseView view = ViewCollection.GetBaseView(flow.Key, MainViewData.ViewNameSpace);
             view.SetView(flow.ViewType);
             view.ChangeLanguage();
             view.Visible = false;
@@ -109,8 +107,7 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>Gives the view the boxes of the current channel of its side (or the module-wide data).</summary>
         private void SetData(FlowViewData flow, BaseView view)
         {
-            Type dataType = Assembly.GetExecutingAssembly().GetType(MainViewData.ViewNameSpace + "." + flow.ViewDataKey, false);
-            if (dataType == null) return;
+            Type dataType = Assembly.GetExecutingAssembly().GetType(MainViewData.ViewNameSpace + "." + flow.ViewDataKey, true);
             if (flow.ViewType == EViewType.Input)
                 view.ViewData = ViewDataService.GetViewData(dataType, CurrentIoView.CurrentInNumber, EViewType.Input, 0);
             else if (flow.ViewType == EViewType.Output)

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
 
 namespace Ixdenex.app.View.SimpleView
@@ -41,6 +43,32 @@ namespace Ixdenex.app.View.SimpleView
         public static List<CheckedButton> Buttons(Control parent, int count)
         {
             return Enumerable.Range(0, count).Select(i => Button(parent, (i + 1).ToString())).ToList();
+        }
+
+        /// <summary>A panel of count routing buttons under a label (its text comes with the view's language).</summary>
+        public static UPanel Column(Control parent, int x, int h, int count, out Label label, out List<CheckedButton> buttons)
+        {
+            var panel = Panel(parent, x, 22, 110, h);
+            label = Label(panel, 14, 0);
+            buttons = Buttons(panel, count);
+            return panel;
+        }
+
+        /// <summary>Shows the first count buttons, each bound to its box; the others are hidden.</summary>
+        public static void Bind(List<CheckedButton> buttons, NotifyValue<bool>[] values, int count)
+        {
+            for (int i = 0; i < buttons.Count; i++)
+            {
+                buttons[i].Visible = i < count;
+                if (i < count) buttons[i].Value = values[i];
+            }
+        }
+
+        /// <summary>Hooks (on) or unhooks handler on every box given; missing (null) boxes are left out.</summary>
+        public static void Hook(bool on, PropertyChangedEventHandler handler, params IEnumerable<INotifyPropertyChanged>[] boxes)
+        {
+            foreach (var box in boxes.SelectMany(b => b).Where(b => b != null))
+                if (on) box.PropertyChanged += handler; else box.PropertyChanged -= handler;
         }
 
         public static ComboFormBox Combo(Control parent, int x, int y, int w, List<DorpDownPair<string, object>> items)
