@@ -14,7 +14,7 @@ namespace Ixdenex.app.View.SimpleView
     /// </summary>
     internal static class MixerUi
     {
-        public static readonly Color PanelColor = Color.FromArgb(9, 23, 38), LineColor = Color.FromArgb(24, 66, 99);
+        private static readonly Color PanelColor = Color.FromArgb(9, 23, 38), LineColor = Color.FromArgb(24, 66, 99);
 
         public static T Add<T>(Control parent, T control, int x, int y, int w, int h) where T : Control
         {
