@@ -535,6 +535,9 @@ namespace Ixdenex.app
         private void LockBtn_Click(object sender, EventArgs e)
         {
             _devListView.Button_lock_Click(sender, e);
+            SetLockImg(Win32.LockControl);
+            if (DevManager.ConnState)
+                toolStrip_DevSet.Enabled = toolStrip_Upgrade.Enabled = toolStrip_Panel.Enabled = SceneBtn.Enabled = Win32.IsAdmin && !Win32.LockControl;
         }
 
         private void MMenuMouseDown(object sender, MouseEventArgs e)

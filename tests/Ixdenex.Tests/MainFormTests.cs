@@ -229,10 +229,17 @@ namespace Ixdenex.Tests
             Pump(() => panel.GetScrollPosition() < 0 && F<CheckedButton>("inUp").Enabled);
             Call(_f, "InUp_Click");
             Pump(() => panel.GetScrollPosition() == 0);
-            Click("lockBtn");
-            Assert.True(Win32.LockControl);
-            Click("lockBtn");
-            Assert.False(Win32.LockControl);
+            Answering(() =>
+            {
+                Login();
+                foreach (var locked in new[] { true, false })
+                {
+                    Click("lockBtn");
+                    Assert.Equal(new object[] { locked, Say(locked ? "MENU_UnLock" : "MENU_Lock"), !locked },
+                        new object[] { Win32.LockControl, F<ToolStripItem>("lockBtn").Text, F<ToolStripItem>("toolStrip_DevSet").Enabled });
+                }
+                LogOut();
+            });
         }
 
         [Fact]
