@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using Ixdenex.bas.NetData;
+using Ixdenex.gui.Controls;
 using Ixdenex.gui.UserControls;
 using Xunit;
 
@@ -83,6 +84,21 @@ namespace Ixdenex.Tests
             Assert.Equal("127.0.0.1", ip.text);
             ip.Controls[3].Text = "300";
             Assert.Equal("127.0.0.1", ip.text);
+        }
+
+        [Fact]
+        public void RadioButtonShowsItsCheckInTheDesignersColours()
+        {
+            var radio = new MyRadioButton { Size = new Size(40, 16), BaseColor = Color.White, CheckColor = Color.White, CheckRectColor = Color.Black, CheckRectColor1 = Color.Black };
+            var looks = new List<Color>();
+            foreach (var check in new[] { false, true })
+                using (var shot = new Bitmap(40, 16))
+                {
+                    radio.Checked = check;
+                    radio.DrawToBitmap(shot, new Rectangle(0, 0, 40, 16));
+                    looks.Add(shot.GetPixel(2, 7));
+                }
+            Assert.NotEqual(looks[0].ToArgb(), looks[1].ToArgb());
         }
     }
 }

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Ixdenex.gui.Controls
 {
     /// <summary>
-    /// RadioButton drawn in its own colours: a circle of BaseColor ringed by CheckRectColor
-    /// (CheckRectColor1 when checked) and InnerBorderColor, with a CheckColor dot when checked.
+    /// RadioButton drawn in its own colours: a circle of BaseColor ringed by CheckRectColor and
+    /// InnerBorderColor; when checked, a circle of CheckRectColor1 with a CheckColor dot.
     /// </summary>
     public class MyRadioButton : RadioButton
     {
@@ -26,7 +26,7 @@ namespace Ixdenex.gui.Controls
             var g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             var circle = new Rectangle(0, (Height - 13) / 2, 12, 12);
-            using (var brush = new SolidBrush(BaseColor)) g.FillEllipse(brush, circle);
+            using (var brush = new SolidBrush(Checked ? CheckRectColor1 : BaseColor)) g.FillEllipse(brush, circle);
             using (var pen = new Pen(Checked ? CheckRectColor1 : CheckRectColor)) g.DrawEllipse(pen, circle);
             using (var pen = new Pen(InnerBorderColor)) g.DrawEllipse(pen, circle.X + 1, circle.Y + 1, circle.Width - 2, circle.Height - 2);
             if (Checked)
