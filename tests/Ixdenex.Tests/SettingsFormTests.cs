@@ -231,6 +231,7 @@ namespace Ixdenex.Tests
             {
                 var ip = Get<IpTextBox>(f, "ipTextBox_IP");
                 Pump(() => ip.text == StandIn.Ip.ToString());
+                Assert.NotEqual(ip.Controls[0].BackColor.ToArgb(), ip.Controls[0].ForeColor.ToArgb());
                 ip.text = "127.0.0.2";
                 Get<IpTextBox>(f, "ipTextBox_Mask").text = "255.255.255.0";
                 Get<IpTextBox>(f, "ipTextBox_Gateway").text = "127.0.1.1";
@@ -403,7 +404,10 @@ namespace Ixdenex.Tests
                 var gpio = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "GPIO").Nodes["GPIO-4"];
                 tree.SelectedNode = gpio;
                 Assert.Equal(3, ((GpioForm)gpio.Tag).ActiveGpiOnum);
+                Assert.Equal(new Point(1, 1), ((Form)gpio.Tag).Location);
                 Assert.False(tree.Nodes["NetCfgForm"].Tag is NetCfgForm shown && shown.Visible);
+                tree.SelectedNode = tree.Nodes["SetserialForm"];
+                Assert.All(((Form)tree.Nodes["SetserialForm"].Tag).Controls.OfType<Label>(), l => Assert.Equal(Color.Black.ToArgb(), l.ForeColor.ToArgb()));
                 DevManager.LoginOff();
                 Assert.True(f.IsDisposed);
             });

@@ -268,6 +268,8 @@ namespace Ixdenex.app.SettingForm
             // before Controls.Add.
             tf.TopLevel                = false;
             tf.FormBorderStyle         = FormBorderStyle.None;
+            // Mono centres a page that keeps StartPosition = CenterScreen even when it is not top-level.
+            tf.StartPosition           = FormStartPosition.Manual;
             tf.Location                = new Point(1, 1);
             uPanel2.Controls.Add(tf);
         }

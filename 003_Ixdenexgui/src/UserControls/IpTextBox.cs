@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Ixdenex.gui.UserControls
 {
     /// <summary>
-    /// Entry box of an IPv4 address: four octet boxes separated by dots drawn in SprColor. An
+    /// Entry box of an IPv4 address: four octet boxes separated by dots, both written in SprColor. An
     /// octet takes digits only and refuses a change that would make it above 255; '.' or a third
     /// digit moves on to the next octet. text is the dotted address ("..." when empty); setting a
     /// text whose octets are not four numbers 0..255 (or blank) is refused. A bound Value (a
@@ -40,7 +40,12 @@ namespace Ixdenex.gui.UserControls
         public Color SprColor
         {
             get { return _sprColor; }
-            set { _sprColor = value; Invalidate(); }
+            set
+            {
+                _sprColor = value;
+                foreach (var box in _octets) box.ForeColor = value;
+                Invalidate();
+            }
         }
 
         public Color TbackColor
