@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Ixdenex.app.Presenters;
@@ -71,6 +72,12 @@ namespace Ixdenex.Tests
             view.Press(input.X + 5, output.Y + 5);
             Win32.LockControl = false;
             Assert.True(Mixer(v, "AllMixer").MixMatrix[2, 3].Value);
+
+            // A click on the output's name shows the gain boxes of its inputs, in dB (the gain is in hundredths).
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(labels[19 + 3].labelDis, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            var box = All(view).OfType<MyTextBox>().First(b => b.Value != null);
+            box.Value.Value = -600;
+            Assert.Equal("-6.00", box.MyText);
         });
 
         [Theory]
@@ -142,7 +149,7 @@ namespace Ixdenex.Tests
             var strip = new ChanAutoMixerControl { CamParam = channel };
             Bound<CheckedButton>(strip, channel.AutoMix).Checked = true;
             Bound<LevelTrackBar>(strip, channel.Gain).CurrentValue = -600;
-            Assert.Equal(new object[] { true, -600 }, new object[] { channel.AutoMix.Value, channel.Gain.Value });
+            Assert.Equal(new object[] { true, -600, "-6.00" }, new object[] { channel.AutoMix.Value, channel.Gain.Value, Bound<MyTextBox>(strip, channel.Gain).MyText });
 
             var anc = new AncInputGainControl();
             NotifyValue<bool> mix = new NotifyValue<bool>();
@@ -150,7 +157,7 @@ namespace Ixdenex.Tests
             anc.UpdateParam(mix, gain);
             Bound<CheckedButton>(anc, mix).Checked = true;
             Bound<LevelTrackBar>(anc, gain).CurrentValue = 400;
-            Assert.Equal(new object[] { true, (short)400 }, new object[] { mix.Value, gain.Value });
+            Assert.Equal(new object[] { true, (short)400, "4.00" }, new object[] { mix.Value, gain.Value, Bound<MyTextBox>(anc, gain).MyText });
         });
 
         [Fact]

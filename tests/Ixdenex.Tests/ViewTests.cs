@@ -52,30 +52,36 @@ namespace Ixdenex.Tests
             return view;
         }
 
-        public static TheoryData<string, string, Func<Vertex, int, INotifyValue>> Knobs => new TheoryData<string, string, Func<Vertex, int, INotifyValue>>
+        /// <summary>View, knob, its parameter, its box and what the box shows (in dB) for the value set: gains are held in hundredths, thresholds in tenths.</summary>
+        public static TheoryData<string, string, Func<Vertex, int, INotifyValue>, string, string> Knobs => new TheoryData<string, string, Func<Vertex, int, INotifyValue>, string, string>
         {
-            { "EqViewData", "turnKnob_Gain0", (v, ch) => ((Equalizer_P)v.DspParamDic["INPEQ5"][ch]).EQFilter[0].Gain },
-            { "CompressViewData", "turnKnob_ThresHold", (v, ch) => ((Compress)v.DspParamDic["Compress"][ch]).CThresHold },
-            { "ExpanderViewData", "turnKnob_ThresHold", (v, ch) => ((Expander)v.DspParamDic["Expander"][ch]).EThresHold },
-            { "AgcViewData", "turnKnob_ThresHold", (v, ch) => ((AGC)v.DspParamDic["AGC"][ch]).Threshold },
-            { "LimiterViewData", "turnKnob_Threshold", (v, ch) => ((Limiter)v.DspParamDic["Limiter"][ch]).LThresHold },
+            { "EqViewData", "turnKnob_Gain0", (v, ch) => ((Equalizer_P)v.DspParamDic["INPEQ5"][ch]).EQFilter[0].Gain, "myTextBox_Gain0", "-15.00" },
+            { "CompressViewData", "turnKnob_ThresHold", (v, ch) => ((Compress)v.DspParamDic["Compress"][ch]).CThresHold, "myTextBox_ThresHold", "-60.0" },
+            { "ExpanderViewData", "turnKnob_ThresHold", (v, ch) => ((Expander)v.DspParamDic["Expander"][ch]).EThresHold, "myTextBox_ThresHold", "-90.0" },
+            { "AgcViewData", "turnKnob_ThresHold", (v, ch) => ((AGC)v.DspParamDic["AGC"][ch]).Threshold, "myTextBox_ThresHold", "-90.0" },
+            { "LimiterViewData", "turnKnob_Threshold", (v, ch) => ((Limiter)v.DspParamDic["Limiter"][ch]).LThresHold, "myTextBox_ThresHold", "-60.0" },
         };
 
         [Theory, MemberData(nameof(Knobs))]
-        public void AModuleViewEditsTheChannelWhoseStripWasClicked(string viewDataKey, string knobName, Func<Vertex, int, INotifyValue> box) => OnFreshSet(v =>
+        public void AModuleViewEditsTheChannelWhoseStripWasClicked(string viewDataKey, string knobName, Func<Vertex, int, INotifyValue> box, string boxName, string shown) => OnFreshSet(v =>
         {
-            var knob = Find<TurnKnob>(Open(viewDataKey, 3), knobName);
+            var view = Open(viewDataKey, 3);
+            var knob = Find<TurnKnob>(view, knobName);
             int value = knob.CurrentValue == knob.MinValue ? knob.MaxValue : knob.MinValue;
             knob.CurrentValue = value;
             Assert.Equal(value, Convert.ToInt32(box(v, 3).Value));
+            Assert.Equal(shown, Find<MyTextBox>(view, boxName).MyText);
             Assert.NotEqual(value, Convert.ToInt32(box(v, 2).Value));
         });
 
         [Fact]
         public void TheInputSourceViewSelectsTheGeneratorOfItsChannel() => OnFreshSet(v =>
         {
-            Find<RadioCheckButton>(Open("InputSourceViewData", 4), "radioCheckButton_Pink").Checked = true;
+            var view = Open("InputSourceViewData", 4);
+            Find<RadioCheckButton>(view, "radioCheckButton_Pink").Checked = true;
             Assert.Equal(GenType.PinkNoise, ((GEN)v.DspParamDic["GEN"][4]).SignalGenType.Value);
+            ((GEN)v.DspParamDic["GEN"][4]).SignalGenAttr.Level.Value = -7200;
+            Assert.Equal("-72.00", Find<MyTextBox>(view, "myTextBox_Level").MyText);
         });
 
         [Fact]
@@ -97,6 +103,7 @@ namespace Ixdenex.Tests
             Find<LevelTrackBar>(strip, "levelTrackBar_Gain").CurrentValue = -1200;
             Find<CheckedButton>(strip, "radioCheckButton_M").Checked = true;
             Assert.Equal(-1200, inputter.ChanGain.Value);
+            Assert.Equal("-12.00", Find<MyTextBox>(strip, "myTextBox_Gain").MyText);
             Assert.True(inputter.Mute.Value);
 
             Inputs.Mute.Value = true;
@@ -112,6 +119,7 @@ namespace Ixdenex.Tests
             var outputter = (Outputter)v.DspParamDic["Output"][6];
             Find<LevelTrackBar>(strip, "levelTrackBar_Gain").CurrentValue = -2400;
             Assert.Equal(-2400, outputter.ChanGain.Value);
+            Assert.Equal("-24.00", Find<MyTextBox>(strip, "myTextBox_Gain").MyText);
 
             var bypass = ((Limiter)v.DspParamDic["Limiter"][6]).Bypass;
             Find<CheckedButton>(strip, "radioCheckButton5").Checked = !bypass.Value;
@@ -137,6 +145,13 @@ namespace Ixdenex.Tests
             dcaer.ChanValueList[2].Value = false;
             Assert.DoesNotContain(dca, Inputs.ViewList);
             Assert.Equal(0, input.InpViewData.ValidChanGain.Value);
+
+            // As a group the strip's gain (hundredths of a dB) is added to the channel's.
+            dcaer.ChanType.Value = 2;
+            dcaer.ChanValueList[2].Value = true;
+            dcaer.Gain.Value = -1200;
+            Assert.Equal(new object[] { "-12.00", -1200 }, new object[] { Find<MyTextBox>(dca, "myTextBox_Gain").MyText, input.InpViewData.ValidChanGain.Value });
+            dcaer.ChanValueList[2].Value = false;
         });
     }
 

@@ -131,7 +131,7 @@ namespace Ixdenex.app.UserControls.Component
             this.myTextBox_InputGain.BackColor = System.Drawing.Color.Black;
             this.myTextBox_InputGain.ControlId = ((ushort)(0));
             this.myTextBox_InputGain.CurrentValue = null;
-            this.myTextBox_InputGain.DecimalOffset = 1;
+            this.myTextBox_InputGain.DecimalOffset = 2;
             this.myTextBox_InputGain.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_InputGain.ForeColor = System.Drawing.Color.White;
             this.myTextBox_InputGain.IsDisRealValue = true;

@@ -362,7 +362,7 @@ namespace Ixdenex.app.UserControls.Component
             this.myTextBox_Gain.BackColor = System.Drawing.Color.Black;
             this.myTextBox_Gain.ControlId = 0;
             this.myTextBox_Gain.CurrentValue = null;
-            this.myTextBox_Gain.DecimalOffset = 1;
+            this.myTextBox_Gain.DecimalOffset = 2;
             this.myTextBox_Gain.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain.IsDisRealValue = true;

@@ -538,7 +538,7 @@ namespace Ixdenex.app.View.SimpleView
                 _levelTrackBars[i].BringToFront();
 
                 _myTextBoxs[i] = new MyTextBox();
-                _myTextBoxs[i].DecimalOffset = 1;
+                _myTextBoxs[i].DecimalOffset = 2;
                 _myTextBoxs[i].MaxLength = 4;
                 _myTextBoxs[i].Visible = false;
                 _myTextBoxs[i].Size = new Size(_btnWidth, _btnHight);

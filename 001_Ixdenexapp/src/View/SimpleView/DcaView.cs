@@ -338,7 +338,7 @@ namespace Ixdenex.app.View.SimpleView
                 levelTrackBar_Gain.MaxValue = 0;
                 levelTrackBar_Gain.MinValue = -8400;
                 levelTrackBar_Gain.ValueDecimalOffset = 1;
-                myTextBox_Gain.DecimalOffset = 1;
+                myTextBox_Gain.DecimalOffset = 2;
                 levelTrackBar_Gain.DividedPoints = new[] { -8400, -7200, -6000, -4800, -3600, -2400, -1200, 0 };
                 BackColor = _groupBackColor;
                 labelType.Text = $"GROUP{GroupId - 20}";

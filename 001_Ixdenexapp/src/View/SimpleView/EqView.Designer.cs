@@ -118,7 +118,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.turnKnob_Gain4.ControlId = ((ushort)(0));
             this.turnKnob_Gain4.CurrentValue = -100;
             this.turnKnob_Gain4.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Gain4.DecimalOffset = 1;
+            this.turnKnob_Gain4.DecimalOffset = 2;
             this.turnKnob_Gain4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Gain4.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Gain4.IsCustChangeValue = false;
@@ -235,7 +235,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.turnKnob_Gain3.ControlId = ((ushort)(0));
             this.turnKnob_Gain3.CurrentValue = -100;
             this.turnKnob_Gain3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Gain3.DecimalOffset = 1;
+            this.turnKnob_Gain3.DecimalOffset = 2;
             this.turnKnob_Gain3.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Gain3.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Gain3.IsCustChangeValue = false;
@@ -260,7 +260,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.myTextBox_Gain4.ControlId = ((ushort)(0));
             this.myTextBox_Gain4.CurrentValue = null;
             this.myTextBox_Gain4.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain4.DecimalOffset = 1;
+            this.myTextBox_Gain4.DecimalOffset = 2;
             this.myTextBox_Gain4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain4.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain4.IsDisRealValue = true;
@@ -415,7 +415,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.turnKnob_Gain2.ControlId = ((ushort)(0));
             this.turnKnob_Gain2.CurrentValue = -100;
             this.turnKnob_Gain2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Gain2.DecimalOffset = 1;
+            this.turnKnob_Gain2.DecimalOffset = 2;
             this.turnKnob_Gain2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Gain2.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Gain2.IsCustChangeValue = false;
@@ -440,7 +440,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.myTextBox_Gain3.ControlId = ((ushort)(0));
             this.myTextBox_Gain3.CurrentValue = null;
             this.myTextBox_Gain3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain3.DecimalOffset = 1;
+            this.myTextBox_Gain3.DecimalOffset = 2;
             this.myTextBox_Gain3.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain3.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain3.IsDisRealValue = true;
@@ -595,7 +595,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.turnKnob_Gain1.ControlId = ((ushort)(0));
             this.turnKnob_Gain1.CurrentValue = -100;
             this.turnKnob_Gain1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Gain1.DecimalOffset = 1;
+            this.turnKnob_Gain1.DecimalOffset = 2;
             this.turnKnob_Gain1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Gain1.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Gain1.IsCustChangeValue = false;
@@ -620,7 +620,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.myTextBox_Gain2.ControlId = ((ushort)(0));
             this.myTextBox_Gain2.CurrentValue = null;
             this.myTextBox_Gain2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain2.DecimalOffset = 1;
+            this.myTextBox_Gain2.DecimalOffset = 2;
             this.myTextBox_Gain2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain2.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain2.IsDisRealValue = true;
@@ -767,7 +767,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.myTextBox_Gain1.ControlId = ((ushort)(0));
             this.myTextBox_Gain1.CurrentValue = null;
             this.myTextBox_Gain1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain1.DecimalOffset = 1;
+            this.myTextBox_Gain1.DecimalOffset = 2;
             this.myTextBox_Gain1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain1.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain1.IsDisRealValue = true;
@@ -800,7 +800,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.turnKnob_Gain0.ControlId = ((ushort)(0));
             this.turnKnob_Gain0.CurrentValue = -100;
             this.turnKnob_Gain0.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Gain0.DecimalOffset = 1;
+            this.turnKnob_Gain0.DecimalOffset = 2;
             this.turnKnob_Gain0.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Gain0.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Gain0.IsCustChangeValue = false;
@@ -915,7 +915,7 @@ namespace Ixdenex.app.View.SimpleView {
             this.myTextBox_Gain0.ControlId = ((ushort)(0));
             this.myTextBox_Gain0.CurrentValue = null;
             this.myTextBox_Gain0.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain0.DecimalOffset = 1;
+            this.myTextBox_Gain0.DecimalOffset = 2;
             this.myTextBox_Gain0.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain0.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain0.IsDisRealValue = true;

@@ -336,7 +336,7 @@ namespace Ixdenex.app.View.SimpleView
             this.myTextBox_Level.ControlId = ((ushort)(0));
             this.myTextBox_Level.CurrentValue = null;
             this.myTextBox_Level.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Level.DecimalOffset = 1;
+            this.myTextBox_Level.DecimalOffset = 2;
             this.myTextBox_Level.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Level.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Level.IsDisRealValue = true;
@@ -530,7 +530,7 @@ namespace Ixdenex.app.View.SimpleView
             this.turnKnob_Level.ControlId = ((ushort)(0));
             this.turnKnob_Level.CurrentValue = -100;
             this.turnKnob_Level.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Level.DecimalOffset = 1;
+            this.turnKnob_Level.DecimalOffset = 2;
             this.turnKnob_Level.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Level.ForeColor = System.Drawing.Color.White;
             this.turnKnob_Level.IsCustChangeValue = false;

@@ -438,7 +438,7 @@ namespace Ixdenex.app.View.SimpleView
             this.myTextBox_Gain.ControlId = ((ushort)(0));
             this.myTextBox_Gain.CurrentValue = null;
             this.myTextBox_Gain.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Gain.DecimalOffset = 1;
+            this.myTextBox_Gain.DecimalOffset = 2;
             this.myTextBox_Gain.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Gain.ForeColor = System.Drawing.Color.White;
             this.myTextBox_Gain.IsDisRealValue = true;
