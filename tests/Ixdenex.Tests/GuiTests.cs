@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
+using Ixdenex.bas.DspParams;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.UserControls;
+using Ixdenex.gui.UserControls.Diagram;
 using Xunit;
 
 namespace Ixdenex.Tests
@@ -71,6 +73,26 @@ namespace Ixdenex.Tests
             fader.Value = gain;
             fader.CurrentValue = 5000;
             Assert.Equal(1200, gain.Value);
+        }
+
+        private class ExpanderChart : ExpanderDiagram
+        {
+            public Point[] Line() { UpdateLineAndPoint(); return LinePoints; }
+            public void DragLowerHandle(Point to) { IsControlPoints[1] = true; UpdateParamValueByCtrlPoint(to); }
+        }
+
+        [Fact]
+        public void ExpanderCurveFallsByItsRatioBelowTheThresholdAndItsLowerHandleSetsTheRatio()
+        {
+            var expander = new Expander();
+            expander.EThresHold.Value = -300;
+            expander.ERatio.Value = 40;
+            var chart = new ExpanderChart { ExpParam = expander, Size = new Size(198, 188) };
+            Point end = chart.Line()[0];
+            Assert.InRange((-30 - chart.GetGainByVerticalPoint(end.Y)) / (-30 - chart.GetFreqByHorizontalPoint(end.X)), 3.6f, 4.4f);
+
+            chart.DragLowerHandle(chart.GetPointByFreqGain(-40, -50));
+            Assert.InRange(expander.ERatio.Value, 18, 22);
         }
 
         [Fact]

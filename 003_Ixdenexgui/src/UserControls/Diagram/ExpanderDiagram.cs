@@ -33,7 +33,7 @@ namespace Ixdenex.gui.UserControls.Diagram
                 t = DiagramValue.Get(_expParam.EThresHold, 10);
                 r = Math.Max(1, DiagramValue.Get(_expParam.ERatio, 10));
             }
-            LinePoints[0] = GetPointByFreqGain(min, t + (min - t) * r);
+            LinePoints[0] = GetPointByFreqGain(t + (min - t) / r, min);
             LinePoints[1] = GetPointByFreqGain(t, t);
             LinePoints[2] = GetPointByFreqGain(max, max);
             UpdateCtrlPointPath(CtrlPointPaths[0], LinePoints[1], _expParam != null);
@@ -43,12 +43,12 @@ namespace Ixdenex.gui.UserControls.Diagram
         protected override void UpdateParamValueByCtrlPoint(Point point)
         {
             if (_expParam == null) return;
-            DiagramValue.XRange(this, out float min, out float max);
             float t = DiagramValue.Get(_expParam.EThresHold, 10);
+            float x = GetFreqByHorizontalPoint(point.X);
             if (IsControlPoints[0])
-                DiagramValue.Set(_expParam.EThresHold, GetFreqByHorizontalPoint(point.X), 10);
-            else if (IsControlPoints[1] && t > min)
-                DiagramValue.Set(_expParam.ERatio, Math.Max(1, (t - GetGainByVerticalPoint(point.Y)) / (t - min)), 10);
+                DiagramValue.Set(_expParam.EThresHold, x, 10);
+            else if (IsControlPoints[1] && x < t)
+                DiagramValue.Set(_expParam.ERatio, Math.Max(1, (t - GetGainByVerticalPoint(point.Y)) / (t - x)), 10);
             Invalidate();
         }
     }
