@@ -430,6 +430,7 @@ namespace Ixdenex.Tests
                     var strips = ViewCollection.GetView<InputCollectionView>();
                     Assert.Equal(Color.Red.ToArgb(), strips.ViewList[1].BackColor.ToArgb());
                     Assert.False(strips.IsVisiable(1));
+                    Assert.Same(strips.ViewList[1], strips.PageFlowLayoutPanel.Controls[1]);
                     Assert.Contains("Red", File.ReadAllText(Path.Combine(dir, "InChannel.xml")));
                     Call(f, "button_SetDefault_Click");
                     Assert.True(strips.IsVisiable(1));

@@ -134,14 +134,16 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
         private void ShowViews()
         {
             RemoveView(PageFlowLayoutPanel.Controls.OfType<BaseView>().ToArray());
-            AddView(ViewList.Where((v, i) => i >= _chanCount || IsVisiable(i)).ToArray());
+            AddView(ViewList.ToArray());
+            // One strip per channel stays in the row (the main window indexes them); hidden ones only hide.
+            for (int i = 0; i < _chanCount; i++) ViewList[i].Visible = IsVisiable(i);
             FitWidth();
         }
 
         /// <summary>The row is as wide as its strips; the main window's panel slides it.</summary>
         private void FitWidth()
         {
-            Width = PageFlowLayoutPanel.Controls.Cast<Control>().Sum(c => c.Width + c.Margin.Horizontal);
+            Width = ViewList.Where((v, i) => i >= _chanCount || IsVisiable(i)).Sum(c => c.Width + c.Margin.Horizontal);
         }
     }
 }
