@@ -109,6 +109,10 @@ namespace DspDevice
                 case EInfoType.MsgUsbPlayReq:
                     Usb(ep, m);
                     break;
+                case EInfoType.MsgUsbListReq:
+                    // The files on the USB stick, NUL-terminated names.
+                    Reply(ep, m, EInfoType.MsgUsbListRes, 0, Encoding.UTF8.GetBytes("song1.mp3\0song2.mp3\0speech.wav\0"));
+                    break;
                 case EInfoType.MsgAudiostreamReq:
                     // A control request starts the stream to its group, a stop ends it; the others read it.
                     if ((ESubMsgAs)m.MsgSub == ESubMsgAs.AsControlRes) _stream = DataPack.ToStruct<AudioConnectMsg>(m.msg_data);

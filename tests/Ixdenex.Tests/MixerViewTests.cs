@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Ixdenex.app.Presenters;
 using Ixdenex.app.Service;
@@ -102,16 +103,20 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
-        public void PlayTransportWritesThePlayerAndWaitsForAPlayList() => OnVertex(null, v =>
+        public void PlayTransportWaitsForTheDevicesPlayListAndReachesTheDevice()
         {
-            var player = (Outputter)v.DspParamDic["Output"][16];
-            var play = Bound<CheckedButton>(Open<PlayView>(), player.playpu);
-            Assert.False(play.Enabled);
-            player.IsPlayListEmpty.Value = false;
-            Assert.True(play.Enabled);
-            play.Checked = true;
-            Assert.True(player.playpu.Value);
-        });
+            OnVertex(null, v => Assert.False(Bound<CheckedButton>(Open<PlayView>(), ((Outputter)v.DspParamDic["Output"][16]).playpu).Enabled));
+            using (new StandIn())
+                StandIn.LoggedIn(() =>
+                {
+                    var player = (Outputter)DevManager.CurrentVertex.DspParamDic["Output"][16];
+                    var play = Bound<CheckedButton>(Open<PlayView>(), player.playpu);
+                    Assert.True(SpinWait.SpinUntil(() => play.Enabled, 5000));
+                    lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+                    play.Checked = true;
+                    Assert.Equal(0, ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetVertexRes, 3000).NetMsg.MsgSub);
+                });
+        }
 
         [Fact]
         public void RecordAndTelephoneStripsWriteTheirChannels() => OnVertex(null, v =>

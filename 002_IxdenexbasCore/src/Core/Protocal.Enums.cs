@@ -50,6 +50,7 @@ namespace Ixdenex.bas.Core
             MsgUsbPlayRes = 0x4B,
             MsgUsbReadRes = 0x4D,
             MsgUsbWriteRes = 0x4F,
+            MsgUsbListReq = 0x50,
             MsgUsbListRes = 0x51,
             MsgTelReq = 0x52,
             MsgTelRes = 0x53,

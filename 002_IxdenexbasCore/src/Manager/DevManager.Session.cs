@@ -4,6 +4,7 @@ using System.Net;
 using System.Text;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
+using Ixdenex.bas.DspParams;
 using static Ixdenex.bas.Core.Protocal;
 
 namespace Ixdenex.bas.Manager
@@ -219,7 +220,23 @@ namespace Ixdenex.bas.Manager
             if (d.File != null) return;
             var ok = LoadIntoVertex(((Topo_S.topomatStruct_t)p.ObjData).TopoFileData);
             BLoadTopo = false;
+            // The USB player's file list (OnUsbList) says whether its transport has anything to play.
+            Ask(EInfoType.MsgUsbListReq, new byte[0]);
             Raise(TopoAnalysised, Args(p, ok ? StrCode.Success : StrCode.DataErr, null));
+        }
+
+        /// <summary>The device's USB file list (empty: no files): the outputs' IsPlayListEmpty, applied without sending.</summary>
+        private static void OnUsbList(CorePackData p)
+        {
+            CurrentVertex.IsSendToDevice = false;
+            try
+            {
+                foreach (Outputter output in CurrentVertex.DspParamDic["Output"]) output.IsPlayListEmpty.Value = p.NetMsg.MsgBuflen == 0;
+            }
+            finally
+            {
+                CurrentVertex.IsSendToDevice = true;
+            }
         }
 
         private static bool LoadIntoVertex(byte[] blob)

@@ -228,6 +228,7 @@ namespace Ixdenex.bas.Manager
                     break;
                 case EInfoType.MsgTelRes: Raise(TelEvent, Args(p)); break;
                 case EInfoType.MsgUsbPlayRes: Raise(UsbPlayStatusGetted, Args(p)); break;
+                case EInfoType.MsgUsbListRes: OnUsbList(p); break;
                 case EInfoType.MsgDanteRes: Raise(DanteEvent, Args(p)); break;
                 case EInfoType.MsgAudiostreamRes: Raise(AudioStreamEvent, Args(p)); break;
                 case EInfoType.MsgGetSerialRes: Raise(GetSerialed, Args(p)); break;
