@@ -79,6 +79,17 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void TheInputSourceViewsSensitivitySliderShowsAndSetsWhatItsBoxShows() => OnFreshSet(v =>
+        {
+            var slider = Find<LevelTrackBar>(Open("InputSourceViewData", 4), "levelTrackBar_Sensitivity");
+            var input = (Inputter)v.DspParamDic["InputSource"][4];
+            input.Sensitivity.Value = 30;
+            Assert.Equal(-30, slider.CurrentValue);
+            slider.CurrentValue = -12;
+            Assert.Equal(12, input.Sensitivity.Value);
+        });
+
+        [Fact]
         public void TheDetailPanelOpensAndClosesItsViewsBySide()
         {
             var main = ViewCollection.GetView<MainView>();

@@ -69,6 +69,12 @@ namespace Ixdenex.gui.UserControls
 
         public int ValueDecimalOffset { get; set; }
 
+        /// <summary>
+        /// As MyTextBox.ShowInvert: shows the bound value's negative magnitude and writes the magnitude
+        /// (a 0..51 box on a -51..0 fader); the fader keeps its own range.
+        /// </summary>
+        public bool ShowInvert { get; set; }
+
         public int MaxValue
         {
             get { return _maxValue; }
@@ -117,7 +123,7 @@ namespace Ixdenex.gui.UserControls
                 if (_currentValue == value) return;
                 _currentValue = value;
                 Invalidate();
-                if (Value != null && IsSyncToValue) SetValue(value);
+                if (Value != null && IsSyncToValue) SetValue(ShowInvert ? Math.Abs(value) : value);
             }
         }
 
@@ -129,7 +135,7 @@ namespace Ixdenex.gui.UserControls
             get { return base.Value; }
             set
             {
-                if (value != null && Convert.ToInt32(value.Max) > Convert.ToInt32(value.Min))
+                if (value != null && !ShowInvert && Convert.ToInt32(value.Max) > Convert.ToInt32(value.Min))
                 {
                     _maxValue = Convert.ToInt32(value.Max);
                     _minValue = Convert.ToInt32(value.Min);
@@ -140,7 +146,8 @@ namespace Ixdenex.gui.UserControls
 
         protected override void Value_Changed(object sender, PropertyChangedEventArgs e)
         {
-            _currentValue = Math.Max(_minValue, Math.Min(_maxValue, Convert.ToInt32(Value.Value)));
+            int value = Convert.ToInt32(Value.Value);
+            _currentValue = Math.Max(_minValue, Math.Min(_maxValue, ShowInvert ? -Math.Abs(value) : value));
             Invalidate();
         }
 

@@ -431,6 +431,7 @@ namespace Ixdenex.app.View.SimpleView
             myTextBox_Sensitivity.Showtype = MyTextBox.ShowType.Dec;
             myTextBox_Sensitivity.StepVlue = _stepValue;
             myTextBox_Sensitivity.ShowInvert = true;
+            levelTrackBar_Sensitivity.ShowInvert = true;
             radioCheckButton_TestSign.DesiredValue = false;
             radioCheckButton_AnalogSign.DesiredValue = true;
         }
