@@ -194,6 +194,7 @@ namespace Ixdenex.Tests
                 Assert.Equal(F<ToolStripItem>(language.Key).Tag, DeviceConfig.LoadSysConfig().Language);
                 Assert.Equal(language.Value.GetString("MainForm_File"), F<ToolStripItem>("ToolStripMenuItem_File").Text);
                 Assert.Equal(language.Value.GetString("InputSourceView_Text"), bar.Text);
+                Assert.Equal(language.Value.GetString("InputSourceView_Mute"), Get<CheckedButton>(ViewCollection.GetView<PlayView>(nameof(PlayView)), "_mute").MyText);
             }
         }
 

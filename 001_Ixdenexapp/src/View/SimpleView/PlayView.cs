@@ -27,6 +27,14 @@ namespace Ixdenex.app.View.SimpleView
             _next = MixerUi.Button(this, ">|", 31, 190, 25, 18);
             _play = MixerUi.Button(this, ">", 4, 210, 25, 18);
             _stop = MixerUi.Button(this, "[]", 31, 210, 25, 18);
+            ChangeLanguage();
+        }
+
+        public override void ChangeLanguage()
+        {
+            ChangeReource();
+            base.ChangeLanguage();
+            _mute.MyText = g_rs_man.GetString("InputSourceView_Mute", g_cul);
         }
 
         public override IViewData ViewData
