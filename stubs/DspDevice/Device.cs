@@ -46,16 +46,17 @@ namespace DspDevice
         private readonly SortedDictionary<ushort, Scene> _scenes = new SortedDictionary<ushort, Scene>();
         private readonly Vertex _live = new Vertex(), _probe = new Vertex();
         private readonly byte[] _factory;
-        private readonly bool _dante;
+        private readonly bool _dante, _d1616;
         private readonly uint _src;
         private ushort _current = 1, _startup;
         private uint _nextId;
         private DateTime _bootUntil;
         private string _alias;
 
-        public Device(IPEndPoint ep, string adminPassword, bool dante, string alias)
+        public Device(IPEndPoint ep, string adminPassword, string model, string alias)
         {
-            _dante = dante;
+            _dante = model != "plain";  // the Dante module; dante8: one DSP, its channels 9-16 on Dante
+            _d1616 = model == "dante1616";  // two DSPs: 16 analog and 16 Dante channels
             _alias = alias;
             _src = BitConverter.ToUInt32(ep.Address.GetAddressBytes(), 0);
             EndPoint = ep;
@@ -157,17 +158,17 @@ namespace DspDevice
             return new SubDevice.AudDev_t
             {
                 DevAlias = FieldBytes(_alias, 16),
-                DevModel = FieldBytes(_dante ? "DSP-D1616" : "DSP-1616", 16),
+                DevModel = FieldBytes(_d1616 ? "DSP-D1616" : _dante ? "DSP-D8" : "DSP-1616", 16),
                 SerialNo = FieldBytes("SN" + port, 16),
                 Version = FieldBytes("1.0.0", 16),
                 Mac = FieldBytes(string.Format("02:00:00:00:{0:X2}:{1:X2}", port >> 8, port & 0xFF), 18),
                 Ip = EndPoint.Address.GetAddressBytes(),
                 InChnnNum = 16,
-                InDigitChnNum = (ushort)(_dante ? 16 : 0),
+                InDigitChnNum = (ushort)(_d1616 ? 16 : 0),
                 OutChnnNum = 16,
-                OutDigitChnNum = (ushort)(_dante ? 16 : 0),
-                Features = (uint)((_dante ? SubDevice.DevFeature.Dante | SubDevice.DevFeature.Dante1616
-                    : SubDevice.DevFeature.Usb | SubDevice.DevFeature.Tel | SubDevice.DevFeature.UsbStereo)
+                OutDigitChnNum = (ushort)(_d1616 ? 16 : 0),
+                Features = (uint)((_d1616 ? SubDevice.DevFeature.Dante | SubDevice.DevFeature.Dante1616 | SubDevice.DevFeature.DoubleDsp | SubDevice.DevFeature.Tel
+                    : SubDevice.DevFeature.Usb | SubDevice.DevFeature.Tel | SubDevice.DevFeature.UsbStereo | (_dante ? SubDevice.DevFeature.Dante : 0))
                     | SubDevice.DevFeature.AutoMixer | SubDevice.DevFeature.Duck | SubDevice.DevFeature.Spl),
                 CurrScene = _current,
             };

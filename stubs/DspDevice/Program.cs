@@ -3,7 +3,7 @@
 // device port unless told otherwise), keeps a parameter set, scenes, users and settings in memory and answers
 // the program's requests (Protocal, DevManager, PresetManager) from what they carry.
 // Start: mono stubs/DspDevice/bin/Debug/net48/DspDevice.exe --password <admin password> [--port N]
-//        [--address A] [--model plain|dante1616] [--name alias]
+//        [--address A] [--model plain|dante1616|dante8] [--name alias]
 using System;
 using System.Net;
 using Ixdenex.bas.Core;
@@ -30,8 +30,8 @@ namespace DspDevice
                     default: return Usage();
                 }
             }
-            if (password == null || (model != "plain" && model != "dante1616")) return Usage();
-            var device = new Device(new IPEndPoint(address, port), password, model == "dante1616", name);
+            if (password == null || (model != "plain" && model != "dante1616" && model != "dante8")) return Usage();
+            var device = new Device(new IPEndPoint(address, port), password, model, name);
             Console.WriteLine("DSP stand-in ({0}) listening on {1}", model, device.EndPoint);
             device.Run();
             return 0;
@@ -39,7 +39,7 @@ namespace DspDevice
 
         private static int Usage()
         {
-            Console.Error.WriteLine("usage: DspDevice.exe --password P [--port N] [--address A] [--model plain|dante1616] [--name alias]");
+            Console.Error.WriteLine("usage: DspDevice.exe --password P [--port N] [--address A] [--model plain|dante1616|dante8] [--name alias]");
             return 2;
         }
     }

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixdenex.bas.NetData;
+using Ixdenex.gui.Controls;
 using Ixdenex.gui.UserControls;
 using Xunit;
 
@@ -83,6 +86,30 @@ namespace Ixdenex.Tests
             Assert.Equal("127.0.0.1", ip.text);
             ip.Controls[3].Text = "300";
             Assert.Equal("127.0.0.1", ip.text);
+        }
+
+        [Fact]
+        public void ComboBoxTreeDropsItsTreeDownInSightAndTakesADoubleClickedLeaf()
+        {
+            using (var form = new Form { ForeColor = Color.White })
+            {
+                var box = new OpenTree();
+                form.Controls.Add(box);
+                form.Show();
+                var leaf = box.Nodes.Add("dsp-1").Nodes.Add("05");
+                box.Open();
+                Assert.Equal(0, leaf.TreeView.Top);
+                Assert.NotEqual(box.BackColor, box.ForeColor);
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(leaf.TreeView, new object[] { new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 2, 0, 0) });
+                Assert.Equal("dsp-1\\05", box.Text);
+                Assert.False(leaf.TreeView.Parent.Visible);
+            }
+        }
+
+        private class OpenTree : ComboBoxTree
+        {
+            public void Open() => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Ixdenex.app.Presenters;
@@ -85,6 +86,18 @@ namespace Ixdenex.Tests
             Bound<CheckedButton>(view, route).Checked = true;
             Assert.True(route.Value);
         });
+
+        [Fact]
+        public void AecLaysOutTheDanteReturnsOfTheModelItIsBoundOn()
+        {
+            var view = new AecView();  // made for the offline model, without Dante
+            OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
+            {
+                view.ViewData = ViewDataService.GetViewData(typeof(AecViewData));
+                var returns = (List<CheckedButton>)typeof(AecView).GetField("_danteRtmInBtnList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                Assert.True(returns[8].Left >= returns[0].Right);
+            });
+        }
 
         [Fact]
         public void AfcDuckerSumTakesItsInputsOffTheAfcAndLocksThemWhileOn() => OnVertex(null, v =>

@@ -535,8 +535,12 @@ namespace Ixdenex.Tests
         [Fact]
         public void DanteChannelNameEditedOnThePageIsKeptByTheDevice()
         {
-            Page(() => new DanteChnView(), f =>
+            Page(() => new DevsetForm(), hub =>
             {
+                // The hub has the page on the 16+16 Dante model (two DSPs with telephone).
+                var tree = Get<TreeView>(hub, "treeView1");
+                tree.SelectedNode = tree.Nodes["DanteForm"].Nodes["DanteChnView"];
+                var f = (DanteChnView)tree.SelectedNode.Tag;
                 var grid = Get<DataGridView>(f, "dgvRecv");
                 Assert.Equal(16, grid.Rows.Count);
                 grid[1, 2].Value = "Podium";

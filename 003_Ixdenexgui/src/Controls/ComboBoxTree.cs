@@ -21,10 +21,12 @@ namespace Ixdenex.gui.Controls
 
         public ComboBoxTree()
         {
-            _dropDown.Items.Add(new ToolStripControlHost(_tree) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false });
+            // Top left: Mono lays the host out shorter than the tree and would centre the tree above the drop-down's top.
+            _dropDown.Items.Add(new ToolStripControlHost(_tree) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft });
             _tree.NodeMouseDoubleClick += Tree_NodeMouseDoubleClick;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             BackColor = Color.White;
+            ForeColor = Color.Black;
             Size = new Size(150, 21);
         }
 

@@ -92,6 +92,7 @@ namespace Ixdenex.app.View.SimpleView
         private void UpdateParam()
         {
             var d = _localAecMixerData;
+            Uiinit();
             UpdateUi();
             if (d == null) return;
             for (int i = 0; i < _checkedButtonList.Count; i++)
