@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.Controls;
@@ -121,6 +123,30 @@ namespace Ixdenex.Tests
                     looks.Add(shot.GetPixel(2, 7));
                 }
             Assert.NotEqual(looks[0].ToArgb(), looks[1].ToArgb());
+        }
+
+        [Fact]
+        public void ComboBoxTreeDropsItsTreeDownInSightAndTakesADoubleClickedLeaf()
+        {
+            using (var form = new Form { ForeColor = Color.White })
+            {
+                var box = new OpenTree();
+                form.Controls.Add(box);
+                form.Show();
+                var leaf = box.Nodes.Add("dsp-1").Nodes.Add("05");
+                box.Open();
+                Assert.Equal(0, leaf.TreeView.Top);
+                Assert.NotEqual(box.BackColor, box.ForeColor);
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(leaf.TreeView, new object[] { new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 2, 0, 0) });
+                Assert.Equal("dsp-1\\05", box.Text);
+                Assert.False(leaf.TreeView.Parent.Visible);
+            }
+        }
+
+        private class OpenTree : ComboBoxTree
+        {
+            public void Open() => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
     }
 }

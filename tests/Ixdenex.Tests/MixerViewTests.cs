@@ -95,6 +95,18 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void AecLaysOutTheDanteReturnsOfTheModelItIsBoundOn()
+        {
+            var view = new AecView();  // made for the offline model, without Dante
+            OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
+            {
+                view.ViewData = ViewDataService.GetViewData(typeof(AecViewData));
+                var returns = (List<CheckedButton>)typeof(AecView).GetField("_danteRtmInBtnList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                Assert.True(returns[8].Left >= returns[0].Right);
+            });
+        }
+
+        [Fact]
         public void AfcDuckerSumTakesItsInputsOffTheAfcAndLocksThemWhileOn() => OnVertex(null, v =>
         {
             var view = Open<InAfcMixerView>();
