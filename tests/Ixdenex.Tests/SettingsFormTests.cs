@@ -328,6 +328,14 @@ namespace Ixdenex.Tests
                 Call(f, "UploadBt_Click");
                 Pump(() => up);
                 load("6", true);
+
+                // Restoring a scene that isn't the current one leaves the device's set, and so the strips.
+                list.Items["5"].Focused = true;
+                Call(f, "btnRecover_Click");
+                list.Items.Clear();
+                Ixdenex.bas.Core.Protocal.GetPresetNewInfo(0);
+                Pump(() => list.Items.Count > 0);
+                Assert.True(Input(2).Mute.Value);
                 DevManager.TopoUpLoaded -= uploaded;
                 DevManager.TopoRecovered -= recovered;
             });
@@ -420,10 +428,17 @@ namespace Ixdenex.Tests
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)), true);
             try
             {
-                Page(() => new ChanConfigForm(), f =>
+                Page(() => new DevsetForm(), hub =>
                 {
+                    var tree = Get<TreeView>(hub, "treeView1");
+                    tree.SelectedNode = tree.Nodes["ChanConfigForm"];
+                    var f = (ChanConfigForm)tree.SelectedNode.Tag;
+                    // The page (with Apply and Restore defaults at its foot) lies inside the hub, however it was scaled.
+                    var frame = Get<UPanel>(hub, "uPanel1");
+                    Assert.True(Get<UPanel>(hub, "uPanel2").Bottom <= frame.Height && frame.Bottom <= hub.ClientSize.Height);
                     var grid = Get<DataGridView>(f, "dataGridView_Input");
                     Assert.Equal(16, grid.Rows.Count);
+                    Assert.Equal(true, grid.Rows[1].Cells[2].FormattedValue);
                     grid.Rows[1].Cells[1].Value = Color.Red;
                     grid.Rows[1].Cells[2].Value = false;
                     Call(f, "btnApply_Output_Click");
@@ -433,6 +448,7 @@ namespace Ixdenex.Tests
                     Assert.Contains("Red", File.ReadAllText(Path.Combine(dir, "InChannel.xml")));
                     Call(f, "button_SetDefault_Click");
                     Assert.True(strips.IsVisiable(1));
+                    Assert.Equal(true, grid.Rows[1].Cells[2].FormattedValue);
                     Assert.DoesNotContain("Red", File.ReadAllText(Path.Combine(dir, "InChannel.xml")));
                 });
             }

@@ -222,7 +222,7 @@ namespace Ixdenex.app.SettingForm
 					}
 					else
 					{
-						dv.Rows[index].Cells[num].Value = row[num];
+						dv.Rows[index].Cells[num].Value = Convert.ToBoolean(row[num]);
 					}
 					num++;
 				}
@@ -256,7 +256,7 @@ namespace Ixdenex.app.SettingForm
 					}
 					else
 					{
-						dv.Rows[index].Cells[num].Value = row[num];
+						dv.Rows[index].Cells[num].Value = Convert.ToBoolean(row[num]);
 					}
 					num++;
 				}

@@ -454,6 +454,9 @@ namespace Ixdenex.app.SettingForm
             uPanel1.Width    = Width - 30;
             uPanel1.Location = new Point(10, 12);
             configName.Width = inWidth + 2;
+            // The height follows the page too (a page scaled by font under Mono is taller than 400).
+            uPanel1.Height   = inHeight + 46;
+            ClientSize       = new Size(ClientSize.Width, uPanel1.Bottom + 37);
         }
 
         /// <summary>

@@ -310,7 +310,11 @@ namespace Ixdenex.bas.Manager
                 case EDSPTopoAction.DSP_TOPO_DELETE: Raise(PresetNewDeleted, Args(p)); break;
                 case EDSPTopoAction.DSP_TOPO_SET_PRESET_NAME: Raise(PresetSetName, Args(p)); break;
                 case EDSPTopoAction.DSP_TOPO_SET_DEF: Raise(PresetSetDef, Args(p)); break;
-                case EDSPTopoAction.DSP_TOPO_RECOVER: Raise(TopoRecovered, Args(p)); break;
+                case EDSPTopoAction.DSP_TOPO_RECOVER:
+                    // The reply names the scene reset to the factory set; only the current one is the device's set.
+                    if (CurrentDevice != null && DataPack.ToStruct<PresetInfo>(p.NetMsg.msg_data).PresetIndex == CurrentDevice.CurrSceneNum)
+                        Raise(TopoRecovered, Args(p));
+                    break;
             }
         }
 
