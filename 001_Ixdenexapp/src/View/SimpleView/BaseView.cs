@@ -416,10 +416,21 @@ namespace Ixdenex.app.View.SimpleView
         #endregion 区间
         #region 派生窗体绘制
 
+        // Mono paints a see-through child (the meters) by calling this view's OnPaint; only the view's
+        // own WM_PAINT is a repaint of the view, which closes its menu.
+        private bool _isOwnPaint;
+
+        protected override void WndProc(ref Message m)
+        {
+            _isOwnPaint = m.Msg == 0x000F;
+            base.WndProc(ref m);
+            _isOwnPaint = false;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             // This hides any open context menu whenever the view repaints.
-            RightMenu.Hide();
+            if (_isOwnPaint) RightMenu.Hide();
             _closeRec = new Rectangle(Width - _titleHeight + 3, 1, _titleHeight - 4, _titleHeight - 2);
 
             // 绘制背景
