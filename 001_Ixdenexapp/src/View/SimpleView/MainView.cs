@@ -23,7 +23,7 @@ namespace Ixdenex.app.View.SimpleView
     {
         private const string In = "Input", Out = "Output";
         private readonly Color _sideColor = Color.FromArgb(78, 95, 114), _currentColor = Color.FromArgb(185, 121, 0);
-        private readonly FlowLayoutPanel _bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 24, WrapContents = false };
+        private readonly FlowLayoutPanel _bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 52 };
         private readonly FlowLayoutPanel _viewPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
         private readonly Dictionary<string, Label> _sideLabels = new Dictionary<string, Label>();
         private readonly List<Tuple<FlowViewData, BaseView, CheckBox>> _flows = new List<Tuple<FlowViewData, BaseView, CheckBox>>();
