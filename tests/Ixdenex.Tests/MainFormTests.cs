@@ -99,6 +99,8 @@ namespace Ixdenex.Tests
         {
             Assert.Equal(new[] { 16, 16 }, new[] { Strips("panelInput").OfType<InputView>().Count(), Strips("panelOutput").OfType<OutputView>().Count() });
             Assert.True(F<MainView>("_panelDetail").Visible);
+            var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().First(p => p.Controls.OfType<CheckBox>().Any());
+            Assert.All(bar.Controls.Cast<Control>(), c => Assert.True(bar.ClientRectangle.Contains(c.Bounds), c.Text));
             Click("SearchBtn");
             Assert.True(F<Popup>("_searchPopup").Visible);
             var list = F<DevListView>("_devListView").Controls.OfType<ListBox>().Single();
@@ -233,6 +235,48 @@ namespace Ixdenex.Tests
             Assert.True(Win32.LockControl);
             Click("lockBtn");
             Assert.False(Win32.LockControl);
+        }
+
+        [Fact]
+        public void ARightClickGivesAStripItsMenuWhichItsMeterLeavesOpenAndItsOwnRepaintCloses()
+        {
+            var strip = Strips("panelInput")[1];
+            strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            var menu = strip.ContextMenuStrip;
+            menu.Show(strip, Point.Empty);
+            strip.Controls.Find("levelDisplay_Meter", true)[0].Refresh();
+            Assert.True(menu.Visible);
+            strip.Refresh();
+            Assert.False(menu.Visible);
+            strip.IsSelected = false;
+        }
+
+        [Fact]
+        public void AnInputStripsMixIsSeenAndItsRouteToTheCurrentOutputComesBackAfterTheNextLogin()
+        {
+            var strip = Strips("panelInput")[0];
+            var mix = (CheckedButton)strip.Controls.Find("radioCheckButton6", true)[0];
+            using (var shot = new Bitmap(1, 1))
+                Pump(() =>
+                {
+                    using (var g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(mix.PointToScreen(new Point(mix.Width / 2, mix.Height / 2)), Point.Empty, shot.Size);
+                    return shot.GetPixel(0, 0).ToArgb() != strip.BackColor.ToArgb();
+                });
+            Answering(() =>
+            {
+                Login();
+                CurrentIoView.CurrentOutNumber = 0;
+                bool want = !mix.Checked;
+                lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+                mix.Checked = want;
+                Assert.NotNull(ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetVertexRes, 3000));
+                LogOut();
+                Login();
+                Pump(() => mix.Checked == want);
+                mix.Checked = !want;
+                LogOut();
+            });
         }
 
         [Fact]
