@@ -557,7 +557,15 @@ namespace Ixdenex.app
 
 			// Nothing is launched when the help path is empty.
 			if (helpFile != string.Empty)
-				System.Diagnostics.Process.Start(helpFile);
+				try
+				{
+					System.Diagnostics.Process.Start(helpFile);
+				}
+				catch (System.ComponentModel.Win32Exception)
+				{
+					// Mono doesn't hand a document to the desktop's opener (it tries to run it: access denied): xdg-open is asked itself.
+					System.Diagnostics.Process.Start("xdg-open", "\"" + helpFile + "\"");
+				}
 		}
 
 		private void LinkSubMenuItem_Click(object sender, EventArgs e)

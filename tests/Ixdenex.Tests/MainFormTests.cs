@@ -188,12 +188,45 @@ namespace Ixdenex.Tests
                 ["ToolStripMenuItem_FR"] = fr.ResourceManager, ["ToolStripMenuItem_EN"] = en.ResourceManager,
             };
             var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<CheckBox>()).First();
-            foreach (var language in languages.OrderBy(l => F<ToolStripItem>(l.Key).Tag.Equals(was)))
+            var buttons = F<DevListView>("_devListView").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).ToArray();
+            // A caption is drawn when the button has dark pixels inside its border (Mono draws none whose line is too tall).
+            Func<Button, bool> drawn = b =>
             {
-                Click(language.Key);
-                Assert.Equal(F<ToolStripItem>(language.Key).Tag, DeviceConfig.LoadSysConfig().Language);
-                Assert.Equal(language.Value.GetString("MainForm_File"), F<ToolStripItem>("ToolStripMenuItem_File").Text);
-                Assert.Equal(language.Value.GetString("InputSourceView_Text"), bar.Text);
+                using (var bmp = new Bitmap(b.Width, b.Height))
+                {
+                    b.DrawToBitmap(bmp, new Rectangle(Point.Empty, b.Size));
+                    return Enumerable.Range(3, b.Width - 6).Any(x => Enumerable.Range(3, b.Height - 6).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.5));
+                }
+            };
+            // Help is handed to the desktop's opener: here one that notes the file it is given.
+            string opener = Path.Combine(Path.GetTempPath(), "opener-" + Guid.NewGuid()), path = Environment.GetEnvironmentVariable("PATH");
+            string opened = Path.Combine(opener, "xdg-open.log");
+            Directory.CreateDirectory(opener);
+            File.WriteAllText(Path.Combine(opener, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.log\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(opener, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", opener + ":" + path);
+            try
+            {
+                foreach (var language in languages.OrderBy(l => F<ToolStripItem>(l.Key).Tag.Equals(was)))
+                {
+                    Click(language.Key);
+                    Assert.Equal(F<ToolStripItem>(language.Key).Tag, DeviceConfig.LoadSysConfig().Language);
+                    Assert.Equal(language.Value.GetString("MainForm_File"), F<ToolStripItem>("ToolStripMenuItem_File").Text);
+                    Assert.Equal(language.Value.GetString("InputSourceView_Text"), bar.Text);
+                    Assert.Equal(new[] { "DevForm", "Scence_Add", "DevForm_Connect" }.Select(language.Value.GetString), buttons.Select(b => b.Text));
+                    Assert.All(buttons, b => Assert.True(drawn(b), b.Text));
+                    // Each language the menu shows has its help document.
+                    if (!F<ToolStripItem>(language.Key).Available) continue;
+                    File.Delete(opened);
+                    Click("toolStrip_HelpFile");
+                    Pump(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == DeviceConfig.HelpFilePath);
+                    Assert.Equal(F<ToolStripItem>(language.Key).Tag + ".txt", Path.GetFileName(DeviceConfig.HelpFilePath));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(opener, true);
             }
         }
 
@@ -267,7 +300,40 @@ namespace Ixdenex.Tests
                 DevManager.TopoUpLoaded += up;
                 Click("Button_SaveSence");
                 Pump(() => saved);
+
+                // A row's buttons act on that row's scene (row 1 holds scene 2): a set sent up lands in scene 2, and
+                // the download holds scene 2 while scene 1 is the device's.
+                int was = DevManager.CurrentDevice.CurrSceneNum;
+                var files = new[] { "up-", "down-" }.Select(n => Path.Combine(Path.GetTempPath(), n + Guid.NewGuid() + ".dat")).ToArray();
+                Input(7).Mute.Value = true;
+                DevManager.CurrentVertex.Save(files[0]);
+                Input(7).Mute.Value = false;
+                Action<int, string> press = (button, file) =>
+                {
+                    FileName = file;
+                    int col = grid.ColumnCount - 1;
+                    var b = grid[col, 1].ContentBounds;
+                    var at = new DataGridViewCellMouseEventArgs(col, 1, b.X + b.Width / 3 * button + 8, b.Y + (b.Height - 16) / 3 + 8, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    typeof(SceneView).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<SceneView>("_sceneView"), new object[] { grid, at });
+                };
+                saved = false;
+                press(0, files[0]);
+                Pump(() => saved);
                 DevManager.TopoUpLoaded -= up;
+                DevManager.CurrentPresetInfo.LoadTopo(1);
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == 1 && !DevManager.BLoadTopo && !Input(7).Mute.Value);
+                bool down = false;
+                EventHandler<NetEventArgs> got = (s, e) => down = e.Result == StrCode.Success;
+                DevManager.TopoDownLoaded += got;
+                press(1, files[1]);
+                Pump(() => down);
+                DevManager.TopoDownLoaded -= got;
+                var scene = new Vertex();
+                scene.Load(Ixdenex.bas.Configuration.BasicConfig.ModuleInfo.TopoKey, files[1], false);
+                Assert.True(((Inputter)scene.DspParamDic["InputSource"][7]).Mute.Value);
+                DevManager.CurrentPresetInfo.LoadTopo(was);
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == was && !DevManager.BLoadTopo);
+                foreach (var file in files) File.Delete(file);
                 F<Popup>("_sceneViewPopup").Close();
                 LogOut();
             });
@@ -331,28 +397,46 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void ReconnectDialogComesWhenTheDeviceGoesAwayAndIgnoreGivesItUp()
+        public void ReconnectDialogComesWhenTheDeviceGoesAwayAndItsCancelHoldsWhenTheDeviceAnswersAgain()
         {
             int port = UDP.DevicePort;
             var search = DevManager.SearchEndPoint;
-            var gone = new StandIn();
-            Shut.Add(typeof(ReConnectForm));
-            try
+            var device = Get<Process>(new StandIn(), "_process");
+            Action<string> signal = s => Process.Start("kill", "-" + s + " " + device.Id).WaitForExit();
+            var loginIp = typeof(DevManager).GetField("_loginIp", BindingFlags.NonPublic | BindingFlags.Static);
+            bool gaveUp = false;
+            // Cancel while a try waits for its reply; the device, running again afterwards, answers it.
+            using (var cancel = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                Answering(() =>
+                cancel.Tick += (s, e) =>
                 {
-                    Login();
-                    Get<Process>(gone, "_process").Kill();
-                    Pump(() => Boxes.Contains(nameof(ReConnectForm)) && !DevManager.IsReconnect, 30);
-                });
+                    var dialog = Application.OpenForms.OfType<ReConnectForm>().FirstOrDefault();
+                    if (gaveUp || dialog == null || loginIp.GetValue(null) == null) return;
+                    gaveUp = true;
+                    ((Button)dialog.CancelButton).PerformClick();
+                };
+                cancel.Start();
+                try
+                {
+                    Answering(() =>
+                    {
+                        Login();
+                        signal("STOP");
+                        Pump(() => gaveUp && !DevManager.IsReconnect, 30);
+                        signal("CONT");
+                        for (var end = DateTime.Now.AddSeconds(4); DateTime.Now < end; System.Threading.Thread.Sleep(5))
+                            Application.DoEvents();
+                        Assert.False(DevManager.ConnState);
+                    });
+                }
+                finally
+                {
+                    DevManager.LoginOff();
+                    device.Kill();
+                    UDP.DevicePort = port;
+                    DevManager.SearchEndPoint = search;
+                }
             }
-            finally
-            {
-                Shut.Clear();
-                UDP.DevicePort = port;
-                DevManager.SearchEndPoint = search;
-            }
-            Assert.False(DevManager.ConnState);
         }
 
         private void Key(Keys key) => _f.GetType().GetMethod("MainForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)

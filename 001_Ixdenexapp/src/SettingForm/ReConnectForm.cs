@@ -16,7 +16,7 @@ namespace Ixdenex.app.SettingForm
         {
             Controls.Add(new Label { Text = Lang.Get("MessageBox_DeviceOff") + "\n...", Location = new Point(12, 15), Size = new Size(300, 40) });
             var giveUp = new Button { Text = Lang.Get("IPLink_Cancel"), DialogResult = DialogResult.Ignore, Location = new Point(230, 60) };
-            giveUp.Click += (s, e) => DevManager.IsReconnect = false;
+            giveUp.Click += (s, e) => DevManager.LoginOff();
             Controls.Add(giveUp);
             CancelButton = giveUp;
             ClientSize = new Size(320, 95);

@@ -68,10 +68,11 @@ namespace Ixdenex.bas.Manager
             Login(dev.Ip, LastLoginUser.Name, LastLoginUser.pwd);
         }
 
-        /// <summary>Tells the device and ends the session at once (DeviceLogoff).</summary>
+        /// <summary>Tells the device and ends the session at once (DeviceLogoff); a login still waiting for its reply is dropped.</summary>
         public static void LoginOff()
         {
             IsReconnect = false;
+            _loginIp = null;
             var ip = Ip;
             if (ip == null) return;
             LoginOffDev(ip);
@@ -117,7 +118,16 @@ namespace Ixdenex.bas.Manager
         private static void OnLogin(CorePackData p)
         {
             var ip = _loginIp;
-            if (ip == null || (p.Ip != null && !p.Ip.Equals(ip))) return;
+            if (ip == null || (p.Ip != null && !p.Ip.Equals(ip)))
+            {
+                // A login given up (LoginOff) that the device still let in: its session ends there again.
+                if (p.Result == StrCode.Success && !p.Ip.Equals(Ip))
+                {
+                    LoginOffDev(p.Ip);
+                    SubDevice.SetDevOffLine(p.Ip);
+                }
+                return;
+            }
             _loginIp = null;
             if (p.Result != StrCode.Success)
             {

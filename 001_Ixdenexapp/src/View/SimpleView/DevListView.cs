@@ -39,6 +39,8 @@ namespace Ixdenex.app.View.SimpleView
             {
                 b.ForeColor = Color.Black;
                 b.BackColor = SystemColors.Control;
+                // Not the list's font (the main window gives 9.75 pt): under Mono its line is taller than these buttons, and no caption is drawn.
+                b.Font = DefaultFont;
                 buttons.Controls.Add(b);
             }
             Controls.Add(_list);

@@ -652,6 +652,8 @@ namespace Ixdenex.app.View.SimpleView
                 { 
                     return;
                 }
+                // Download and UpLoad take the scene's number: the row's Pid (UpdateData puts scene i in row i-1).
+                row = (ushort)dataGridView12.Rows[row].Cells["Pid"].Value;
 
                 var saveFileDialog = new SaveFileDialog
                 {
@@ -670,6 +672,7 @@ namespace Ixdenex.app.View.SimpleView
                     {
                         return;
                     }
+                    row = (ushort)dataGridView12.Rows[row].Cells["Pid"].Value;
 
 
                     var cfd = new OpenFileDialog
