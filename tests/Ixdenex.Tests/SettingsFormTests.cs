@@ -416,6 +416,8 @@ namespace Ixdenex.Tests
                 Assert.False(tree.Nodes["NetCfgForm"].Tag is NetCfgForm shown && shown.Visible);
                 tree.SelectedNode = tree.Nodes["SetserialForm"];
                 Assert.All(((Form)tree.Nodes["SetserialForm"].Tag).Controls.OfType<Label>(), l => Assert.Equal(Color.Black.ToArgb(), l.ForeColor.ToArgb()));
+                tree.SelectedNode = tree.Nodes["VoiceForm"];
+                Assert.Equal(Color.Black.ToArgb(), ((Form)tree.SelectedNode.Tag).Controls.OfType<Button>().Single().ForeColor.ToArgb());
                 DevManager.LoginOff();
                 Assert.True(f.IsDisposed);
             });
@@ -564,6 +566,7 @@ namespace Ixdenex.Tests
                 var f = (DanteChnView)tree.SelectedNode.Tag;
                 var grid = Get<DataGridView>(f, "dgvRecv");
                 Assert.Equal(16, grid.Rows.Count);
+                Assert.Equal(f.ForeColor.ToArgb(), grid[0, 2].InheritedStyle.ForeColor.ToArgb());
                 grid[1, 2].Value = "Podium";
                 f.GetType().GetMethod("OutlookGrid1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(1, 2) });

@@ -78,6 +78,8 @@ namespace Ixdenex.app.SettingForm
             {
                 BackColor = SystemColors.Window,
                 Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0),
+                // What .NET reads for an unset ForeColor; Mono keeps it empty and draws the text unseen.
+                ForeColor = outlookGrid1.ForeColor,
                 SelectionBackColor = SystemColors.Highlight,
                 SelectionForeColor = SystemColors.HighlightText,
                 Alignment = DataGridViewContentAlignment.MiddleCenter

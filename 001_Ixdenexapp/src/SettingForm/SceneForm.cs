@@ -1133,7 +1133,7 @@ namespace Ixdenex.app.SettingForm
             this.button_RecoverAll.ForeColor = System.Drawing.SystemColors.ControlText;
             this.button_RecoverAll.Location = new System.Drawing.Point(438, 325);
             this.button_RecoverAll.Name = "button_RecoverAll";
-            this.button_RecoverAll.Size = new System.Drawing.Size(92, 22);
+            this.button_RecoverAll.Size = new System.Drawing.Size(92, 23);
             this.button_RecoverAll.TabIndex = 10;
             this.button_RecoverAll.Text = "恢复出厂设置";
             this.button_RecoverAll.UseVisualStyleBackColor = true;

@@ -23,6 +23,7 @@ namespace Ixdenex.app.SettingForm
             Text = Lang.Get("DevsetForm_VoiceForm");
             ControlBox = false;
             ClientSize = new Size(300, 350);
+            ForeColor = Color.Black; // as SettingPage.Row gives its pages, not the hub panel's light colour
             _grid.Columns.Add("Chn", Lang.Get("DanteChnView_Chn"));
             _grid.Columns.Add("Point", "Camera preset");
             _grid.Columns[0].ReadOnly = true;
