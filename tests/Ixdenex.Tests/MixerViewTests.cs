@@ -95,14 +95,23 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
-        public void AecLaysOutTheDanteReturnsOfTheModelItIsBoundOn()
+        public void AecAndAfcLayOutTheDanteColumnsOfTheModelTheyAreBoundOn()
         {
             var view = new AecView();  // made for the offline model, without Dante
-            OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
+            var afc = new InAfcMixerView();
+            var strip = Open<InputView>();
+            strip.CreateControl();  // its meter repaints are posted to its window
+            OnVertex(new ModuleInfoT { IsHaveDante = true, IsHaveDoubleDsp = true, IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
             {
                 view.ViewData = ViewDataService.GetViewData(typeof(AecViewData));
                 var returns = (List<CheckedButton>)typeof(AecView).GetField("_danteRtmInBtnList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
                 Assert.True(returns[8].Left >= returns[0].Right);
+                afc.ViewData = ViewDataService.GetViewData(typeof(InAfcMixerViewData));
+                var inputs = (List<CheckedButton>)typeof(InAfcMixerView).GetField("_danteInBtnList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(afc);
+                Assert.True(inputs[8].Left >= inputs[0].Right);
+                // A Dante strip made after the login event (IN17 here) still has no phantom power.
+                strip.ViewData = ViewDataService.GetViewData(typeof(InputViewData), 16);
+                Assert.False(All(strip).Single(c => c.Name == "radioCheckButton1").Enabled);
             });
         }
 

@@ -308,6 +308,7 @@ namespace Ixdenex.app.View.SimpleView
         /// </summary>
         private void UpdateParam()
         {
+            Uiinit();
             checkedButton_USB.Visible = BasicConfig.ModuleInfo.IsHaveUSB;
             checkedButton_TEL.Visible = BasicConfig.ModuleInfo.IsHaveTEL;
             checkedButton_AutoMixer.Visible = false;

@@ -403,6 +403,7 @@ namespace Ixdenex.app.View.SimpleView
                 // GroupId must be set before ReBindGroupAndDca, because that recomputes the gain
                 // and the menus index ChanValueList by GroupId.
                 GroupId = InpViewData.ChanNumber;
+                DisDanteView();
                 levelTrackBar_Gain.IgnoreLock = true;
                 MixInBtn.Visible = SysConfig.IsShowMixIn;
                 ReBindGroupAndDca();
