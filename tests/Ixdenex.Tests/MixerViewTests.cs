@@ -100,7 +100,9 @@ namespace Ixdenex.Tests
             var view = new AecView();  // made for the offline model, without Dante
             var afc = new InAfcMixerView();
             var strip = Open<InputView>();
+            var output = Open<OutputView>();
             strip.CreateControl();  // its meter repaints are posted to its window
+            output.CreateControl();
             OnVertex(new ModuleInfoT { IsHaveDante = true, IsHaveDoubleDsp = true, IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
             {
                 view.ViewData = ViewDataService.GetViewData(typeof(AecViewData));
@@ -109,9 +111,12 @@ namespace Ixdenex.Tests
                 afc.ViewData = ViewDataService.GetViewData(typeof(InAfcMixerViewData));
                 var inputs = (List<CheckedButton>)typeof(InAfcMixerView).GetField("_danteInBtnList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(afc);
                 Assert.True(inputs[8].Left >= inputs[0].Right);
-                // A Dante strip made after the login event (IN17 here) still has no phantom power.
+                // A Dante strip made after the login event (IN17 here) still has no phantom power,
                 strip.ViewData = ViewDataService.GetViewData(typeof(InputViewData), 16);
                 Assert.False(All(strip).Single(c => c.Name == "radioCheckButton1").Enabled);
+                // and OUT17 its Dante logo.
+                output.ViewData = ViewDataService.GetViewData(typeof(OutputViewData), 16);
+                Assert.True(All(output).Single(c => c.Name == "dantePic").Visible);
             });
         }
 

@@ -459,6 +459,8 @@ namespace Ixdenex.app.SettingForm
             // The height follows the page too (a page scaled by font under Mono is taller than 400).
             uPanel1.Height   = inHeight + 46;
             ClientSize       = new Size(ClientSize.Width, uPanel1.Bottom + 37);
+            // The hub grows to the right: one widened by a page scaled by font under Mono moves back onto the screen.
+            Left             = Math.Min(Left, Screen.FromControl(this).WorkingArea.Right - Width);
         }
 
         /// <summary>

@@ -737,6 +737,7 @@ namespace Ixdenex.app.View.SimpleView
 
                 //Id改变
                 GroupId = _outpViewData.ChanNumber;
+                DisDanteView();
                 //手动刷新label_level的值
                 Value_PropertyChanged(null, null);
 
