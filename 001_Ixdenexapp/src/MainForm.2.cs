@@ -136,11 +136,8 @@ namespace Ixdenex.app
             }
 
 
+            // Already true from the start: set on a window that exists, Mono makes it anew and leaves the old child windows mapped under the new ones.
             ShowInTaskbar = true;
-            // Mono makes the window anew for ShowInTaskbar and leaves it not "created" (views shown later get no window of their own); creating it again raises Load again.
-            Load -= MainFormLoad; CreateControl(); Load += MainFormLoad;
-            // Made anew, each window's children lie in reverse; shown again, every container restacks them in their order.
-            OnVisibleChanged(EventArgs.Empty);
 
             WaitForm.ShowMessageImp(100, "加载完毕");
             WaitForm.CloseWaitForm();

@@ -1926,7 +1926,6 @@ namespace Ixdenex.app
             this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(1040, 758);
             this.Name = "MainForm";
-            this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TransparencyKey = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));

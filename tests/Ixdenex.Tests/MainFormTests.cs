@@ -101,6 +101,22 @@ namespace Ixdenex.Tests
             Assert.True(F<MainView>("_panelDetail").Visible);
             var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().First(p => p.Controls.OfType<CheckBox>().Any());
             Assert.All(bar.Controls.Cast<Control>(), c => Assert.True(bar.ClientRectangle.Contains(c.Bounds), c.Text));
+            // Widened, the bar's second row empties: no button is seen where the last one was (Mono's remade window had left old ones there).
+            var last = bar.Controls.Cast<Control>().Last();
+            var spots = new[] { new Point(last.Left + 4, last.Top + 4), new Point(bar.Width / 2, last.Top + 4) };
+            int width = _f.Width;
+            _f.Width = 1270;
+            Pump(() => last.Top < last.Height);
+            Pump(() => spots.Select(p =>
+            {
+                using (var shot = new Bitmap(1, 1))
+                {
+                    using (var g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(bar.PointToScreen(p), Point.Empty, shot.Size);
+                    return shot.GetPixel(0, 0).ToArgb();
+                }
+            }).Distinct().Count() == 1);
+            _f.Width = width;
             Click("SearchBtn");
             Assert.True(F<Popup>("_searchPopup").Visible);
             var list = F<DevListView>("_devListView").Controls.OfType<ListBox>().Single();
