@@ -415,6 +415,8 @@ namespace Ixdenex.Tests
                 Assert.Equal(new Point(1, 1), ((Form)gpio.Tag).Location);
                 Assert.False(tree.Nodes["NetCfgForm"].Tag is NetCfgForm shown && shown.Visible);
                 tree.SelectedNode = tree.Nodes["SetserialForm"];
+                // A small page keeps the hub's designed height, so the page list stays whole.
+                Assert.Equal(446, Get<UPanel>(f, "uPanel1").Height);
                 Assert.All(((Form)tree.Nodes["SetserialForm"].Tag).Controls.OfType<Label>(), l => Assert.Equal(Color.Black.ToArgb(), l.ForeColor.ToArgb()));
                 tree.SelectedNode = tree.Nodes["VoiceForm"];
                 Assert.Equal(Color.Black.ToArgb(), ((Form)tree.SelectedNode.Tag).Controls.OfType<Button>().Single().ForeColor.ToArgb());

@@ -456,8 +456,8 @@ namespace Ixdenex.app.SettingForm
             uPanel1.Width    = Width - 30;
             uPanel1.Location = new Point(10, 12);
             configName.Width = inWidth + 2;
-            // The height follows the page too (a page scaled by font under Mono is taller than 400).
-            uPanel1.Height   = inHeight + 46;
+            // The height follows a page taller than 400 too (one scaled by font under Mono); smaller pages keep 400.
+            uPanel1.Height   = Math.Max(inHeight, 400) + 46;
             ClientSize       = new Size(ClientSize.Width, uPanel1.Bottom + 37);
             // The hub grows to the right: one widened by a page scaled by font under Mono moves back onto the screen.
             Left             = Math.Min(Left, Screen.FromControl(this).WorkingArea.Right - Width);
