@@ -86,8 +86,8 @@ namespace Ixdenex.app.View.SimpleView
             }
             string text = flow.ViewTextKey == null ? flow.ViewName : g_rs_man.GetString(flow.ViewTextKey, g_cul) ?? flow.ViewName;
             var button = new CheckBox { Size = new Size(96, 20), Text = text, Appearance = Appearance.Button, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleCenter, BackColor = _sideColor };
-            button.FlatAppearance.CheckedBackColor = _currentColor;
-            button.CheckedChanged += (s, e) => { view.Visible = button.Checked; CloseViews(); };
+            // The open view's button is coloured through BackColor: Mono's flat button keeps CheckedBackColor after unchecking.
+            button.CheckedChanged += (s, e) => { view.Visible = button.Checked; button.BackColor = button.Checked ? _currentColor : _sideColor; CloseViews(); };
             _bar.Controls.Add(button);
             _viewPanel.Controls.Add(view);
             _flows.Add(Tuple.Create(flow, view, button));
