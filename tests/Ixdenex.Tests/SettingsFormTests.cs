@@ -573,7 +573,7 @@ namespace Ixdenex.Tests
             });
             DevManager.LoginOff();
             Login();
-            Assert.Equal("Podium", ((Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][20]).Alias.Value.TrimEnd('\0'));
+            Assert.Equal("Podium", ((Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][18]).Alias.Value.TrimEnd('\0'));
         }
 
         [Fact]

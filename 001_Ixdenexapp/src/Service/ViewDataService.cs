@@ -63,10 +63,10 @@ namespace Ixdenex.app.Service
         }
 
         /// <summary>
-        /// Builds the network-audio channel page. The names come from entries 18..33 of the input
+        /// Builds the network-audio channel page. The names come from entries 16..31 of the input
         /// and output lists. The meters come from level slots 16..31 of the input and output
-        /// meters. Example: Dante channel 0 takes its name from InputSource[18] and its meter from
-        /// InMeter.LevelValue[16]. Both lists need at least 34 entries and both meters at least 32
+        /// meters. Example: Dante channel 0 takes its name from InputSource[16] and its meter from
+        /// InMeter.LevelValue[16]. Both lists need at least 32 entries and both meters at least 32
         /// levels. Otherwise an index exception is thrown.
         /// </summary>
         private static DanteChnViewData GetDanteChnViewData(Dictionary<string, List<BaseParam>> dspParamDic)
@@ -82,8 +82,8 @@ namespace Ixdenex.app.Service
             DanteChnViewData.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
             for (int i = 0; i < 16; i++)
             {
-                DanteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 18] as Inputter).Alias;
-                DanteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 18] as Outputter).Alias;
+                DanteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
+                DanteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
                 DanteChnViewData.InMeterValues[i] = inMeter.LevelValue[i + 16];
                 DanteChnViewData.OutMeterValues[i] = outMeter.LevelValue[i + 16];
             }
