@@ -573,6 +573,8 @@ namespace Ixdenex.Tests
                 f.GetType().GetMethod("OutlookGrid1_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(1, 2) });
             });
+            // The closed page no longer follows the names (a logout resets them to the defaults).
+            DevManager.CurrentVertex.LoadDefaultTopo();
             DevManager.LoginOff();
             Login();
             Assert.Equal("Podium", ((Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][18]).Alias.Value.TrimEnd('\0'));

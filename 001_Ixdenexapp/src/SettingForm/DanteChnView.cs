@@ -295,6 +295,9 @@ namespace Ixdenex.app.SettingForm
 
         protected override void Dispose(bool disposing)
         {
+            // A closed page stops following the names: Mono empties its grids when it is disposed.
+            foreach (var name in this.MixerViewData.DanteInChanName) name.PropertyChanged -= this.InputNameChanged;
+            foreach (var name in this.MixerViewData.DanteOutChanName) name.PropertyChanged -= this.OutputNameChanged;
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
