@@ -122,7 +122,7 @@ namespace Ixdenex.bas.Manager
             if (ip == null || (p.Ip != null && !p.Ip.Equals(ip)))
             {
                 // A login given up (LoginOff) that the device still let in: its session ends there again.
-                if (p.Result == StrCode.Success && !p.Ip.Equals(Ip))
+                if (p.Result == StrCode.Success && p.Ip != null && !p.Ip.Equals(Ip))
                 {
                     LoginOffDev(p.Ip);
                     SubDevice.SetDevOffLine(p.Ip);
@@ -238,23 +238,19 @@ namespace Ixdenex.bas.Manager
         /// <summary>The device's USB file list (empty: no files): the outputs' IsPlayListEmpty, applied without sending.</summary>
         private static void OnUsbList(CorePackData p)
         {
-            CurrentVertex.IsSendToDevice = false;
-            try
-            {
-                foreach (Outputter output in CurrentVertex.DspParamDic["Output"]) output.IsPlayListEmpty.Value = p.NetMsg.MsgBuflen == 0;
-            }
-            finally
-            {
-                CurrentVertex.IsSendToDevice = true;
-            }
+            foreach (Outputter output in CurrentVertex.DspParamDic["Output"])
+                Unsent(() => output.IsPlayListEmpty.Value = p.NetMsg.MsgBuflen == 0);
         }
 
-        private static bool LoadIntoVertex(byte[] blob)
+        private static bool LoadIntoVertex(byte[] blob) => Unsent(() => CurrentVertex.LoadTopoBlob(blob));
+
+        /// <summary>Applies what came from the device to CurrentVertex with sending off, so it is not echoed.</summary>
+        private static T Unsent<T>(Func<T> apply)
         {
             CurrentVertex.IsSendToDevice = false;
             try
             {
-                return CurrentVertex.LoadTopoBlob(blob);
+                return apply();
             }
             finally
             {
