@@ -274,6 +274,8 @@ namespace DspDevice
                 case EMsgDante.DtVersionsStatusRes: reply = DataPack.ToBytes(new DanteOfeVersion { Version = 1, Build = 1 }); break;
             }
             Reply(ep, m, EInfoType.MsgDanteRes, m.MsgSub, reply, total: total, ack: 0);
+            if ((EMsgDante)m.MsgSub == EMsgDante.DtDevSetRoutingRes)  // then the change notice to every logged-in program: bit 1, the receive channels
+                foreach (var pc in _sessions.Keys) Send(pc, EInfoType.MsgDanteRes, (byte)EMsgDante.DtCheckChangedRes, 0, null, 1u << 1);
         }
     }
 }

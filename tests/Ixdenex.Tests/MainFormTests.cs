@@ -11,10 +11,12 @@ using Ixdenex.app;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Forms;
 using Ixdenex.app.Langs;
+using Ixdenex.app.Presenters;
 using Ixdenex.app.SettingForm;
 using Ixdenex.app.Service;
 using Ixdenex.app.ThemeForm;
 using Ixdenex.app.View.SimpleView;
+using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
@@ -504,6 +506,39 @@ namespace Ixdenex.Tests
                     UDP.DevicePort = port;
                     DevManager.SearchEndPoint = search;
                 }
+            }
+        }
+
+        private class Dante8 : StandIn
+        {
+            public Dante8() : base("dante8") { }
+        }
+
+        [Fact]
+        public void ADanteRouteSetIsReadBackWhenTheDeviceSendsItsChangeNotice()
+        {
+            int port = UDP.DevicePort;
+            var search = DevManager.SearchEndPoint;
+            var module = BasicConfig.ModuleInfo;
+            var device = new Dante8();
+            try
+            {
+                Answering(() =>
+                {
+                    Login();
+                    Pump(() => DantePresenters.DanteRxChn[15].SubDevice != null);  // the login's read of the receive channels
+                    DantePresenters.DanteSetRoute(new DanteRxChannel { Id = 1, Status = 1,
+                        SubDevice = DantePresenters.StringToBytes(16, "stage"), SubChannel = DantePresenters.StringToBytes(16, "05") });
+                    Pump(() => SubDevice.Text(DantePresenters.DanteRxChn[0].SubChannel) == "05");
+                });
+            }
+            finally
+            {
+                device.Dispose();
+                UDP.DevicePort = port;
+                DevManager.SearchEndPoint = search;
+                BasicConfig.ModuleInfo = module;
+                Forget();
             }
         }
 

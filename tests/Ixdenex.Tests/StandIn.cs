@@ -33,11 +33,16 @@ namespace Ixdenex.Tests
             _process.StandardOutput.ReadLine();
             new Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
             UDP.DevicePort = port;
-            // A new device at this address: a login asks it for its info, not what an earlier stand-in told.
-            var known = (System.Collections.IDictionary)typeof(SubDevice).GetField("Devices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            lock (known) known.Remove(Ip);
+            Forget();
             DevManager.SearchEndPoint = new IPEndPoint(Ip, port);
             ProtocolSession.EnsureStarted();
+        }
+
+        /// <summary>A new device at this address: a login asks it for its info, not what an earlier stand-in told.</summary>
+        public static void Forget()
+        {
+            var known = (System.Collections.IDictionary)typeof(SubDevice).GetField("Devices", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (known) known.Remove(Ip);
         }
 
         public void Dispose()
