@@ -165,6 +165,19 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void TheTelephoneGainBoxesShowAGainWhole() => OnVertex(null, v =>
+        {
+            var gain = ((Inputter)v.DspParamDic["InputSource"][18]).ChanGain;
+            gain.Value = -2000;
+            var box = Bound<MyTextBox>(Open<TelQicView>(), gain);
+            var text = box.Controls.OfType<TextBox>().Single();
+            Assert.Equal("-20.00", box.MyText);
+            // In the window the strip has its panel's 9 pt in the program's font family.
+            var font = new System.Drawing.Font(DevManager.GlobalFont.FontFamily, 9F);
+            Assert.True(TextRenderer.MeasureText(box.MyText, font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width <= text.ClientSize.Width);
+        });
+
+        [Fact]
         public void DanteMatrixCellClickTogglesTheDanteRoute() => OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
         {
             var view = new ClickDanteMatrix();

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Service;
@@ -163,6 +164,37 @@ namespace Ixdenex.Tests
             dcaer.Gain.Value = -1200;
             Assert.Equal(new object[] { "-12.00", -1200 }, new object[] { Find<MyTextBox>(dca, "myTextBox_Gain").MyText, input.InpViewData.ValidChanGain.Value });
             dcaer.ChanValueList[2].Value = false;
+        });
+
+        [Fact]
+        public void AnOutputStripsMixIsTheRouteFromTheCurrentInputInTheNewSet()
+        {
+            Inputs.ViewList[2].OnControlAndChild_MouseDown(Inputs.ViewList[2], LeftClick);
+            OnFreshSet(v =>
+            {
+                var mix = Find<CheckedButton>(Outputs.ViewList[1], "radioCheckButton6");
+                mix.Checked = true;
+                Assert.True(((Mixer)v.DspParamDic["AllMixer"][0]).MixMatrix[2, 1].Value);
+                Inputs.ViewList[0].OnControlAndChild_MouseDown(Inputs.ViewList[0], LeftClick);
+                Assert.False(mix.Checked);
+            });
+        }
+
+        [Fact]
+        public void AHiddenChannelStaysHiddenWhenAGroupStripComesAndGoes() => OnFreshSet(v =>
+        {
+            var table = new DataTable("Config") { Columns = { "ChnIndex", "Color", "Display" } };
+            for (int i = 0; i < 16; i++) table.Rows.Add(i + 1, "", i != 3);
+            Inputs.ReflashView(new DataSet { Tables = { table } });
+            var group = (DCAer)v.DspParamDic["DCA"][1];
+            group.ChanType.Value = 2;
+            group.ChanValueList[4].Value = true;
+            Assert.False(Inputs.ViewList[3].Visible);
+            Assert.True(ViewCollection.DcaViewList[1].Right <= Inputs.Width);
+            group.ChanValueList[4].Value = false;
+            Assert.False(Inputs.ViewList[3].Visible);
+            table.Rows.Clear();
+            Inputs.ReflashView(table.DataSet);
         });
     }
 

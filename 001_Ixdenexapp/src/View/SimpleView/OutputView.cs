@@ -127,6 +127,10 @@ namespace Ixdenex.app.View.SimpleView
         /// </summary>
         public void UpdateAllMixerData(object sender, EventArgs e)
         {
+            // MIX is the route from the current input to this output; past the mix array the
+            // button keeps its previous state, as the input strip's MIX does.
+            if (_outpViewData != null && CurrentIoView.CurrentInNumber < _outpViewData.Mix.Length)
+                radioCheckButton6.Value = _outpViewData.Mix[CurrentIoView.CurrentInNumber];
         }
 
         public override void Init()
@@ -748,6 +752,7 @@ namespace Ixdenex.app.View.SimpleView
                 radioCheckButton4.Value = _outpViewData.Invert_disable;
                 radioCheckButton5.Value = _outpViewData.Limit_bypass;
                 panel_levelTipBg.Visible = _outpViewData.ShowTip.Value;
+                UpdateAllMixerData(null, null);
 
                 // Removing before adding keeps repeated assignments of the same data object from
                 // stacking duplicate handlers.

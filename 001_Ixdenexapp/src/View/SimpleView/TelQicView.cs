@@ -24,10 +24,11 @@ namespace Ixdenex.app.View.SimpleView
             MixerUi.Label(this, 2, 0, 56, Properties.Resources.TEL_Title).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             _inGain = MixerUi.Fader(this, 6, 20, 130);
             _outGain = MixerUi.Fader(this, 34, 20, 130);
-            _inBox = MixerUi.Box(this, 2, 152, 27, 2);
-            _outBox = MixerUi.Box(this, 31, 152, 27, 2);
-            _inMute = MixerUi.Button(this, "IN", 2, 172, 27, 18);
-            _outMute = MixerUi.Button(this, "OUT", 31, 172, 27, 18);
+            // Half the strip is too narrow for a gain with two decimals (-20.00): the boxes are full width, IN above OUT.
+            _inBox = MixerUi.Box(this, 2, 152, 56, 2);
+            _outBox = MixerUi.Box(this, 2, 170, 56, 2);
+            _inMute = MixerUi.Button(this, "IN", 2, 190, 27, 18);
+            _outMute = MixerUi.Button(this, "OUT", 31, 190, 27, 18);
         }
 
         public override IViewData ViewData

@@ -135,14 +135,15 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
         {
             RemoveView(PageFlowLayoutPanel.Controls.OfType<BaseView>().ToArray());
             AddView(ViewList.ToArray());
-            // One strip per channel stays in the row (the main window indexes them); hidden ones only hide.
-            for (int i = 0; i < _chanCount; i++) ViewList[i].Visible = IsVisiable(i);
             FitWidth();
         }
 
         /// <summary>The row is as wide as its strips; the main window's panel slides it.</summary>
         private void FitWidth()
         {
+            // One strip per channel stays in the row (the main window indexes them); hidden ones only hide,
+            // also after the panel's UpdatePanelStatus (adding or removing a DCA/group strip) showed every strip.
+            for (int i = 0; i < _chanCount; i++) ViewList[i].Visible = IsVisiable(i);
             Width = ViewList.Where((v, i) => i >= _chanCount || IsVisiable(i)).Sum(c => c.Width + c.Margin.Horizontal);
         }
     }
