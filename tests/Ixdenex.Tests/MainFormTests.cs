@@ -207,13 +207,13 @@ namespace Ixdenex.Tests
             };
             var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<CheckBox>()).First();
             var buttons = F<DevListView>("_devListView").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).ToArray();
-            // A caption is drawn when the button has dark pixels inside its border (Mono draws none whose line is too tall).
-            Func<Button, bool> drawn = b =>
+            // A caption is drawn when the control has pixels inside its border darker (or lighter) than its back colour (Mono draws none whose line is too tall).
+            Func<Control, bool> drawn = b =>
             {
                 using (var bmp = new Bitmap(b.Width, b.Height))
                 {
                     b.DrawToBitmap(bmp, new Rectangle(Point.Empty, b.Size));
-                    return Enumerable.Range(3, b.Width - 6).Any(x => Enumerable.Range(3, b.Height - 6).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.5));
+                    return Enumerable.Range(3, b.Width - 6).Any(x => Enumerable.Range(3, b.Height - 6).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.5 != b.BackColor.GetBrightness() < 0.5));
                 }
             };
             // Help is handed to the desktop's opener: here one that notes the file it is given.
@@ -234,6 +234,8 @@ namespace Ixdenex.Tests
                     Assert.Equal(language.Value.GetString("InputSourceView_Mute"), Get<CheckedButton>(ViewCollection.GetView<PlayView>(nameof(PlayView)), "_mute").MyText);
                     Assert.Equal(new[] { "DevForm", "Scence_Add", "DevForm_Connect" }.Select(language.Value.GetString), buttons.Select(b => b.Text));
                     Assert.All(buttons, b => Assert.True(drawn(b), b.Text));
+                    // So are the login popup's labels and Connect (white on dark, dark on light).
+                    Assert.All(F<LoginView>("_myLoginView").Controls.Cast<Control>().Where(c => !(c is TextBox)), c => Assert.True(drawn(c), c.Text));
                     // Each language the menu shows has its help document.
                     if (!F<ToolStripItem>(language.Key).Available) continue;
                     File.Delete(opened);
@@ -402,6 +404,46 @@ namespace Ixdenex.Tests
                 DevManager.CurrentPresetInfo.LoadTopo(was);
                 Pump(() => DevManager.CurrentDevice.CurrSceneNum == was && !DevManager.BLoadTopo);
                 foreach (var file in files) File.Delete(file);
+                F<Popup>("_sceneViewPopup").Close();
+                LogOut();
+            });
+        }
+
+        [Fact]
+        public void SceneOnesRowUploadsAFileIntoSceneOne()
+        {
+            Answering(() =>
+            {
+                Login();
+                Click("SceneBtn");
+                var grid = (DataGridView)F<SceneView>("_sceneView").Controls.Find("dataGridView12", true)[0];
+                Pump(() => grid.Rows[0].Cells["Pid"].Value != null);
+                int was = DevManager.CurrentDevice.CurrSceneNum;
+                FileName = Path.Combine(Path.GetTempPath(), "up-" + Guid.NewGuid() + ".dat");
+                Input(3).Mute.Value = true;
+                DevManager.CurrentVertex.Save(FileName);
+                Input(3).Mute.Value = false;
+                // Row 0 holds Scene 1 (the live set, scene 0, is the one refused): its upload button sends the file there.
+                bool saved = false;
+                EventHandler<NetEventArgs> up = (s, e) => saved = e.Result == StrCode.Success;
+                DevManager.TopoUpLoaded += up;
+                int col = grid.ColumnCount - 1;
+                var b = grid[col, 0].ContentBounds;
+                var at = new DataGridViewCellMouseEventArgs(col, 0, b.X + 8, b.Y + (b.Height - 16) / 3 + 8, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                typeof(SceneView).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<SceneView>("_sceneView"), new object[] { grid, at });
+                Pump(() => saved);
+                DevManager.CurrentPresetInfo.LoadTopo(1);
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == 1 && !DevManager.BLoadTopo && Input(3).Mute.Value);
+                // Scene 1 as it was.
+                saved = false;
+                Input(3).Mute.Value = false;
+                Pump(() => F<ToolStripItem>("Button_SaveSence").Enabled);
+                Click("Button_SaveSence");
+                Pump(() => saved);
+                DevManager.TopoUpLoaded -= up;
+                DevManager.CurrentPresetInfo.LoadTopo(was);
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == was && !DevManager.BLoadTopo);
+                File.Delete(FileName);
                 F<Popup>("_sceneViewPopup").Close();
                 LogOut();
             });

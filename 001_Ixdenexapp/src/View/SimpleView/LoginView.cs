@@ -30,6 +30,8 @@ namespace Ixdenex.app.View.SimpleView
             _user = new TextBox { Name = "user", Location = new Point(84, 36), Size = new Size(128, 22) };
             _pwd = new TextBox { Name = "pwd", Location = new Point(84, 64), Size = new Size(128, 22), UseSystemPasswordChar = true };
             _connect = new Button { Name = "connect", Location = new Point(136, 93), Size = new Size(76, 25), ForeColor = Color.Black, BackColor = SystemColors.Control };
+            // Not the popup's font: under Mono its Chinese line is taller than these labels and this button, and nothing is drawn (as in DevListView).
+            foreach (var c in new Control[] { _lblIp, _lblUser, _lblPwd, _connect }) c.Font = DefaultFont;
             Controls.AddRange(new Control[] { _lblIp, _lblUser, _lblPwd, _ip, _user, _pwd, _connect });
             _connect.Click += Connect_Click;
             _pwd.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) _connect.PerformClick(); };

@@ -646,8 +646,7 @@ namespace Ixdenex.app.View.SimpleView
             {
 
                 int row = e.RowIndex;
-                // Saving to a file accepts rows 0 to 8, but loading from a file below accepts only
-                // rows 1 to 8. Row 0 can be saved but not loaded.
+                // Saving to a file accepts rows 0 to 8; loading from a file below accepts scenes 1 to 8.
                 if (row < 0 || row > 8)
                 { 
                     return;
@@ -667,12 +666,12 @@ namespace Ixdenex.app.View.SimpleView
             {
                 try
                 {
-                    int row = e.RowIndex;
+                    // The check is on the scene number (0 is the live set), not the grid row: row 0 holds Scene 1.
+                    int row = (ushort)dataGridView12.Rows[e.RowIndex].Cells["Pid"].Value;
                     if (row <= 0 || row > 8)
                     {
                         return;
                     }
-                    row = (ushort)dataGridView12.Rows[row].Cells["Pid"].Value;
 
 
                     var cfd = new OpenFileDialog
