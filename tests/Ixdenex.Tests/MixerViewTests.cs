@@ -136,6 +136,19 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void AecLocalInputStaysLockedWhileItsRemoteIsOn() => OnVertex(null, v =>
+        {
+            var view = Open<AecView>();
+            var m = Mixer(v, "INAFCMixer").MixMatrix;
+            var local2 = Bound<CheckedButton>(view, m[1, 2]);
+            Bound<CheckedButton>(view, m[1, 3]).Checked = true;  // remote 2
+            Bound<CheckedButton>(view, m[8, 2]).Checked = true;  // local 9
+            Assert.False(local2.Enabled);
+            m[1, 3].Value = false;
+            Assert.True(local2.Enabled);
+        });
+
+        [Fact]
         public void PlayTransportWaitsForTheDevicesPlayListAndReachesTheDevice()
         {
             OnVertex(null, v => Assert.False(Bound<CheckedButton>(Open<PlayView>(), ((Outputter)v.DspParamDic["Output"][16]).playpu).Enabled));

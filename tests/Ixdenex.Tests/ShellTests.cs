@@ -100,6 +100,24 @@ namespace Ixdenex.Tests
             Assert.Equal(want, Input(2).ChanGain.Value);
         }
 
+        [Fact]
+        public void CcDFormTakesEveryTypedNumber()
+        {
+            using (var form = new CcDForm())
+            {
+                form.Show();
+                var number = form.Controls.OfType<NumericUpDown>().First();
+                foreach (var typed in new[] { "3", "5" })
+                {
+                    number.Focus();
+                    number.Text = typed;
+                    form.Controls.OfType<Button>().First().Focus();  // leaving the box commits what was typed
+                }
+                Assert.Equal(5, number.Value);  // what Send loads
+                Assert.Contains(" 1A 00 05 ", form.Controls.OfType<TextBox>().Single().Text);
+            }
+        }
+
         private static Form Host(Control c)
         {
             var form = new Form();

@@ -32,8 +32,8 @@ namespace Ixdenex.app.ThemeForm
             string mute = Lang.Get("InputSourceView_Mute"), gain = Lang.Get("EQView_Gain") + " (dB)";
             _command = new ComboBox { Location = new Point(110, 14), Size = new Size(200, 22), DropDownStyle = ComboBoxStyle.DropDownList };
             _command.Items.AddRange(new object[] { Lang.Get("CCForm_Scene"), input + mute, output + mute, input + gain, output + gain });
-            _number = new NumericUpDown { Location = new Point(110, 44), Size = new Size(80, 22), Minimum = 1 };
-            _value = new NumericUpDown { Location = new Point(110, 74), Size = new Size(80, 22) };
+            _number = new NumberBox { Location = new Point(110, 44), Size = new Size(80, 22), Minimum = 1 };
+            _value = new NumberBox { Location = new Point(110, 74), Size = new Size(80, 22) };
             _hex = new TextBox { Location = new Point(16, 128), Size = new Size(388, 60), Multiline = true, ReadOnly = true };
             var send = new Button { Location = new Point(242, 198), Size = new Size(76, 26), Text = Lang.Get("CcDForm_Send"), Enabled = DevManager.Ip != null };
             var close = new Button { Location = new Point(328, 198), Size = new Size(76, 26), Text = Lang.Get("DevsetForm_Close"), DialogResult = DialogResult.Cancel };
@@ -91,6 +91,15 @@ namespace Ixdenex.app.ThemeForm
                 // The device's echo of a command of this program is not applied, so the program's set takes it here.
                 DevManager.CurrentVertex.Apply(_cmd);
             }
+        }
+
+        /// <summary>
+        /// Under Mono a commit whose text is the typed one raises no TextChanged, so ChangingText stays set and the next
+        /// typed edit is taken for the box's own (not committed to Value); .NET clears it after each commit.
+        /// </summary>
+        private class NumberBox : NumericUpDown
+        {
+            protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
         }
     }
 }

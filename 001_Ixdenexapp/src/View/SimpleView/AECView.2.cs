@@ -144,7 +144,7 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>
         /// While the ducker or SPL sum is routed in, the inputs that sum already takes (ducker: ExtMixerValues[1],
         /// SPL: [2], and the auto-mixed ones while the ducker is on) are taken off the local routing and locked;
-        /// released inputs get back what they had.
+        /// released inputs get back what they had. An input whose remote copy is on stays locked.
         /// </summary>
         private void IsMyCheckButtonApEnable()
         {
@@ -153,17 +153,17 @@ namespace Ixdenex.app.View.SimpleView
             bool ducker = d.DuckerMixerValues.Value, spl = d.SplMixerValues.Value, auto = BasicConfig.ModuleInfo.IsHaveAutoMixer && ducker;
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 Claim(ducker && d.ExtMixerValues[1][i].Value || spl && d.ExtMixerValues[2][i].Value || auto && d.InAutoMixerValues[i].Value,
-                    i, _claimed, _saveStatus, d.LocalMixerValues[i], _checkedButtonList[i]);
+                    i, _claimed, _saveStatus, d.LocalMixerValues[i], d.RemoteMixerValues[i], _checkedButtonList[i]);
             for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
-                Claim(auto && d.DanteInAutoMixerValues[i].Value, i, _danteClaimed, _saveDanteStatus, d.DanteMixerValues[i], _danteInBtnList[i]);
+                Claim(auto && d.DanteInAutoMixerValues[i].Value, i, _danteClaimed, _saveDanteStatus, d.DanteMixerValues[i], d.DanteRemoteMixerValues[i], _danteInBtnList[i]);
         }
 
-        private static void Claim(bool claim, int i, bool[] claimed, bool[] saved, NotifyValue<bool> route, CheckedButton button)
+        private static void Claim(bool claim, int i, bool[] claimed, bool[] saved, NotifyValue<bool> route, NotifyValue<bool> remote, CheckedButton button)
         {
             if (claim && !claimed[i]) { saved[i] = route.Value; route.Value = false; }
             else if (!claim && claimed[i]) route.Value = saved[i];
             claimed[i] = claim;
-            button.Enabled = !claim;
+            button.Enabled = !claim && !remote.Value;
         }
 
         private void InANCMixerView_PropertyChanged(object sender, PropertyChangedEventArgs e)
