@@ -209,15 +209,7 @@ namespace Ixdenex.Tests
             };
             var bar = F<MainView>("_panelDetail").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<CheckBox>()).First();
             var buttons = F<DevListView>("_devListView").Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).ToArray();
-            // A caption is drawn when the control has pixels inside its border darker (or lighter) than its back colour (Mono draws none whose line is too tall).
-            Func<Control, bool> drawn = b =>
-            {
-                using (var bmp = new Bitmap(b.Width, b.Height))
-                {
-                    b.DrawToBitmap(bmp, new Rectangle(Point.Empty, b.Size));
-                    return Enumerable.Range(3, b.Width - 6).Any(x => Enumerable.Range(3, b.Height - 6).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.5 != b.BackColor.GetBrightness() < 0.5));
-                }
-            };
+            var limiter = ViewCollection.GetView<LimiterView>(nameof(LimiterView));
             // Help is handed to the desktop's opener: here one that notes the file it is given.
             string opener = Path.Combine(Path.GetTempPath(), "opener-" + Guid.NewGuid()), path = Environment.GetEnvironmentVariable("PATH");
             string opened = Path.Combine(opener, "xdg-open.log");
@@ -235,9 +227,11 @@ namespace Ixdenex.Tests
                     Assert.Equal(language.Value.GetString("InputSourceView_Text"), bar.Text);
                     Assert.Equal(language.Value.GetString("InputSourceView_Mute"), Get<CheckedButton>(ViewCollection.GetView<PlayView>(nameof(PlayView)), "_mute").MyText);
                     Assert.Equal(new[] { "DevForm", "Scence_Add", "DevForm_Connect" }.Select(language.Value.GetString), buttons.Select(b => b.Text));
-                    Assert.All(buttons, b => Assert.True(drawn(b), b.Text));
+                    Assert.All(buttons, b => Assert.True(Drawn(b), b.Text));
                     // So are the login popup's labels and Connect (white on dark, dark on light).
-                    Assert.All(F<LoginView>("_myLoginView").Controls.Cast<Control>().Where(c => !(c is TextBox)), c => Assert.True(drawn(c), c.Text));
+                    Assert.All(F<LoginView>("_myLoginView").Controls.Cast<Control>().Where(c => !(c is TextBox)), c => Assert.True(Drawn(c), c.Text));
+                    // And a view's titles: 16 px high, too low for a Chinese line at their font, and 12 px, too low for any.
+                    Assert.All(new[] { "label_ThresHold", "label_EffectsDis" }, n => Assert.True(Drawn(Get<Label>(limiter, n)), n));
                     // Each language the menu shows has its help document.
                     if (!F<ToolStripItem>(language.Key).Available) continue;
                     File.Delete(opened);

@@ -145,6 +145,16 @@ namespace Ixdenex.Tests
         protected static string Text(string key) => en.ResourceManager.GetString(key);
 
         protected static bool Checked(Form f, string radio) => Get<RadioButton>(f, radio).Checked;
+
+        /// <summary>A caption is drawn when the control has pixels inside its border darker (or lighter) than its back colour (Mono draws none whose line is too tall).</summary>
+        protected static bool Drawn(Control b)
+        {
+            using (var bmp = new Bitmap(b.Width, b.Height))
+            {
+                b.DrawToBitmap(bmp, new Rectangle(Point.Empty, b.Size));
+                return Enumerable.Range(3, b.Width - 6).Any(x => Enumerable.Range(3, b.Height - 6).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.5 != b.BackColor.GetBrightness() < 0.5));
+            }
+        }
     }
 
     public class DanteStandIn : StandIn, IDisposable
@@ -413,6 +423,8 @@ namespace Ixdenex.Tests
                 tree.SelectedNode = gpio;
                 Assert.Equal(3, ((GpioForm)gpio.Tag).ActiveGpiOnum);
                 Assert.Equal(new Point(1, 1), ((Form)gpio.Tag).Location);
+                // A 12-px label's caption, too low for a line at its font, is drawn.
+                Assert.True(Drawn(Get<Label>(gpio.Tag, "lblGpioCtrlType")));
                 Assert.False(tree.Nodes["NetCfgForm"].Tag is NetCfgForm shown && shown.Visible);
                 tree.SelectedNode = tree.Nodes["SetserialForm"];
                 // A small page keeps the hub's designed height, so the page list stays whole.

@@ -43,5 +43,41 @@ namespace Ixdenex.app.Lib
                     ChangeFontSize(c.Controls);
             }
         }
+
+        /// <summary>
+        /// Under Mono a label draws its text only when a whole line fits in its height, and a button only when it fits
+        /// in its height less 8 px (Windows draws what fits). There, each label and button below parent whose caption's
+        /// line doesn't fit at its font is drawn at the largest smaller size that fits, now and when its text, font or
+        /// size changes. On Windows nothing changes.
+        /// </summary>
+        public static void FitCaptions(Control parent)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Label || c is Button)
+                {
+                    Font own = c.Font;
+                    bool fitting = false;
+                    void Fit()
+                    {
+                        int room = c is Button ? c.Height - 8 : c.ClientSize.Height - c.Padding.Vertical;
+                        string line = c.Text.Split('\n')[0];
+                        Font font = own;
+                        while (font.Size > 1 && line.Length > 0 && TextRenderer.MeasureText(line, font).Height > room)
+                            font = new Font(font.FontFamily, font.Size - 0.5f, font.Style);
+                        fitting = true;
+                        if (!font.Equals(c.Font)) c.Font = font;
+                        fitting = false;
+                    }
+                    c.FontChanged += (s, e) => { if (!fitting) { own = c.Font; Fit(); } };
+                    c.TextChanged += (s, e) => Fit();
+                    c.SizeChanged += (s, e) => { if (!fitting) Fit(); };
+                    Fit();
+                }
+                FitCaptions(c);
+            }
+        }
     }
 }

@@ -272,6 +272,7 @@ namespace Ixdenex.app.SettingForm
             tf.StartPosition           = FormStartPosition.Manual;
             tf.Location                = new Point(1, 1);
             uPanel2.Controls.Add(tf);
+            Lib.FormCommons.FitCaptions(tf);
         }
 
         /// <summary>

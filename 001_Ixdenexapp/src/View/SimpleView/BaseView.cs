@@ -304,6 +304,7 @@ namespace Ixdenex.app.View.SimpleView
         {
             // 初始化子控件鼠标点击事件委托
             InitChildMouseDown(this);
+            FormCommons.FitCaptions(this);
         }
 
         /// <summary>
