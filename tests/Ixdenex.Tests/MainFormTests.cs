@@ -412,6 +412,43 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
+        public void ALanguageSwitchKeepsTheSceneRecalledFromThePopupAndALoadLoadsOnce()
+        {
+            Answering(() =>
+            {
+                Login();
+                Click("SceneBtn");
+                var view = F<SceneView>("_sceneView");
+                var grid = (DataGridView)view.Controls.Find("dataGridView12", true)[0];
+                Pump(() => grid.Rows[0].Cells["Pid"].Value != null);
+                int was = DevManager.CurrentDevice.CurrSceneNum, scene = was == 4 ? 3 : 4, lists = 0, loads = 0;
+                string[] languages = { "ToolStripMenuItem_EN", "ToolStripMenuItem_CHT" };
+                string back = languages.First(k => F<ToolStripItem>(k).Tag.Equals(DeviceConfig.SysConfig.Language));
+                EventHandler<NetEventArgs> listed = (s, e) => lists++, loaded = (s, e) => loads++;
+                DevManager.PresetGeted += listed;
+                DevManager.TopoLoaded += loaded;
+                // The popup's row of the scene (row r holds scene r + 1), then another language.
+                typeof(SceneView).GetMethod("dataGridView1_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { grid, new DataGridViewCellEventArgs(1, scene - 1) });
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == scene && !DevManager.BLoadTopo);
+                Click(languages.First(k => k != back));
+                Pump(() => !DevManager.BLoadTopo);
+                Assert.Equal(scene, DevManager.CurrentDevice.CurrSceneNum);
+                Assert.Equal(scene, view.GetId(view.CurrSelectIndex));  // Save scene's slot
+                // As Scene management and a control command load: once, and the popup shows it current (a list asked after it comes after any second load).
+                DevManager.CurrentPresetInfo.LoadTopo(was);
+                Pump(() => DevManager.CurrentDevice.CurrSceneNum == was && !DevManager.BLoadTopo);
+                lists = 0;
+                DevManager.CurrentPresetInfo.GetPresetList();
+                Pump(() => lists > 0);
+                Assert.Equal(new[] { 2, was }, new[] { loads, view.GetId(view.CurrSelectIndex) });
+                DevManager.PresetGeted -= listed;
+                DevManager.TopoLoaded -= loaded;
+                Click(back);
+                LogOut();
+            });
+        }
+
+        [Fact]
         public void SceneOnesRowUploadsAFileIntoSceneOne()
         {
             Answering(() =>

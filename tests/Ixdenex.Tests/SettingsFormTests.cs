@@ -308,7 +308,8 @@ namespace Ixdenex.Tests
                 Action<string, bool> load = (id, mute) =>
                 {
                     Input(2).Mute.Value = !mute;
-                    list.Items[id].Focused = true;
+                    // Chosen as a click does (focused and selected): the list asked anew after the load keeps the choice.
+                    list.Items[id].Focused = list.Items[id].Selected = true;
                     Call(f, "loadBt_Click");
                     Pump(() => Input(2).Mute.Value == mute);
                 };

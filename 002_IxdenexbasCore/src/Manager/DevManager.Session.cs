@@ -319,6 +319,10 @@ namespace Ixdenex.bas.Manager
             }
             if (CurrentDevice != null) CurrentDevice.CurrSceneNum = p.NetMsg.MsgTag;
             DownLoadTopo(0, null);
+            // Both scene lists anew, as Scene management asks them when it opens (the popup keeps the older one, Scene
+            // management shows the newer one last): they name the new current scene.
+            CurrentPresetInfo?.GetPresetList();
+            GetPresetNewInfo(0);
         }
 
         private static void OnSceneManaged(CorePackData p)

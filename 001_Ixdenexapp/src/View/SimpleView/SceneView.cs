@@ -626,7 +626,8 @@ namespace Ixdenex.app.View.SimpleView
                 else
                 {
                     var scid = (ushort)dataGridView12.Rows[i].Cells["Pid"].Value;
-                    controlSheet.SetSceneIndex(scid);
+                    // A list from the device names its current scene (a load from Scene management, a control command): no second load.
+                    if (scid != DevManager.CurrentDevice?.CurrSceneNum) controlSheet.SetSceneIndex(scid);
                 }
             }
         }
