@@ -149,6 +149,21 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void AecRemoteInputStaysLockedWhileItsLocalIsOn() => OnVertex(null, v =>
+        {
+            var m = Mixer(v, "INAFCMixer").MixMatrix;
+            m[1, 2].Value = true;  // local 2, on as the view opens
+            var view = Open<AecView>();
+            var local2 = Bound<CheckedButton>(view, m[1, 2]);
+            var remote2 = Bound<CheckedButton>(view, m[1, 3]);
+            Assert.False(remote2.Enabled);
+            local2.Checked = false;
+            Assert.True(remote2.Enabled);
+            local2.Checked = true;
+            Assert.False(remote2.Enabled);
+        });
+
+        [Fact]
         public void PlayTransportWaitsForTheDevicesPlayListAndReachesTheDevice()
         {
             OnVertex(null, v => Assert.False(Bound<CheckedButton>(Open<PlayView>(), ((Outputter)v.DspParamDic["Output"][16]).playpu).Enabled));

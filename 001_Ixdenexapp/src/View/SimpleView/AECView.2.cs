@@ -144,7 +144,8 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>
         /// While the ducker or SPL sum is routed in, the inputs that sum already takes (ducker: ExtMixerValues[1],
         /// SPL: [2], and the auto-mixed ones while the ducker is on) are taken off the local routing and locked;
-        /// released inputs get back what they had. An input whose remote copy is on stays locked.
+        /// released inputs get back what they had. An input whose remote copy is on stays locked, and so does a remote
+        /// input while its local input is on or claimed.
         /// </summary>
         private void IsMyCheckButtonApEnable()
         {
@@ -154,6 +155,7 @@ namespace Ixdenex.app.View.SimpleView
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 Claim(ducker && d.ExtMixerValues[1][i].Value || spl && d.ExtMixerValues[2][i].Value || auto && d.InAutoMixerValues[i].Value,
                     i, _claimed, _saveStatus, d.LocalMixerValues[i], d.RemoteMixerValues[i], _checkedButtonList[i]);
+            for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++) _remoteCheckedList[i].Enabled = !_claimed[i] && !d.LocalMixerValues[i].Value;
             for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 Claim(auto && d.DanteInAutoMixerValues[i].Value, i, _danteClaimed, _saveDanteStatus, d.DanteMixerValues[i], d.DanteRemoteMixerValues[i], _danteInBtnList[i]);
         }
