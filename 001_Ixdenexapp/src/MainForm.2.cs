@@ -293,7 +293,7 @@ namespace Ixdenex.app
                             if (ModuleConfig.ModuleInfo.IsDante1616)
                             {
                                 MatrixMixerView matrixview = ViewCollection.GetView<MatrixMixerView>(nameof(MatrixMixerView));
-                                matrixview.ShowSelChnName(i);
+                                matrixview.ShowSelChnName(index);
                             }
 
                         }
@@ -460,7 +460,7 @@ namespace Ixdenex.app
                 DevManager.Refresh(Ixdenex.bas.Configuration.BasicConfig.ModuleInfo.TopoKey);
                 var dev = DevManager.AvableDevices.Find(d => d.Ip.ToString() == DevManager.LastDevice.Ip.ToString());
                 if (dev != null)
-                    MessageBoxEx2.Show(Encoding.Default.GetString(DevManager.LastLoginUser.Password));
+                    DevManager.ToggleDev(CorePackDatas[dev.Ip]);
             }
         }
 
