@@ -208,7 +208,7 @@ namespace Ixdenex.app
                 switch (e.KeyCode)
                 {
                     case Keys.M:
-                        if (radioCheckButton_M.Value != null) radioCheckButton11.Value.Value = !(bool)radioCheckButton11.Value.Value;
+                        if (radioCheckButton11.Value != null) radioCheckButton11.Value.Value = !(bool)radioCheckButton11.Value.Value;
                         break;
 
                     case Keys.C:
