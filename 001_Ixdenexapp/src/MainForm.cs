@@ -456,8 +456,7 @@ namespace Ixdenex.app
         /// <summary>
         /// Enables the four quick scroll buttons from the current offsets. Unlike the click
         /// handlers, only visible strips are counted here. The analog channels are counted first
-        /// and then the digital ones, both from index 0 of the same collection, so the two loops go
-        /// over the same leading controls.
+        /// and then the digital ones, which follow the analog strips in the same collection.
         /// </summary>
         private void IsQuickScrollEnable()
         {
@@ -470,9 +469,9 @@ namespace Ixdenex.app
                     if (panelInput.Controls[0].Controls[0].Controls[i].Visible)
                         totalCount++;
                 }
-                for (int i = 0; i < ModuleConfig.ModuleInfo.InDigitChnNum; i++)
+                for (int i = 0; i < ModuleConfig.ModuleInfo.InDigitChnNum && ModuleConfig.ModuleInfo.InChnnNum + i < panelInput.Controls[0].Controls[0].Controls.Count; i++)
                 {
-                    if (panelInput.Controls[0].Controls[0].Controls[i].Visible)
+                    if (panelInput.Controls[0].Controls[0].Controls[ModuleConfig.ModuleInfo.InChnnNum + i].Visible)
                         totalCount++;
                 }
 
@@ -495,9 +494,9 @@ namespace Ixdenex.app
                     if (panelOutput.Controls[0].Controls[0].Controls[i].Visible)
                         totalCount++;
                 }
-                for (int i = 0; i < ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
+                for (int i = 0; i < ModuleConfig.ModuleInfo.OutDigitChnNum && ModuleConfig.ModuleInfo.OutChnnNum + i < panelOutput.Controls[0].Controls[0].Controls.Count; i++)
                 {
-                    if (panelOutput.Controls[0].Controls[0].Controls[i].Visible)
+                    if (panelOutput.Controls[0].Controls[0].Controls[ModuleConfig.ModuleInfo.OutChnnNum + i].Visible)
                         totalCount++;
                 }
                 int total = 0;
