@@ -53,11 +53,14 @@ namespace Ixdenex.app
                 // form loads its localized resources.
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(Configuration.DeviceConfig.SysConfig.Language);
                 bool createdNew;
-                // The mutex is held for the whole run. The createdNew result is not checked, so a
-                // second instance still starts.
+                // The mutex is held for the whole run. A second instance exits when the mutex
+                // already exists.
                 using (new Mutex(true, Application.ProductName, out createdNew))
                 {
-                    Run();
+                    if (createdNew)
+                    {
+                        Run();
+                    }
                 }
             }
         }
