@@ -1826,16 +1826,16 @@ namespace Ixdenex.app.Service
                 matrixViewData.Gain[16][18] = mixer.InputGain[32, 33];
                 matrixViewData.MixerValues[17][16] = mixer.MixMatrix[33, 32];
                 matrixViewData.Gain[17][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[17][17] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[17][18] = mixer.InputGain[32, 33];
+                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][17] = mixer.InputGain[33, 33];
+                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][18] = mixer.InputGain[33, 33];
                 matrixViewData.MixerValues[18][16] = mixer.MixMatrix[33, 32];
                 matrixViewData.Gain[18][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[18][17] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[18][18] = mixer.InputGain[32, 33];
+                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][17] = mixer.InputGain[33, 33];
+                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][18] = mixer.InputGain[33, 33];
             }
             else
             {
