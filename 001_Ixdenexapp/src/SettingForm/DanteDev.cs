@@ -123,7 +123,7 @@ namespace Ixdenex.app.SettingForm
                 dNameBox.Text = "";
                 _param1 = "";
             }
-            else if (dNameBox.Text.ElementAt(0) == '-')
+            else if (dNameBox.Text.ElementAt(0) == '-' && !Regex.IsMatch(dNameBox.Text, _pattern) && dNameBox.Text.Length < 16)
             {
                 _param1 = dNameBox.Text;
             }
@@ -299,6 +299,8 @@ namespace Ixdenex.app.SettingForm
                 case 4:
                     lt.Latency = 5000;
                     break;
+                default:
+                    return;
             }
             DantePresenters.DanteSetLatency(lt);
         }
@@ -325,6 +327,8 @@ namespace Ixdenex.app.SettingForm
                 case 4:
                     lt.Latency = 5000;
                     break;
+                default:
+                    return;
             }
             DantePresenters.DanteSetLatency(lt);
             // Stays disabled until SetLcyRsp arrives or timer1 fires after 3000 ms, so a lost
