@@ -194,6 +194,12 @@ namespace Ixdenex.app.SettingForm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                DevManager.TelEvent -= TelResPross;
+                TelGetResEvent -= TelGetResHandle;
+                TelSetResEvent -= TelSetResHandle;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
