@@ -30,6 +30,7 @@ namespace Ixdenex.app.SettingForm
             // event, so this subscription must happen before UsbConfGet runs or the current
             // settings are never shown.
             DevManager.UsbPlayStatusGetted += new EventHandler<NetEventArgs>(DevManager_USBPlayStatusGetted);
+            this.FormClosed += (s, args) => DevManager.UsbPlayStatusGetted -= new EventHandler<NetEventArgs>(DevManager_USBPlayStatusGetted);
             groupBox1.Text = g_rs_man.GetString("USB_AutoPlay", g_cul);
             groupBox2.Text = g_rs_man.GetString("USB_AutoRec", g_cul);
             rbAutoPlayClose.Text = g_rs_man.GetString("SceneForm_Close", g_cul);
