@@ -283,7 +283,7 @@ namespace Ixdenex.app.SettingForm
                 {
                     if (DevManager.ConnState && _userInfos[i].Name == DevManager.CurrentUser.Name)
                     {
-                        ListView_User.Items[i].Focused = true;
+                        ListView_User.Items[index].Focused = true;
                         int typeIndex = (int)_userInfos[i].UserType - 1;
                         if (typeIndex > -1 && typeIndex < comboBox_UserType.Items.Count)
                             comboBox_UserType.SelectedIndex = typeIndex;
@@ -292,7 +292,7 @@ namespace Ixdenex.app.SettingForm
                         SetButtonState(userType, _userInfos[i].Name, _userInfos[i].pwd);
                     }
                 }
-                else if (ListView_User.FocusedItem.Index == i)
+                else if (!string.IsNullOrEmpty(_userInfos[i].Name) && ListView_User.FocusedItem.Index == index)
                 {
                     SetButtonState(userType, _userInfos[i].Name, _userInfos[i].pwd);
                 } 
