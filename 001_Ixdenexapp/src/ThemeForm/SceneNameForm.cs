@@ -116,9 +116,9 @@ namespace Ixdenex.app.ThemeForm
             if (NameTextBox.Text.Trim().Equals(string.Empty))
                 return;
             // Exact, case-sensitive match on the untrimmed text. A clash closes the dialog with
-            // Cancel after the message. This needs _sceneName, which only the three-argument
-            // constructor sets.
-            if (_sceneName.Values.Any(d => d.Equals(NameTextBox.Text)))
+            // Cancel after the message. The check is skipped when _sceneName is unset, as with
+            // the parameterless constructor.
+            if (_sceneName != null && _sceneName.Values.Any(d => d.Equals(NameTextBox.Text)))
             {
                 Forms.MessageBoxEx2.Show(g_rs_man.GetString("SceneForm_UserNameEx", g_cul));
                 DialogResult = DialogResult.Cancel;
