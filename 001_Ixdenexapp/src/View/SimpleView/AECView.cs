@@ -311,9 +311,9 @@ namespace Ixdenex.app.View.SimpleView
             if (_localAecMixerData != null)
             {
                 bool flag = false;
-                if (BasicConfig.ModuleInfo.InChnnNum!=0)
+                if (BasicConfig.ModuleInfo.InDigitChnNum!=0)
                 {
-                    // The guard tests InChnnNum, but the range length is InDigitChnNum, which must
+                    // The guard tests InDigitChnNum, which is also the range length and must
                     // not exceed DanteMixerValues.Length or GetRange throws.
                     flag = _localAecMixerData.DanteMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
                 }
