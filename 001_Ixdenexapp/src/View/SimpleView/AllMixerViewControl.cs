@@ -253,12 +253,18 @@ namespace Ixdenex.app.View.SimpleView
                     // Any change to an ExtBypass or ExtMixer flag re-evaluates the locks.
                     foreach (NotifyValue<bool> val in _allMixerData.ExtBypass)
                         if (val != null)
+                        {
+                            val.PropertyChanged -= Ext_PropertyChanged;
                             val.PropertyChanged += Ext_PropertyChanged;
+                        }
                     foreach (NotifyValue<bool>[] vals in _allMixerData.ExtMixer)
                     {
                         foreach (NotifyValue<bool> val in vals)
                             if (val != null)
+                            {
+                                val.PropertyChanged -= Ext_PropertyChanged;
                                 val.PropertyChanged += Ext_PropertyChanged;
+                            }
                     }
 
                     // Watching these rows lets a change to a processing route re-evaluate the
@@ -1069,7 +1075,6 @@ namespace Ixdenex.app.View.SimpleView
             base.OnPaint(e);
 
             DrawMixerButton(e.Graphics);
-            e.Dispose();
         }
 
 
@@ -1427,7 +1432,7 @@ namespace Ixdenex.app.View.SimpleView
             //居中显示
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
-            ct = string.Empty;
+            ct = ct ?? string.Empty;
             g.DrawString(ct, _formattedText, new SolidBrush(Color.Black), rec, sf);
         }
 
@@ -1559,7 +1564,8 @@ namespace Ixdenex.app.View.SimpleView
                         {
                             // Gain is held in hundredths: 1250 shows as "12.5" and -600 as "-6.0".
                             _listMixerButtons[i][j].Content = (_allMixerData.Gain[i][j].Value / 100f).ToString("F1");
-                            UpdateContent(CreateGraphics(), _listMixerButtons[i][j].Content, _listMixerButtons[i][j].MixRect);
+                            using (Graphics g = CreateGraphics())
+                                UpdateContent(g, _listMixerButtons[i][j].Content, _listMixerButtons[i][j].MixRect);
                         }
                 }
                 Invalidate();
@@ -1581,7 +1587,8 @@ namespace Ixdenex.app.View.SimpleView
                         if (_allMixerData.MixerValues[i][j].Equals(sender))
                         {
                             _listMixerButtons[i][j].IsChecked = _allMixerData.MixerValues[i][j].Value;
-                            UpdateButton(CreateGraphics(), _listMixerButtons[i][j], cp);
+                            using (Graphics g = CreateGraphics())
+                                UpdateButton(g, _listMixerButtons[i][j], cp);
 
                         }
                 }
