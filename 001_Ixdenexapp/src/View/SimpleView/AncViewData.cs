@@ -95,8 +95,8 @@ namespace Ixdenex.app.View.SimpleView
                       };
             otr.MixerValues = this.InitCloneData(this.MixerValues);
             otr.MixerGains = this.InitCloneData(this.MixerGains);
-            // The clone receives the same OutputMixerValues array reference as this instance.
-            otr.OutputMixerValues = this.OutputMixerValues;
+            // The clone receives its own OutputMixerValues array.
+            otr.OutputMixerValues = this.InitCloneData(this.OutputMixerValues);
             // Paste copies the values into the freshly allocated holders.
             otr.Paste(this);
             return otr;
