@@ -177,6 +177,8 @@ namespace Ixdenex.app.View.SimpleView
             get { return _subTitleValue; }
             set
             {
+                if (_subTitleValue != null)
+                    _subTitleValue.PropertyChanged -= SubTitleValue_PropertyChanged;
                 _subTitleValue = value;
                 // Unsubscribing first keeps the handler from being attached twice when the same
                 // value is assigned again.
@@ -442,7 +444,6 @@ namespace Ixdenex.app.View.SimpleView
             DrawTitle(e.Graphics);
             DrawBorder(e.Graphics);
             DrawSelectedStatus(e.Graphics);
-            e.Dispose();
         }
 
         // 绘制标题
