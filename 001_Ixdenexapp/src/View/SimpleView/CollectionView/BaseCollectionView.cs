@@ -165,7 +165,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
 
         public void RemoveView(int groupId)
         {
-            foreach (Control control in PageFlowLayoutPanel.Controls)
+            foreach (Control control in PageFlowLayoutPanel.Controls.Cast<Control>().ToList())
             {
                 if ((control is BaseView) && (control as BaseView).GroupId == groupId)
                     RemoveView(control as BaseView);
@@ -178,7 +178,7 @@ namespace Ixdenex.app.View.SimpleView.CollectionView
         /// </summary>
         public void SetViewHide(int groupId)
         {
-            foreach (Control control in PageFlowLayoutPanel.Controls)
+            foreach (Control control in PageFlowLayoutPanel.Controls.Cast<Control>().ToList())
             {
                 if ((control is BaseView) && (control as BaseView).GroupId == groupId)
                 {
