@@ -34,9 +34,16 @@ namespace Ixdenex.app.View.SimpleView
                 _pen.Add(new Pen(Color.FromArgb(135, 163, 193)));
                 _colButtonImage.Add(Properties.Resources.TEL_del);
             }
-            // Each constructed cell, including template clones, subscribes here, so one click
-            // event can reach many cells and each runs its own hit test.
-            CalllogView.BtnClickEvent += IsButtonClick;
+        }
+
+        // Only cells attached to a grid subscribe, and they unsubscribe when detached, so one
+        // click event reaches only live cells and each runs its own hit test.
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            CalllogView.BtnClickEvent -= IsButtonClick;
+            if (DataGridView != null)
+                CalllogView.BtnClickEvent += IsButtonClick;
         }
 
         private void AddImage()
@@ -123,8 +130,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (!_mouseOn[i])
                     {
                         _mouseOn[i] = true;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Hand;
                     }
                 }
@@ -133,8 +141,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (_mouseOn[i])
                     {
                         _mouseOn[i] = false;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Default;
                     }
                 }
@@ -162,8 +171,9 @@ namespace Ixdenex.app.View.SimpleView
                 var cellBounds = DataGridView.GetCellDisplayRectangle(_nowColIndex, _nowRowIndex, true);
                 cellBounds.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellBounds.Height = DataGridView.Rows[_nowRowIndex].Height;
-                PrivatePaint(DataGridView.CreateGraphics(), cellBounds, _nowRowIndex,
-                    DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                using (var graphics = DataGridView.CreateGraphics())
+                    PrivatePaint(graphics, cellBounds, _nowRowIndex,
+                        DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                 DataGridView.Cursor = Cursors.Default;
                 return;
             }
