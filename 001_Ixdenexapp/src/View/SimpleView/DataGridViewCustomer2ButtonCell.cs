@@ -35,9 +35,16 @@ namespace Ixdenex.app.View.SimpleView
             _colButtonImage.Add(Properties.Resources.new_sence_upload);
             _colButtonImage.Add(Properties.Resources.new_sence_download);
             _colButtonImage.Add(Properties.Resources.new_connect_save);
-            // Each constructed cell, including template clones, subscribes here, so one click
-            // event can reach many cells and each runs its own hit test.
-            SceneView.BtnClickEvent += IsButtonClick;
+        }
+
+        // Only cells attached to a grid subscribe, and they unsubscribe when detached, so one
+        // click event reaches only live cells and each runs its own hit test.
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            SceneView.BtnClickEvent -= IsButtonClick;
+            if (DataGridView != null)
+                SceneView.BtnClickEvent += IsButtonClick;
         }
 
         private void AddImage()
@@ -124,8 +131,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (!_mouseOn[i])
                     {
                         _mouseOn[i] = true;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Hand;
                     }
                 }
@@ -134,8 +142,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (_mouseOn[i])
                     {
                         _mouseOn[i] = false;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Default;
                     }
                 }
@@ -163,8 +172,9 @@ namespace Ixdenex.app.View.SimpleView
                 var cellBounds = DataGridView.GetCellDisplayRectangle(_nowColIndex, _nowRowIndex, true);
                 cellBounds.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellBounds.Height = DataGridView.Rows[_nowRowIndex].Height;
-                PrivatePaint(DataGridView.CreateGraphics(), cellBounds, _nowRowIndex,
-                    DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                using (var graphics = DataGridView.CreateGraphics())
+                    PrivatePaint(graphics, cellBounds, _nowRowIndex,
+                        DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                 DataGridView.Cursor = Cursors.Default;
                 return;
             }

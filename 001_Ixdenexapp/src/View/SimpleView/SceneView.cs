@@ -636,7 +636,7 @@ namespace Ixdenex.app.View.SimpleView
         private void dataGridView1_CellClick(System.Object sender, DataGridViewCellMouseEventArgs e)
         {
             int ret = 0;
-            ret = (int)BtnClickEvent(sender, e);
+            ret = BtnClickEvent?.Invoke(sender, e) ?? 0;
             if (ret == (int)BtnClickEventType.BtnEventReserve)
             {
             }
