@@ -40,9 +40,16 @@ namespace Ixdenex.app.View.SimpleView
             _colButtonImage.Add(Properties.Resources.TEL_call3_1);
             _colButtonImage.Add(Properties.Resources.TEL_edit);
             _colButtonImage.Add(Properties.Resources.TEL_del);
-            // Each constructed cell, including template clones, subscribes here, so one click
-            // event can reach many cells and each runs its own hit test.
-            ContactView.BtnClickEvent += IsButtonClick;
+        }
+
+        // Only cells attached to a grid subscribe, and they unsubscribe when detached, so one
+        // click event reaches only live cells and each runs its own hit test.
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            ContactView.BtnClickEvent -= IsButtonClick;
+            if (DataGridView != null)
+                ContactView.BtnClickEvent += IsButtonClick;
         }
 
         private void AddImage()
@@ -132,8 +139,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (!_mouseOn[i])
                     {
                         _mouseOn[i] = true;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Hand;
                     }
                 }
@@ -142,8 +150,9 @@ namespace Ixdenex.app.View.SimpleView
                     if (_mouseOn[i])
                     {
                         _mouseOn[i] = false;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (var graphics = DataGridView.CreateGraphics())
+                            PrivatePaint(graphics, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                         DataGridView.Cursor = Cursors.Default;
                     }
                 }
@@ -171,8 +180,9 @@ namespace Ixdenex.app.View.SimpleView
                 var cellBounds = DataGridView.GetCellDisplayRectangle(_nowColIndex, _nowRowIndex, true);
                 cellBounds.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellBounds.Height = DataGridView.Rows[_nowRowIndex].Height;
-                PrivatePaint(DataGridView.CreateGraphics(), cellBounds, _nowRowIndex,
-                    DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                using (var graphics = DataGridView.CreateGraphics())
+                    PrivatePaint(graphics, cellBounds, _nowRowIndex,
+                        DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
                 DataGridView.Cursor = Cursors.Default;
                 return;
             }
