@@ -263,11 +263,17 @@ namespace Ixdenex.app.View.SimpleView
                 {
                     if (DViewData.DcAerParam.ChanType.Value == 0 ||
                         DViewData.DcAerParam.ChanType.Value == 2)
+                    {
                         // 输入
                         (inputView.ViewList[i] as InputView).BindDcaView(this);
+                        (outputView.ViewList[i] as OutputView).UnBindDcaView(this);
+                    }
                     else
+                    {
                         // 输出
                         (outputView.ViewList[i] as OutputView).BindDcaView(this);
+                        (inputView.ViewList[i] as InputView).UnBindDcaView(this);
+                    }
                 }
                 else
                 {
