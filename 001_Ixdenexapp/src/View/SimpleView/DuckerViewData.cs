@@ -93,8 +93,8 @@ namespace Ixdenex.app.View.SimpleView
                       };
             otr.MixerValues = InitCloneData(MixerValues);
             otr.MixerGains = InitCloneData(MixerGains);
-            // The clone receives the same OutputMixerValues array reference as this instance.
-            otr.OutputMixerValues = this.OutputMixerValues;
+            // The clone receives its own OutputMixerValues array, filled by Paste below.
+            otr.OutputMixerValues = InitCloneData(OutputMixerValues);
             otr.Paste(this);
             return otr;
         }
