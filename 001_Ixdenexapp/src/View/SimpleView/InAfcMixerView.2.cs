@@ -165,7 +165,12 @@ namespace Ixdenex.app.View.SimpleView
                 {
                     for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                         if (_afcMixerData.InDuckerMixerValues[i].Value)
+                        {
+                            if (_checkedButtonList[i].Enabled)
+                                _saveStatus[i] = _afcMixerData.MixerValues[i].Value;
+                            _checkedButtonList[i].Enabled = false;
                             _afcMixerData.MixerValues[i].Value = false;
+                        }
 
                     // 0xFF means no router channel is assigned. Any smaller value is used as an
                     // index into MixerValues.
@@ -187,7 +192,12 @@ namespace Ixdenex.app.View.SimpleView
                 {
                     for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                         if (_afcMixerData.InAncMixerValues[i].Value)
+                        {
+                            if (_checkedButtonList[i].Enabled)
+                                _saveStatus[i] = _afcMixerData.MixerValues[i].Value;
+                            _checkedButtonList[i].Enabled = false;
                             _afcMixerData.MixerValues[i].Value = false;
+                        }
 
                     var routerIndex = _afcMixerData.InAnCrouter.Value;
                     if (routerIndex < 0xFF)
@@ -301,7 +311,7 @@ namespace Ixdenex.app.View.SimpleView
             }
             else
             {
-                for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     bool temp = _danteInBtnList[i].Enabled;
 
@@ -344,7 +354,7 @@ namespace Ixdenex.app.View.SimpleView
             if (_afcMixerData != null)
             {
                 bool isExistHasEnable = false;
-                bool isExistNotEnabled = false;
+                bool isExistNotEnabled = true;
                 // Only the first InDigitChnNum Dante entries are checked, so
                 // DanteInAutoMixerValues must hold at least that many.
                 if (BasicConfig.ModuleInfo.InDigitChnNum != 0)
@@ -358,9 +368,8 @@ namespace Ixdenex.app.View.SimpleView
                 IsAutoMixerEnable = !_afcMixerData.InAutoMixerValues.All(v => v.Value == false) || (isExistHasEnable && !_afcMixerData.ByPass.Value);
 
                 // && binds before ||, so ducking is turned off when bypass is on, or when no
-                // analog and no Dante input is in the auto mixer. With no Dante inputs,
-                // isExistNotEnabled stays false, so only bypass turns ducking off here.
-                if (_afcMixerData.InAutoMixerValues.All(v => v.Value == false) && isExistNotEnabled || _afcMixerData.ByPass.Value)
+                // analog and no Dante input is in the auto mixer.
+                if (BasicConfig.ModuleInfo.IsHaveAutoMixer && (_afcMixerData.InAutoMixerValues.All(v => v.Value == false) && isExistNotEnabled || _afcMixerData.ByPass.Value))
                     _afcMixerData.DuckerMixerValues.Value = false;
 
                 AutoMixerValues_PropertyChanged(null, null);
