@@ -392,7 +392,8 @@ namespace Ixdenex.app.View.SimpleView
             }
             if (_allMixerViewData != null)
             {
-                checkedButton_USB.Value = _afcMixerData.UsbMixerValue;
+                if (_afcMixerData != null)
+                    checkedButton_USB.Value = _afcMixerData.UsbMixerValue;
                 // TEL is bound to row 17, column 16 of the shared mixer matrix, not to the AFC
                 // data.
                 checkedButton_TEL.Value = _allMixerViewData.MixerValues[17][16];
