@@ -19,6 +19,9 @@ namespace Ixdenex.app.View.SimpleView
                     {
                         if (_ansMixerViewData.InDuckerMixerValues[i].Value)
                         {
+                            if (_myCheckButtonList[i].Enabled)
+                                _saveStatus[i] = _ansMixerViewData.MixerValues[i].Value;
+                            _myCheckButtonList[i].Enabled = false;
                             _ansMixerViewData.MixerValues[i].Value = false;
                         }
                     }
@@ -51,6 +54,9 @@ namespace Ixdenex.app.View.SimpleView
                     {
                         if (_ansMixerViewData.InAncMixerValues[i].Value)
                         {
+                            if (_myCheckButtonList[i].Enabled)
+                                _saveStatus[i] = _ansMixerViewData.MixerValues[i].Value;
+                            _myCheckButtonList[i].Enabled = false;
                             _ansMixerViewData.MixerValues[i].Value = false;
                         }
                     }
@@ -180,10 +186,7 @@ namespace Ixdenex.app.View.SimpleView
             }
             else
             {
-                // This release loop counts analog channels while indexing the networked button
-                // list, so that list must hold at least as many entries as there are analog
-                // inputs.
-                for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     var isEnabled = _danteInBtnList[i].Enabled;
                     if (!isEnabled)
@@ -228,7 +231,7 @@ namespace Ixdenex.app.View.SimpleView
             if (_ansMixerViewData != null)
             {
                 bool isAutoEnable = false;
-                bool isAutoUsed = false;
+                bool isAutoUsed = true;
                 if (BasicConfig.ModuleInfo.InDigitChnNum != 0)
                 {
                     // Only the first InDigitChnNum entries are checked, as the value list may be
@@ -244,7 +247,7 @@ namespace Ixdenex.app.View.SimpleView
                 // Ducking is switched off when bypass is on, or when no analog or networked input
                 // is claimed by the automatic mixer. The && binds tighter than ||, so bypass alone
                 // is enough.
-                if (!_ansMixerViewData.InAutoMixerValues.Any(v => v.Value) && isAutoUsed || _ansMixerViewData.ByPass.Value)
+                if (BasicConfig.ModuleInfo.IsHaveAutoMixer && (!_ansMixerViewData.InAutoMixerValues.Any(v => v.Value) && isAutoUsed || _ansMixerViewData.ByPass.Value))
                     _ansMixerViewData.DuckerMixerValues.Value = false;
 
                 AutoMixerValues_PropertyChanged(null, null);
