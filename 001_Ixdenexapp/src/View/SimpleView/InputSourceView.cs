@@ -294,6 +294,8 @@ namespace Ixdenex.app.View.SimpleView
 
                         return;
                     }
+                if (e.Node.Parent == null)
+                    return;
                 DanteRxChannel channel = new DanteRxChannel()
                 {
                     Id = Convert.ToByte(CurDanteChnNum),
@@ -640,6 +642,9 @@ namespace Ixdenex.app.View.SimpleView
         {
             base.ViewDispose();
             UnBindValue();
+            DevManager.DanteEvent -= DanteEventPro;
+            DevManager.DeviceLogined -= DevLoginedHandle;
+            DevManager.DeviceLogoff -= DevLogoffedHandle;
             // Disposes the control itself, so the view cannot be used afterwards.
             Dispose();
         }
