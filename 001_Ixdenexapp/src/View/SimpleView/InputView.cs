@@ -34,10 +34,10 @@ namespace Ixdenex.app.View.SimpleView
 
         private void RightMenu_VisibleChanged(object sender, EventArgs e)
         {
-            RightMenu.Items["AddToDcaInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["AddToGroupInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["DelFromDcaInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["DelFromGroupInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            additem1.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            additem2.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            delitem1.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            delitem2.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
         } 
 
 
