@@ -19,13 +19,14 @@ namespace Ixdenex.app.View.SimpleView
         }
 
         /// <summary>
-        /// Only the invert flag is copied; mute, sensitivity and telephone flags stay as they are.
+        /// Only the invert and mute flags are copied; sensitivity and telephone flags stay as they are.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
             var outputSensitivityViewData = viewData as OutputSensitivityViewData;
             // A source of another type makes the cast null, so this line throws.
             InvertValue.Value = outputSensitivityViewData.InvertValue.Value;
+            MuteValue.Value = outputSensitivityViewData.MuteValue.Value;
         }
 
         /// <summary>
