@@ -594,10 +594,10 @@ namespace Ixdenex.app.View.SimpleView
         {
             // Hides the four assignment submenus on a Dante1616 module each time the menu's
             // visibility changes.
-            RightMenu.Items["AddToDcaInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["AddToGroupInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["DelFromDcaInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
-            RightMenu.Items["DelFromGroupInput"].Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            additem1.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            additem2.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            delitem1.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            delitem2.Visible = !BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
         }
 
         private void RightMenuDis()
