@@ -256,7 +256,11 @@ namespace Ixdenex.bas.Core
                 if (record != null)
                     if (msg.MsgSub == 2)
                     {
+                        record.Timer.Stop();
+                        record.Timer.Enabled = false;
+                        _recvRecords.Remove(record);
                         resData.Result = StrCode.Interrupt;
+                        return resData;
                     }
                     else if (msg.MsgSub == 1)
                     {
