@@ -305,7 +305,6 @@ namespace Ixdenex.gui.UserControls
 
             //是否显示字体
             if (this._showText) DrawText(e);
-            e.Dispose();
         }
 
 
