@@ -226,6 +226,11 @@ namespace Ixdenex.gui.UserControls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                this._dropDownForm.Deactivate -= FormHide;
+                this._dropDownForm.Dispose();
+            }
             base.Dispose(disposing);
         }
 
