@@ -267,7 +267,7 @@ namespace Ixdenex.gui.UserControls.Diagram
                 int span = (System.Environment.TickCount & Int32.MaxValue) - _tickCount;
                 // Drag updates run at most every 20 ms. Masking with Int32.MaxValue keeps both
                 // tick values non-negative when TickCount wraps past Int32.MaxValue.
-                if (span < 20) return;
+                if (span >= 0 && span < 20) return;
                 _tickCount = System.Environment.TickCount & Int32.MaxValue;
 
                 // 改变控制点所绑定的参数
