@@ -631,7 +631,7 @@ namespace Ixdenex.gui.UserControls
             {
                 _gdCurrentEqIndex = value;
                 if (EqCircularPointList != null)
-                    UpdateCurrentMidEqAndMouseEq(EqCircularPointList[value].Location, true);
+                    UpdateCurrentMidEqAndMouseEq(EqCircularPointList[value * 3].Location, true);
             }
         }
 
@@ -911,12 +911,12 @@ namespace Ixdenex.gui.UserControls
                     if (newEqLPoint.Y < nMidY)
                     {
                         if (newEqLPoint.Y < temPoint.Y && dFreq[i] >= initFre)
-                            pts.Add(new EqLinePoint((long)newEqLPoint.X, (long)newEqLPoint.Y));
+                            AddOrReplaceColumn(pts, new EqLinePoint((long)newEqLPoint.X, (long)newEqLPoint.Y));
                     }
                     else
                     {
                         if (newEqLPoint.Y > temPoint.Y && dFreq[i] >= initFre)
-                            pts.Add(new EqLinePoint((long)newEqLPoint.X, (long)newEqLPoint.Y));
+                            AddOrReplaceColumn(pts, new EqLinePoint((long)newEqLPoint.X, (long)newEqLPoint.Y));
                     }
                 }
                 else
@@ -954,6 +954,14 @@ namespace Ixdenex.gui.UserControls
             // 101 and 102 become 98, 99 in front.
             foreach (EqLinePoint p in newInitPoints)
                 pts.Insert(0, p);
+        }
+
+        // Replaces the last point when it sits in the same pixel column, otherwise appends.
+        private static void AddOrReplaceColumn(ArrayList pts, EqLinePoint pt)
+        {
+            if (pts.Count > 0 && ((EqLinePoint)pts[pts.Count - 1]).X == pt.X)
+                pts.RemoveAt(pts.Count - 1);
+            pts.Add(pt);
         }
 
         /// <summary>
@@ -1069,7 +1077,7 @@ namespace Ixdenex.gui.UserControls
                 // Masking keeps the tick count non-negative after Environment.TickCount wraps.
                 // Moves closer than 20 ms apart are dropped, so at most one edit runs per 20 ms.
                 var now = Environment.TickCount & Int32.MaxValue;
-                if (now - TickCount < 20)
+                if (now - TickCount >= 0 && now - TickCount < 20)
                     return;
                 TickCount = Environment.TickCount & Int32.MaxValue;
                 OnLeftMouseMove(e);
