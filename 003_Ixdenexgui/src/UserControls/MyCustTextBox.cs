@@ -289,11 +289,11 @@ namespace Ixdenex.gui.UserControls {
             if (IsNumberText) {
                 string format = _decimalOffset > 0 ? "0.".PadRight(_decimalOffset + 2, '0') : "0";
                 //CUSTOM 处理项
-                float floatVal = 0f;
+                decimal floatVal = 0m;
                 // Reverses the scaling done on input. Stored 125 with offset 2 displays as "1.25".
                 // The format pads the fraction to exactly _decimalOffset digits, so offset 3 gives
                 // "0.000".
-                floatVal = System.Convert.ToSingle(_mValue) / GetRMultiple(_decimalOffset);
+                floatVal = System.Convert.ToDecimal(_mValue) / (decimal)GetRMultiple(_decimalOffset);
                 if (ShowInvert)
                     floatVal = (-1) * System.Math.Abs(floatVal);
                 tempText = System.Math.Round((decimal)(floatVal), _decimalOffset, System.MidpointRounding.AwayFromZero).ToString(format);
