@@ -240,13 +240,13 @@ namespace Ixdenex.gui.UserControls
             {
                 var perwide = (float)(Width - 16) / MaxNum;
                 // Adding half a step rounds to the nearest step. Example: perwide 42 and X 40 give
-                // (40 - 8 + 21) / 42 = 1.26, so Value becomes 1. Past the right end the field is
-                // set directly, which skips the repaint and ValueChanged.
+                // (40 - 8 + 21) / 42 = 1.26, so Value becomes 1. Past the right end Value becomes
+                // MaxNum.
                 var newvalue = (int)((e.X - 8 + (perwide / 2)) / perwide);
                 if (newvalue <= MaxNum)
-                    Value = newvalue > 0 ? newvalue : 0;
+                    Value = newvalue > MinNum ? newvalue : MinNum;
                 else
-                    _value = MaxNum;
+                    Value = MaxNum;
             }
         }
 
@@ -289,9 +289,9 @@ namespace Ixdenex.gui.UserControls
                 var perwide = (float)(Width - 16) / MaxNum;
                 var newvalue = (int)((e.X - 8 + (perwide / 2)) / perwide);
                 if (newvalue <= MaxNum)
-                    Value = newvalue > 0 ? newvalue : 0;
+                    Value = newvalue > MinNum ? newvalue : MinNum;
                 else
-                    _value = MaxNum;
+                    Value = MaxNum;
             }
 
             SliderMouseMove?.Invoke(_value);
@@ -310,9 +310,9 @@ namespace Ixdenex.gui.UserControls
                 var perwide = (float)(Width - 16) / MaxNum;
                 var newvalue = (int)((e.X - 8 + (perwide / 2)) / perwide);
                 if (newvalue <= MaxNum)
-                    Value = newvalue > 0 ? newvalue : 0;
+                    Value = newvalue > MinNum ? newvalue : MinNum;
                 else
-                    _value = MaxNum;
+                    Value = MaxNum;
             }
         }
 
