@@ -176,7 +176,10 @@ namespace Ixdenex.gui.UserControls
                 _realTurnKnobImage = _turnTransKnobImage;
             }
 
+            var varOldImage = _realTurnKnobImage;
             _realTurnKnobImage = DrawHelper.RotateImage(_turnTransKnobImage, varRotationValue);
+            if (varOldImage != null && varOldImage != _turnTransKnobImage && varOldImage != _realTurnKnobImage)
+                varOldImage.Dispose();
             Invalidate();
         }
 
@@ -199,7 +202,7 @@ namespace Ixdenex.gui.UserControls
             {
                 // TickCount is masked to stay non-negative after it wraps. Moves within 5 ms of
                 // the last handled one are dropped.
-                if ((Environment.TickCount & int.MaxValue) - _lastTime < 5)
+                if ((((Environment.TickCount & int.MaxValue) - _lastTime) & int.MaxValue) < 5)
                     return;
                 var varHor = e.X - _lastX;
                 var varVer = e.Y - _lastY;
@@ -234,7 +237,7 @@ namespace Ixdenex.gui.UserControls
 
                 // The setter has already raised ValueChanged if the value moved. This extra raise,
                 // at most once per 30 ms, also fires when clamping left the value unchanged.
-                if (ValueChanged != null && (Environment.TickCount & int.MaxValue) - _lastTime1 > 30)
+                if (ValueChanged != null && (((Environment.TickCount & int.MaxValue) - _lastTime1) & int.MaxValue) > 30)
                 {
                     ValueChanged(this, EventArgs.Empty);
                     _lastTime1 = Environment.TickCount & int.MaxValue;
@@ -269,7 +272,7 @@ namespace Ixdenex.gui.UserControls
                         CurrentValue = CurrentValue + (IsCustChangeValue ? MyStepValue : StepValueByOffset.GetPostStepByOffset(DecimalOffset));
                     else
                         CurrentValue = CurrentValue - (IsCustChangeValue ? MyStepValue : StepValueByOffset.GetPostStepByOffset(DecimalOffset));
-                if (ValueChanged != null && (Environment.TickCount & int.MaxValue) - _lastTime1 > 30)
+                if (ValueChanged != null && (((Environment.TickCount & int.MaxValue) - _lastTime1) & int.MaxValue) > 30)
                 {
                     ValueChanged(this, EventArgs.Empty);
                     _lastTime1 = Environment.TickCount & int.MaxValue;
