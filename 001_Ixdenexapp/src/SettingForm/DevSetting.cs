@@ -49,6 +49,7 @@ namespace Ixdenex.app.SettingForm
             _btnApply4.Text =g_rs_man.GetString("GPIOForm_btnApply", g_cul);
 
             DevManager.SetAliased += SetAliased_Handle;
+            FormClosing += (s, e) => DevManager.SetAliased -= SetAliased_Handle;
             _dNameBox.KeyPress += DNameBox_KeyPress;
             if (DevManager.CurrentDevice != null)
             {
