@@ -116,6 +116,7 @@ namespace Ixdenex.app.View.SimpleView
             var rx = new DanteRxChannel { Id = (byte)(_trees.IndexOf((ComboBoxTree)sender) + 1), SubDevice = new byte[16], SubChannel = new byte[16] };
             if ((e.Node.Tag as string) != NoSelect)
             {
+                if (e.Node.Parent == null) return;
                 rx.Status = 1;
                 rx.SubDevice = DantePresenters.StringToBytes(16, e.Node.Parent.Text);
                 rx.SubChannel = DantePresenters.StringToBytes(16, e.Node.Text);
