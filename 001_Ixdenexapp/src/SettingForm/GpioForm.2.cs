@@ -370,7 +370,9 @@ namespace Ixdenex.app.SettingForm
         /// </summary>
         private void trackLevelStep_ValueChanged(object sender, EventArgs e)
         {
-            txtSetLevelStep.Text = (trackLevelStep.Value / 10.0f).ToString();
+            // While the box has focus the user is typing, and the text stays as typed.
+            if (!txtSetLevelStep.Focused)
+                txtSetLevelStep.Text = (trackLevelStep.Value / 10.0f).ToString();
             if (trackLevelStep.Focused == true)
             {
                 btnApply.Enabled = true;
