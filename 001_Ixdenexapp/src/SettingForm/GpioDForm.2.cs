@@ -227,7 +227,9 @@ namespace Ixdenex.app.SettingForm
         private void trackLevelStep_ValueChanged(object sender, EventArgs e)
         {
             // The trackbar holds the step in tenths of a unit, so 25 shows as 2.5.
-            txtSetLevelStep.Text = (trackLevelStep.Value / 10.0f).ToString();
+            // While the box has focus the user is typing, and the text stays as typed.
+            if (!txtSetLevelStep.Focused)
+                txtSetLevelStep.Text = (trackLevelStep.Value / 10.0f).ToString();
             // Only a drag by the user enables Apply. Values set from code, such as the text
             // handlers below, leave it unchanged.
             if (trackLevelStep.Focused)
