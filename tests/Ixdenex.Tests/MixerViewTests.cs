@@ -133,6 +133,32 @@ namespace Ixdenex.Tests
             Assert.False(Bound<CheckedButton>(view, route).Enabled);
             duckerSum.Value = false;
             Assert.True(Bound<CheckedButton>(view, route).Enabled);
+            Assert.True(route.Value);
+        });
+
+        [Fact]
+        public void AnsDuckerSumGivesTheInputBackItsMixWhenOff() => OnVertex(null, v =>
+        {
+            Open<InAnsMixerView>();
+            var route = Mixer(v, "INAFCMixer").MixMatrix[1, 1];
+            var duckerSum = Mixer(v, "INAFCMixer").MixMatrix[16, 1];
+            route.Value = true;
+            ((AutoMixer)v.DspParamDic["AutoMixer"][0]).ChanList[5].AutoMix.Value = true;
+            Mixer(v, "INDuckerMixer").MixMatrix[1, 0].Value = true;
+            duckerSum.Value = true;
+            Assert.False(route.Value);
+            duckerSum.Value = false;
+            Assert.True(route.Value);
+        });
+
+        [Fact]
+        public void ADoubleClickOnADanteDeviceWithoutChannelsChoosesNothing() => OnVertex(null, v =>
+        {
+            var view = new InputSourceView { CurDanteChnNum = 1 };
+            var box = (ComboBoxTree)view.Controls.Find("danteBox", true)[0];
+            var node = box.Nodes.Add("devA", "devA");
+            typeof(InputSourceView).GetMethod("DanteDevSelectChanged2", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { box, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
         });
 
         [Fact]
@@ -212,6 +238,15 @@ namespace Ixdenex.Tests
             view.ViewData = ViewDataService.GetViewData(typeof(MatrixMixerViewData), new MatrixParm { CurInIndex = 1, CurOutIndex = 1 }, new List<int>());
             view.Press(110 + 3 * 34 + 5, 40 + 2 * 34 + 5);
             Assert.True(Mixer(v, "D1616AllMixer").MixMatrix[16 + 3, 16 + 2].Value);
+        });
+
+        [Fact]
+        public void Dante1616MatrixShowsTheSecondPlayAndTheTelephoneRowsAtTheSecondRecordColumn() => OnVertex(new ModuleInfoT { IsDante1616 = true, InDigitChnNum = 16, OutDigitChnNum = 16 }, v =>
+        {
+            var data = (MatrixViewData)ViewDataService.GetViewData(typeof(MatrixViewData), new MatrixParm(), new List<int>());
+            foreach (var row in new[] { 17, 18 })
+                foreach (var column in new[] { 17, 18 })
+                    Assert.Same(Mixer(v, "D1616AllMixer").MixMatrix[33, 33], data.MixerValues[row][column]);
         });
 
         [Fact]

@@ -69,5 +69,24 @@ namespace Ixdenex.Tests
             Assert.NotNull(result);
             Assert.Equal(StrCode.TimeOut, result.Result);
         }
+
+        [Fact]
+        public void TopoDownloadInterruptedByTheDeviceIsReportedAsInterrupt()
+        {
+            ProtocolSession.EnsureStarted();
+            lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+            var dev = IPAddress.Parse("127.0.0.10");
+            Assert.True(DownLoadTopo(dev, 0));
+            // The device answers the request with sub-code 2: it breaks the transfer off.
+            var none = new byte[0];
+            var msg = new TagNetMsg();
+            SetNetMsg(ref msg, 0, 0, (byte)EInfoType.MsgPcTopoDownRes, 2, 0, 0, 0, 0, ref none);
+            using (var device = new UdpClient(new IPEndPoint(dev, 0)))
+                device.Send(DataPack.ToBytes(msg), (int)msg.MsgLen, new IPEndPoint(IPAddress.Loopback, UDP.LocalPort));
+
+            var result = ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgPcTopoDownRes, 3000);
+            Assert.NotNull(result);
+            Assert.Equal(StrCode.Interrupt, result.Result);
+        }
     }
 }

@@ -378,6 +378,27 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
+        public void GpioGainStepKeepsAFractionWhileItIsTyped()
+        {
+            Page(() => new GpioForm(3), f =>
+            {
+                f.LoadData();
+                Get<RadioButton>(f, "rdoGpioIn").Checked = true;
+                Get<ComboBox>(f, "cmbEventType").SelectedIndex = 2;
+                Get<TrackBar>(f, "trackLevelStep").Value = 25;
+                var step = Get<UTextBox>(f, "txtSetLevelStep");
+                step.Focus();
+                foreach (var typed in new[] { "0", "0.", "0.5" })
+                {
+                    step.Text = typed;
+                    f.GetType().GetMethod("txtSetLevelStep_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { step, new KeyEventArgs(Keys.D0) });
+                    Assert.Equal(typed, step.Text);
+                }
+                Assert.Equal(5, Get<TrackBar>(f, "trackLevelStep").Value);
+            });
+        }
+
+        [Fact]
         public void GpioLevelLimitComesBackAsItWasSet()
         {
             Page(() => new GpioForm(3), f =>
@@ -544,6 +565,21 @@ namespace Ixdenex.Tests
                 }
                 DantePresenters_GetAgain();
                 Pump(() => name.Text == first);
+            });
+        }
+
+        [Fact]
+        public void DanteLatencyApplyWithNothingChosenLeavesTheDevicesLatency()
+        {
+            Page(() => new DanteDev(), f =>
+            {
+                var latency = Get<ComboBox>(f, "cmblatency");
+                Pump(() => latency.SelectedIndex >= 0);
+                var was = latency.SelectedIndex;
+                latency.SelectedIndex = -1;
+                Call(f, "btnApply3_Click");
+                DantePresenters_GetAgain();
+                Pump(() => latency.SelectedIndex == was);
             });
         }
 

@@ -167,6 +167,24 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void ADcaRetypedToInputsNoLongerScalesItsOutputs() => OnFreshSet(v =>
+        {
+            DcaView dca = ViewCollection.DcaViewList[1];
+            var dcaer = (DCAer)v.DspParamDic["DCA"][1];
+            var outputter = (Outputter)v.DspParamDic["Output"][2];
+            dcaer.ChanType.Value = 1;
+            dcaer.ChanValueList[2].Value = true;
+            Find<LevelTrackBar>(dca, "levelTrackBar_Gain").CurrentValue = 50;
+            Assert.Equal(-3600, outputter.ValidChanGain.Value);
+
+            // Retyped with the slot still set, the strip moves to input 3 and leaves output 3 alone.
+            dcaer.ChanType.Value = 0;
+            Find<LevelTrackBar>(dca, "levelTrackBar_Gain").CurrentValue = 30;
+            Assert.Equal(0, outputter.ValidChanGain.Value);
+            dcaer.ChanValueList[2].Value = false;
+        });
+
+        [Fact]
         public void AnOutputStripsMixIsTheRouteFromTheCurrentInputInTheNewSet()
         {
             Inputs.ViewList[2].OnControlAndChild_MouseDown(Inputs.ViewList[2], LeftClick);
