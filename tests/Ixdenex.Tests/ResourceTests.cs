@@ -29,7 +29,7 @@ namespace Ixdenex.Tests
             Assert.Empty(from rm in langs from k in keys where string.IsNullOrEmpty(rm.GetString(k, CultureInfo.CurrentCulture)) select rm.BaseName + " " + k);
             foreach (var rm in langs)
             {
-                // Both are file dialog filters (MainForm.3.cs); a text that is not one makes the dialog throw.
+                // Both are file dialog filters (MainForm.Menu.cs); a text that is not one makes the dialog throw.
                 new OpenFileDialog().Filter = rm.GetString("MainForm_UpgradeFile");
                 new OpenFileDialog().Filter = rm.GetString("MainForm_SceneFile") + "(*.dat)|*.dat";
             }

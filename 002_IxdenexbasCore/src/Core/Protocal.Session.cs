@@ -5,7 +5,7 @@ using Ixdenex.bas.Manager;
 namespace Ixdenex.bas.Core
 {
     /// <summary>
-    /// The requests the program sends beside the ones in Protocal.cs / Protocal.2.cs: Dante, scenes, USB,
+    /// The requests the program sends beside the ones in Protocal.cs / Protocal.Replies.cs: Dante, scenes, USB,
     /// telephone, the device name and the topology download. Each is a single send; the reply comes back
     /// through NetDataParse.
     /// </summary>
