@@ -5,7 +5,7 @@
 # Uses $DISPLAY, or a private Xvfb when there is none. The stand-in stops when the program exits.
 set -euo pipefail
 cd "$(dirname "$0")"
-app=001_Ixdenexapp/bin/Debug/net48/Ixdenex.app.exe
+app=Ixdenex.app/bin/Debug/net48/Ixdenex.app.exe
 dev=stubs/DspDevice/bin/Debug/net48/DspDevice.exe
 [ -f "$app" ] && [ -f "$dev" ] || ./build.sh
 # The program's administrator check passes only for root under Mono; as another user it restarts itself without end.

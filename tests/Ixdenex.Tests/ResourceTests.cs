@@ -23,7 +23,7 @@ namespace Ixdenex.Tests
         [Fact]
         public void EveryTextTheCodeReadsIsThereInAllFourLanguages()
         {
-            var keys = Found("001_Ixdenexapp", "GetString\\(\"(\\w+)\"").Union(Found("003_Ixdenexgui", "GetString\\(\"(\\w+)\"")).ToList();
+            var keys = Found("Ixdenex.app", "GetString\\(\"(\\w+)\"").Union(Found("Ixdenex.gui", "GetString\\(\"(\\w+)\"")).ToList();
             var langs = new[] { en.ResourceManager, chs.ResourceManager, cht.ResourceManager, fr.ResourceManager };
             Assert.True(keys.Count > 300);
             Assert.Empty(from rm in langs from k in keys where string.IsNullOrEmpty(rm.GetString(k, CultureInfo.CurrentCulture)) select rm.BaseName + " " + k);
@@ -40,10 +40,10 @@ namespace Ixdenex.Tests
         {
             var app = typeof(en).Assembly;
             var props = new ResourceManager("Ixdenex.app.Properties.Resources", app);
-            var missing = Found("001_Ixdenexapp", @"\bResources\.(\w+)").Except(new[] { "ResourceManager", "Extensions" })
-                .Union(Found("003_Ixdenexgui", "\"(MessageBox_\\w+)\"")).Where(n => props.GetObject(n) == null).ToList();
+            var missing = Found("Ixdenex.app", @"\bResources\.(\w+)").Except(new[] { "ResourceManager", "Extensions" })
+                .Union(Found("Ixdenex.gui", "\"(MessageBox_\\w+)\"")).Where(n => props.GetObject(n) == null).ToList();
             int forms = 0;
-            foreach (var src in Sources("001_Ixdenexapp").Select(File.ReadAllText))
+            foreach (var src in Sources("Ixdenex.app").Select(File.ReadAllText))
             {
                 var type = Regex.Match(src, @"ComponentResourceManager\(typeof\((\w+)\)\)");
                 if (!type.Success) continue;
