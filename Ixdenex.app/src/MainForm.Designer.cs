@@ -61,7 +61,7 @@ namespace Ixdenex.app
             this.toolStrip_DevSet = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStrip_Link = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItem_SimpleMode = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_USB = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_Windows = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_OpenAll = new System.Windows.Forms.ToolStripMenuItem();
@@ -684,7 +684,7 @@ namespace Ixdenex.app
             this.toolStrip_DevSet,
             this.toolStripSeparator3,
             this.toolStrip_Link,
-            this.ToolStripMenuItem,
+            this.ToolStripMenuItem_SimpleMode,
             this.toolStrip_USB});
             this.toolStrip_Set.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.toolStrip_Set.Name = "toolStrip_Set";
@@ -728,15 +728,15 @@ namespace Ixdenex.app
             this.toolStrip_Link.Visible = false;
             this.toolStrip_Link.Click += new System.EventHandler(this.LinkSubMenuItem_Click);
             //
-            // ToolStripMenuItem
+            // ToolStripMenuItem_SimpleMode
             //
-            this.ToolStripMenuItem.CheckOnClick = true;
-            this.ToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
-            this.ToolStripMenuItem.Text = "简单模式";
-            this.ToolStripMenuItem.Visible = false;
-            this.ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.ToolStripMenuItem_SimpleMode.CheckOnClick = true;
+            this.ToolStripMenuItem_SimpleMode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.ToolStripMenuItem_SimpleMode.Name = "ToolStripMenuItem_SimpleMode";
+            this.ToolStripMenuItem_SimpleMode.Size = new System.Drawing.Size(195, 22);
+            this.ToolStripMenuItem_SimpleMode.Text = "简单模式";
+            this.ToolStripMenuItem_SimpleMode.Visible = false;
+            this.ToolStripMenuItem_SimpleMode.CheckedChanged += new System.EventHandler(this.ToolStripMenuItem_SimpleMode_CheckedChanged);
 
             this.toolStrip_USB.CheckOnClick = true;
             this.toolStrip_USB.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -900,7 +900,7 @@ namespace Ixdenex.app
             this.Button_SaveSence.Name = "Button_SaveSence";
             this.Button_SaveSence.Size = new System.Drawing.Size(28, 24);
             this.Button_SaveSence.Text = "toolStripButton1";
-            this.Button_SaveSence.Click += new System.EventHandler(this.ToolStripButton1_Click_1);
+            this.Button_SaveSence.Click += new System.EventHandler(this.Button_SaveSence_Click);
             // 
             // SceneBtn
             // 
@@ -924,7 +924,7 @@ namespace Ixdenex.app
             this.ConnectBtn.Name = "ConnectBtn";
             this.ConnectBtn.Size = new System.Drawing.Size(28, 24);
             this.ConnectBtn.Text = "toolStripButton1";
-            this.ConnectBtn.Click += new System.EventHandler(this.ToolStripButton1_Click);
+            this.ConnectBtn.Click += new System.EventHandler(this.ConnectBtn_Click);
             // 
             // SearchBtn
             // 

@@ -473,7 +473,7 @@ namespace Ixdenex.app
             {
                 CreateView();
                 InitData();
-                if (DeviceConfig.SysConfig.IsSimpleMode) { ToolStripMenuItem.Checked = DeviceConfig.SysConfig.IsSimpleMode; }
+                if (DeviceConfig.SysConfig.IsSimpleMode) { ToolStripMenuItem_SimpleMode.Checked = DeviceConfig.SysConfig.IsSimpleMode; }
             }
             ));
 

@@ -125,7 +125,7 @@ namespace Ixdenex.app
         public System.Windows.Forms.ToolStripMenuItem toolStrip_DevSet;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem toolStrip_Link;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_SimpleMode;
         private System.Windows.Forms.ToolStripMenuItem toolStrip_Windows;
         private System.Windows.Forms.ToolStripMenuItem toolStrip_OpenAll;
         private System.Windows.Forms.ToolStripMenuItem toolStrip_OpenInput;
@@ -238,7 +238,7 @@ namespace Ixdenex.app
             // The resource manager must be chosen first, because every GetString call below reads
             // g_rs_man.
             Multilanguage.ChangeLanguage(this);
-            ToolStripMenuItem.Text = g_rs_man.GetString("Simple_Mode", g_cul);
+            ToolStripMenuItem_SimpleMode.Text = g_rs_man.GetString("Simple_Mode", g_cul);
             toolStrip_Panel.Text = g_rs_man.GetString("PanelForm_Title", g_cul);
             toolStrip_full.Text = g_rs_man.GetString("MainForm_Full", g_cul);
             ToolStripMenuItem_language.Text = g_rs_man.GetString("MainForm_Lang", g_cul);
@@ -606,7 +606,7 @@ namespace Ixdenex.app
             if (!_searchPopup.Visible) _searchPopup.Show(panelMenu, j);
         }
 
-        private void ToolStripButton1_Click(object sender, EventArgs e)
+        private void ConnectBtn_Click(object sender, EventArgs e)
         {
             ToolStripButton btn = sender as ToolStripButton;
             if (btn != null)
@@ -623,7 +623,7 @@ namespace Ixdenex.app
             }
         }
 
-        private void ToolStripButton1_Click_1(object sender, EventArgs e)
+        private void Button_SaveSence_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentPresetInfo != null)
             {
@@ -634,7 +634,7 @@ namespace Ixdenex.app
             }
         }
 
-        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_SimpleMode_CheckedChanged(object sender, EventArgs e)
         {
             _panelDetail.CloseAllForm();
             DeviceConfig.SaveSysConfig();
