@@ -20,9 +20,9 @@ namespace Ixdenex.bas.Core
         }
 
         /// <summary>Subscribes the handler, fills the slots and starts the timer.</summary>
-        public NganTimer(IPAddress paramString, int interval, ElapsedEventHandler handler, object[] param) : this(interval)
+        public NganTimer(IPAddress targetIp, int interval, ElapsedEventHandler handler, object[] param) : this(interval)
         {
-            ParamString = paramString;
+            TargetIp = targetIp;
             for (int i = 0; i < param.Length && i < _params.Length; i++)
                 _params[i] = param[i];
             Elapsed += handler;
@@ -33,7 +33,7 @@ namespace Ixdenex.bas.Core
         public int TimeoutCount { get; set; }
 
         /// <summary>The address resends go to.</summary>
-        public IPAddress ParamString { get; set; }
+        public IPAddress TargetIp { get; set; }
 
         public object GetParamObject(int index) => _params[index];
 

@@ -305,7 +305,7 @@ namespace Ixdenex.bas.Core
                                 record.Timer.SetParamObject(0, fr_locTagNetMsg);
                                 record.Timer.SetParamObject(1, record);
                                 record.Timer.SetParamObject(2, times);
-                                record.Timer.ParamString = ip;
+                                record.Timer.TargetIp = ip;
                                 var fr_data = DataPack.ToBytes(fr_locTagNetMsg);
                                 UDP.UdpSend(ip, ref fr_data, (int)fr_locTagNetMsg.MsgLen);
                                 record.Timer.Enabled = true;
@@ -345,7 +345,7 @@ namespace Ixdenex.bas.Core
                                 record.Timer.SetParamObject(0, fr_locTagNetMsg);
                                 record.Timer.SetParamObject(1, record);
                                 record.Timer.SetParamObject(2, times);
-                                record.Timer.ParamString = ip;
+                                record.Timer.TargetIp = ip;
                                 var fr_data = DataPack.ToBytes(fr_locTagNetMsg);
                                 UDP.UdpSend(ip, ref fr_data, (int)fr_locTagNetMsg.MsgLen);
                                 if (msg.MsgNum < record.TotalNum)

@@ -328,7 +328,7 @@ namespace Ixdenex.bas.Core
                     // A resend reuses exactly the stored packet, checksum included; nothing in the
                     // packet is rebuilt.
                     var bData = DataPack.ToBytes(stData);
-                    var ip = timer.ParamString;
+                    var ip = timer.TargetIp;
                     UDP.UdpSend(ip, ref bData, (int)stData.MsgLen);
                     i++;
                     // The send count is stored back into the timer so the next tick continues
@@ -815,7 +815,7 @@ namespace Ixdenex.bas.Core
             rec.Timer.SetParamObject(0, stMsgBody);
             rec.Timer.SetParamObject(1, rec);
             rec.Timer.SetParamObject(2, p);
-            rec.Timer.ParamString = targetIp;
+            rec.Timer.TargetIp = targetIp;
             // The record is listed before the packet is sent, so a fast reply on the parsing
             // thread can still find it.
             AddRecordtoSndlist(rec);
@@ -956,7 +956,7 @@ namespace Ixdenex.bas.Core
             rec.Timer.SetParamObject(0, stMsgBody);
             rec.Timer.SetParamObject(1, rec);
             rec.Timer.SetParamObject(2, p);
-            rec.Timer.ParamString = targetIp;
+            rec.Timer.TargetIp = targetIp;
             AddRecordtoSndlist(rec);
             var bData = DataPack.ToBytes(stMsgBody);
             rec.Timer.Enabled = true;
@@ -996,7 +996,7 @@ namespace Ixdenex.bas.Core
             rec.Timer.SetParamObject(0, stMsgBody);
             rec.Timer.SetParamObject(1, rec);
             rec.Timer.SetParamObject(2, p);
-            rec.Timer.ParamString = targetIp;
+            rec.Timer.TargetIp = targetIp;
             AddRecordtoSndlist(rec);
             var bData = DataPack.ToBytes(stMsgBody);
             rec.Timer.Enabled = true;
