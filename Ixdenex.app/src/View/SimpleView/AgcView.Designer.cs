@@ -603,7 +603,7 @@ namespace Ixdenex.app.View.SimpleView
             // agcDiagram
             // 
             this.agcDiagram.AgcParam = null;
-            this.agcDiagram.FeqrXPoints = new float[] {
+            this.agcDiagram.FreqXPoints = new float[] {
         60F,
         54F,
         48F,

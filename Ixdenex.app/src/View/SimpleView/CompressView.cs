@@ -623,7 +623,7 @@ namespace Ixdenex.app.View.SimpleView
             // compDiagram
             // 
             this.compDiagram.CompParam = null;
-            this.compDiagram.FeqrXPoints = new float[] { 60F, 54F, 48F, 42F, 36F, 30F, 24F, 18F, 12F, 6F, 0F };
+            this.compDiagram.FreqXPoints = new float[] { 60F, 54F, 48F, 42F, 36F, 30F, 24F, 18F, 12F, 6F, 0F };
             this.compDiagram.Font = new Font("微软雅黑", 7.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.compDiagram.GridBackColor = Color.Black;
             this.compDiagram.GridBackImage = null;

@@ -399,7 +399,7 @@ namespace Ixdenex.app.View.SimpleView
             // expanderDiagram
             // 
             this.expanderDiagram.ExpParam = null;
-            this.expanderDiagram.FeqrXPoints = new float[] { 60F, 54F, 48F, 42F, 36F, 30F, 24F, 18F, 12F, 6F, 0F };
+            this.expanderDiagram.FreqXPoints = new float[] { 60F, 54F, 48F, 42F, 36F, 30F, 24F, 18F, 12F, 6F, 0F };
             this.expanderDiagram.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.expanderDiagram.GridBackColor = System.Drawing.Color.Black;
             this.expanderDiagram.GridBackImage = null;

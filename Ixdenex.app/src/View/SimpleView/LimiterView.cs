@@ -465,7 +465,7 @@ namespace Ixdenex.app.View.SimpleView
             // limiterDiagram
             // 
             this.limiterDiagram.Cursor = System.Windows.Forms.Cursors.Default;
-            this.limiterDiagram.FeqrXPoints = new float[] {
+            this.limiterDiagram.FreqXPoints = new float[] {
         20F,
         50F,
         100F,

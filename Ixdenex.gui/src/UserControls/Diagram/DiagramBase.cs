@@ -22,12 +22,12 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// <summary>
         /// 标注点数组.
         /// </summary>
-        public static float[] FeqrMarkValuePoints = new float[] {20,50,100,200,500,1000,2000,5000,10000,20000 };
+        public static float[] FreqMarkValuePoints = new float[] {20,50,100,200,500,1000,2000,5000,10000,20000 };
 
         /// <summary>
         /// 频率点个数: 31个
         /// </summary>
-        public static float[] Feqr31BisectrixPoints =  new float[] {20, 25, 31.5f, 40
+        public static float[] Freq31BisectrixPoints =  new float[] {20, 25, 31.5f, 40
                                                                         , 50, 63, 80, 100
                                                                         , 125, 160, 200, 250
                                                                         , 315, 400, 500, 630
@@ -198,18 +198,18 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// 横坐标X标注
         /// </summary>
         [DefaultValue(typeof(float[]), "20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000")]
-        public float[] FeqrXPoints
+        public float[] FreqXPoints
         {
-            get { return FeqrMarkValuePoints; }
+            get { return FreqMarkValuePoints; }
             set
             {
-                // FeqrMarkValuePoints is static, so this changes the default labels of every
+                // FreqMarkValuePoints is static, so this changes the default labels of every
                 // diagram built afterwards as well as this one.
-                FeqrMarkValuePoints = value;
+                FreqMarkValuePoints = value;
                 _verticalMarkValuePoints = value;
                 // The same array now serves as labels and as evenly spaced positions, so the
                 // labels fall on equal steps across the grid.
-                _verticalBisectrixPointsFeqr = value;
+                _verticalBisectrixPointsFreq = value;
                 UpdateBisectrixPoints();
                 Invalidate();
             }
@@ -299,11 +299,11 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// <summary>
         /// 横坐标根据频率分布.
         /// </summary>
-        private float[] _verticalBisectrixPointsFeqr = FeqrMarkValuePoints;
+        private float[] _verticalBisectrixPointsFreq = FreqMarkValuePoints;
         /// <summary>
         /// 垂直值的标注点.
         /// </summary>
-        private float[] _verticalMarkValuePoints = FeqrMarkValuePoints;
+        private float[] _verticalMarkValuePoints = FreqMarkValuePoints;
 
         /// <summary>
         /// 水平值的在显示位置
@@ -402,13 +402,13 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// 初始化坐标系.
         /// </summary>
         /// <param name="verticalMarkValuePoints">垂直值标注点.</param>
-        /// <param name="verticalBisectrixPointsFeqr">垂直值平分点.</param>
+        /// <param name="verticalBisectrixPointsFreq">垂直值平分点.</param>
         /// <param name="horizontalMarkValuePoints">水平值标注点.</param>
-        public void InitCoordRange(float[] verticalMarkValuePoints, float[] verticalBisectrixPointsFeqr, float[] horizontalMarkValuePoints)
+        public void InitCoordRange(float[] verticalMarkValuePoints, float[] verticalBisectrixPointsFreq, float[] horizontalMarkValuePoints)
         {
             _horizontalMarkValuePoints = horizontalMarkValuePoints;
             _verticalMarkValuePoints = verticalMarkValuePoints;
-            _verticalBisectrixPointsFeqr = verticalBisectrixPointsFeqr;
+            _verticalBisectrixPointsFreq = verticalBisectrixPointsFreq;
             UpdateBisectrixPoints();
         }
 
@@ -638,13 +638,13 @@ namespace Ixdenex.gui.UserControls.Diagram
         private void UpdateVerticalBisectrixPoints()
         {
             Rectangle rect = GridValueRect;
-            _verticalBisectrixPointsPosition = new float[_verticalBisectrixPointsFeqr.Length];
-            for (int i = 0; i < _verticalBisectrixPointsFeqr.Length; i++)
+            _verticalBisectrixPointsPosition = new float[_verticalBisectrixPointsFreq.Length];
+            for (int i = 0; i < _verticalBisectrixPointsFreq.Length; i++)
             {
                 // Points sit at equal spacing regardless of their value, e.g. 10 points over width
                 // 180 gives one every 20 pixels; a single-point array divides by zero and gives
                 // NaN or infinity.
-                _verticalBisectrixPointsPosition[i] = rect.Left + (float)rect.Width / (_verticalBisectrixPointsFeqr.Length - 1) * i;
+                _verticalBisectrixPointsPosition[i] = rect.Left + (float)rect.Width / (_verticalBisectrixPointsFreq.Length - 1) * i;
             }
 
             //计算图像的数据在图像上的位置
@@ -681,7 +681,7 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// <returns>频率对应的高度.</returns>
         private float GetVerticalPointByFreq(float freq)
         {
-            float point = GetPointByValue(freq, _verticalBisectrixPointsFeqr, _verticalBisectrixPointsPosition);
+            float point = GetPointByValue(freq, _verticalBisectrixPointsFreq, _verticalBisectrixPointsPosition);
             return point;
         }
 
@@ -705,7 +705,7 @@ namespace Ixdenex.gui.UserControls.Diagram
         /// </summary>
         public float GetFreqByHorizontalPoint(int x)
         {
-            float freq = GetPointByValue(x, _verticalBisectrixPointsPosition, _verticalBisectrixPointsFeqr);
+            float freq = GetPointByValue(x, _verticalBisectrixPointsPosition, _verticalBisectrixPointsFreq);
             return freq;
         }
 
