@@ -336,10 +336,10 @@ namespace Ixdenex.gui.UserControls {
                         // Text is scaled up by the decimal offset into an integer count. With
                         // offset 2, "1.25" becomes 125. Convert.ToInt64 then rounds any leftover
                         // fraction to even.
-                        decimal json = output * (decimal)GetRMultiple(_decimalOffset);
-                        System.Console.WriteLine($"ff=========={json}");
-                        if (decimal.TryParse(json.ToString(), out _)) {
-                            tempMValue = System.Convert.ToInt64(json);
+                        decimal scaled = output * (decimal)GetRMultiple(_decimalOffset);
+                        System.Console.WriteLine($"ff=========={scaled}");
+                        if (decimal.TryParse(scaled.ToString(), out _)) {
+                            tempMValue = System.Convert.ToInt64(scaled);
                             if (ShowInvert) {
                                 tempMValue = System.Math.Abs(tempMValue);
                             }
