@@ -182,29 +182,26 @@ namespace Ixdenex.app.View.SimpleView
         /// </summary>
         void GroupIndel_Click(object sender, EventArgs e)
         {
-            UToolStripMenuItem trip = sender as UToolStripMenuItem;
             int dcaIndex = (int)(sender as UToolStripMenuItem).Tag;
             List<BaseView> selectedList = SelectedBinding.SelectedList.Cast<BaseView>().ToList();
             foreach (BaseView inoutdelement in selectedList)
             {
-                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[((BaseView)inoutdelement).GroupId].Value = false;
+                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[inoutdelement.GroupId].Value = false;
             }
         }
 
         void DcaIndel_Click(object sender, EventArgs e)
         {
-            UToolStripMenuItem trip = sender as UToolStripMenuItem;
             int dcaIndex = (int)(sender as UToolStripMenuItem).Tag;
             List<BaseView> selectedList = SelectedBinding.SelectedList.Cast<BaseView>().ToList();
             foreach (BaseView inoutdelement in selectedList)
             {
-                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[((BaseView)inoutdelement).GroupId].Value = false;
+                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[inoutdelement.GroupId].Value = false;
             }
         }
 
         void GroupInadd_Click(object sender, EventArgs e)
         {
-            UToolStripMenuItem trip = sender as UToolStripMenuItem;
             int dcaIndex = (int)(sender as UToolStripMenuItem).Tag;
             // ChanType is set on the slot itself: 2 marks it as a group and 0 as a DCA. Adding one
             // channel therefore retypes the slot for every channel already in it.
@@ -212,13 +209,12 @@ namespace Ixdenex.app.View.SimpleView
             List<BaseView> selectedList = SelectedBinding.SelectedList.Cast<BaseView>().ToList();
             foreach (BaseView inoutdelement in selectedList)
             {
-                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[((BaseView)inoutdelement).GroupId].Value = true;
+                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[inoutdelement.GroupId].Value = true;
             }
         }
 
         void DcaInadd_Click(object sender, EventArgs e)
         {
-            UToolStripMenuItem trip = sender as UToolStripMenuItem;
             int dcaIndex = (int)(sender as UToolStripMenuItem).Tag;
             // Every selected view is added, not only this one, using each view's GroupId as its
             // channel index.
@@ -226,7 +222,7 @@ namespace Ixdenex.app.View.SimpleView
             List<BaseView> selectedList = SelectedBinding.SelectedList.Cast<BaseView>().ToList();
             foreach (BaseView inoutdelement in selectedList)
             {
-                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[((BaseView)inoutdelement).GroupId].Value = true;
+                ViewCollection.DcaViewList[dcaIndex - 21].DViewData.DcAerParam.ChanValueList[inoutdelement.GroupId].Value = true;
             }
         }
 
@@ -276,15 +272,15 @@ namespace Ixdenex.app.View.SimpleView
                 // Add is offered when the channel is not yet in a DCA-type slot, or when the slot
                 // is not in use at all, whatever its type. Remove is offered only when the channel
                 // is a member and the slot is DCA-type.
-                bool dcaIpvi = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value || ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 0) || !ViewCollection.DcaViewList[i].IsDcaUse();
-                bool dcaIpva = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 0);
-                ((ToolStripMenuItem)(RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Visible = dcaIpvi;
-                ((ToolStripMenuItem)(RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Visible = dcaIpva;
+                bool canAddToDca = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value || ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 0) || !ViewCollection.DcaViewList[i].IsDcaUse();
+                bool canRemoveFromDca = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 0);
+                (RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = canAddToDca;
+                (RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = canRemoveFromDca;
                 // Same rule as above for group-type slots, ChanType 2.
-                bool groupIpvi = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value || ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 2) || !ViewCollection.DcaViewList[i].IsDcaUse();
-                bool groupIpva = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 2);
-                ((ToolStripMenuItem)(RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Visible = groupIpvi;
-                ((ToolStripMenuItem)(RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Visible = groupIpva;
+                bool canAddToGroup = !(ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value || ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value != 2) || !ViewCollection.DcaViewList[i].IsDcaUse();
+                bool canRemoveFromGroup = ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 2);
+                (RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = canAddToGroup;
+                (RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = canRemoveFromGroup;
             }
         }
 
@@ -316,10 +312,10 @@ namespace Ixdenex.app.View.SimpleView
         {
             for (int i = 0; i < 8; i++)
             {
-                ((ToolStripMenuItem)((RightMenu.Items["AddToDcaInput"]) as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
-                ((ToolStripMenuItem)((RightMenu.Items["DelFromDcaInput"]) as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
-                ((ToolStripMenuItem)((RightMenu.Items["AddToGroupInput"]) as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
-                ((ToolStripMenuItem)((RightMenu.Items["DelFromGroupInput"]) as UToolStripMenuItem)).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
+                (RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
+                (RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
+                (RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
+                (RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()].Text = ViewCollection.DcaViewList[i].DViewData.DcAerParam.DCAName.Value;
             }
         }
 
@@ -420,34 +416,34 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>
         /// Computes the effective gain shown on the fader. Slots with ChanType 0 or 1 scale the
         /// span above Min by multiplying their gains in percent. Slots with ChanType 2 add their
-        /// gain as an offset. For example, with Min -7200, gain 0 and one type-0 slot at 50: dcaIpv
-        /// = 50, chanVals = 7200, vd = 3600, so the result is -3600. With no slots, dcaIpv stays
+        /// gain as an offset. For example, with Min -7200, gain 0 and one type-0 slot at 50: dcaPercent
+        /// = 50, chanVals = 7200, vd = 3600, so the result is -3600. With no slots, dcaPercent stays
         /// 100, vd is 0 and the result is the raw gain. Integer division truncates at each step.
         /// </summary>
         void ChanGain_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            int dacIpv = 0;
-            int dcaIpv = 100;
+            int groupGain = 0;
+            int dcaPercent = 100;
             for (int i = 0; i < InputDcaViewList.Count; i++)
             {
                 if (InputDcaViewList[i].DViewData.DcAerParam.ChanType.Value <= 1)
                 {
-                    dcaIpv = (dcaIpv * InputDcaViewList[i].DViewData.DcAerParam.Gain.Value) / 100;
+                    dcaPercent = (dcaPercent * InputDcaViewList[i].DViewData.DcAerParam.Gain.Value) / 100;
                 }
                 else
                 {
-                    dacIpv += InputDcaViewList[i].DViewData.DcAerParam.Gain.Value;
+                    groupGain += InputDcaViewList[i].DViewData.DcAerParam.Gain.Value;
                 }
             }
             int chanVals = InpViewData.chanGain.Value - (int)InpViewData.chanGain.Min;
             int vd = 0;
             // When the offset gain lands at or below Min, the result is pinned to Min rather than
             // scaled.
-            if (chanVals + dacIpv > 0)
+            if (chanVals + groupGain > 0)
             {
-                vd = chanVals + dacIpv;
-                vd = (vd * (100 - dcaIpv)) / 100;
-                this.levelTrackBar_Gain.CurrentValidValue = InpViewData.chanGain.Value + dacIpv - vd;
+                vd = chanVals + groupGain;
+                vd = (vd * (100 - dcaPercent)) / 100;
+                this.levelTrackBar_Gain.CurrentValidValue = InpViewData.chanGain.Value + groupGain - vd;
             }
             else
             {
