@@ -310,18 +310,18 @@ namespace Ixdenex.app.View.SimpleView
         {
             if (_localAecMixerData != null)
             {
-                bool flag = false;
+                bool anyDanteInput = false;
                 if (BasicConfig.ModuleInfo.InDigitChnNum!=0)
                 {
                     // The guard tests InDigitChnNum, which is also the range length and must
                     // not exceed DanteMixerValues.Length or GetRange throws.
-                    flag = _localAecMixerData.DanteMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
+                    anyDanteInput = _localAecMixerData.DanteMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
                 }
                 // Output buttons stay enabled only while at least one source reaches the mix: a
                 // local input, a network input, the ducker or the SPL channel. Only the first
                 // InChnnNum local entries are scanned, so channels the device does not have never
                 // count.
-                bool value = ((_localAecMixerData.LocalMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InChnnNum).Exists(d => d.Value)||flag==true)||
+                bool value = ((_localAecMixerData.LocalMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InChnnNum).Exists(d => d.Value)||anyDanteInput==true)||
                     _localAecMixerData.DuckerMixerValues.Value == true) || _localAecMixerData.SplMixerValues.Value == true;
                 for (int index = 0; index < _checkedOutButtonList.Count;index++ )
                     _checkedOutButtonList[index].Enabled = value;
@@ -426,17 +426,17 @@ namespace Ixdenex.app.View.SimpleView
 
             }
 
-            bool flag2 = false;
+            bool anyDanteAutoInput = false;
             if (BasicConfig.ModuleInfo.InDigitChnNum!=0)
             {
-                flag2 = _localAecMixerData.DanteInAutoMixerValues.ToList().GetRange(0, (int) BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
+                anyDanteAutoInput = _localAecMixerData.DanteInAutoMixerValues.ToList().GetRange(0, (int) BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
             }
                
             // Because && binds tighter than ||, this reads as anyAutoMixerInput ||
             // (anyNetworkAutoInput && !ExtBypass[0]). The bypass flag therefore gates only the
             // network term.
             this.checkedButton_AutoMixer.Enabled =  
-                !_localAecMixerData.InAutoMixerValues.All(v => !v.Value) || flag2 &&
+                !_localAecMixerData.InAutoMixerValues.All(v => !v.Value) || anyDanteAutoInput &&
               _localAecMixerData.ExtBypass[0].Value == false;
         }
 
@@ -480,14 +480,14 @@ namespace Ixdenex.app.View.SimpleView
                     }
                 }
             }
-            bool flag2 = false;
+            bool anyDanteAutoInput = false;
             if (BasicConfig.ModuleInfo.InDigitChnNum!=0)
             {
-                flag2 = _localAecMixerData.DanteInAutoMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
+                anyDanteAutoInput = _localAecMixerData.DanteInAutoMixerValues.ToList().GetRange(0, (int)BasicConfig.ModuleInfo.InDigitChnNum).Exists(d => d.Value);
             }
             // Unlike the bypass handler, this result ignores ExtBypass, so the two handlers can
             // leave the auto-mixer button in different states for the same data.
-            this.checkedButton_AutoMixer.Enabled = !_localAecMixerData.InAutoMixerValues.All(v => !v.Value)|| flag2;
+            this.checkedButton_AutoMixer.Enabled = !_localAecMixerData.InAutoMixerValues.All(v => !v.Value)|| anyDanteAutoInput;
         }
 
         private void RemoteMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)

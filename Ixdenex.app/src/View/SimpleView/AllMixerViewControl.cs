@@ -671,7 +671,7 @@ namespace Ixdenex.app.View.SimpleView
             for (int i = 0; i < _inNum; i++)
             {
                 bool flagGain = _levelTrackBars[i].Visible;
-                bool flag = IsInView(i);
+                bool inView = IsInView(i);
                 _levelTrackBars[i].Location = new Point((_listMixerButtons[i][0].MixRect.X), locY - _lvHeight);
                 _myTextBoxs[i].Location = new Point((_listMixerButtons[i][0].MixRect.X), locY);
                 if (IsInView(i))
@@ -680,13 +680,13 @@ namespace Ixdenex.app.View.SimpleView
                 // shows it. Inputs outside the current view never show it.
                 if (_lastOutIndex == index)
                 {
-                    _levelTrackBars[i].Visible = !flagGain & flag;
-                    _myTextBoxs[i].Visible = !flagGain & flag;
+                    _levelTrackBars[i].Visible = !flagGain & inView;
+                    _myTextBoxs[i].Visible = !flagGain & inView;
                 }
                 else
                 {
-                    _levelTrackBars[i].Visible = flag;
-                    _myTextBoxs[i].Visible = flag;
+                    _levelTrackBars[i].Visible = inView;
+                    _myTextBoxs[i].Visible = inView;
                 }
 
                 // Gain controls follow the cell's lock state, so a locked point's gain cannot be
@@ -1086,9 +1086,9 @@ namespace Ixdenex.app.View.SimpleView
             // Recomputes which routing points are locked. It works on a virtual grid indexed
             // [input][output], where 0-15 are local channels and 16-31 are Dante channels. Only
             // the 16 by 16 local part is walked unless the module is Dante1616.
-            bool flag = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            bool isDante1616 = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
             int INNUM = 16, outnum = 16;
-            if (flag)
+            if (isDante1616)
             {
                 INNUM = 32;
                 outnum = 32;
