@@ -534,7 +534,7 @@ namespace Ixdenex.app.SettingForm
                 if(f != null) f.Close();
                 if(sNode.Nodes.Count <= 0)
                     continue;
-                var forms = sNode.Nodes.Cast<TreeNode>().Select(nbb => nbb.Tag).OfType<Form>();
+                var forms = sNode.Nodes.Cast<TreeNode>().Select(node => node.Tag).OfType<Form>();
                 foreach(var form in forms)
                     form.Close();
             }

@@ -689,7 +689,7 @@ namespace Ixdenex.app.SettingForm
         /// </summary>
         public bool IsHex(string str)
         {
-            bool r_s = false;
+            bool isHex = false;
             str = str.Replace(" ", "");//去空格
             char[] txtCharArr = str.ToUpper().ToCharArray();//转大写数组
             //正则表达式
@@ -699,15 +699,15 @@ namespace Ixdenex.app.SettingForm
                 if (System.Text.RegularExpressions.Regex.IsMatch(txtCharArr[i].ToString(), "[0-9]")
                     || System.Text.RegularExpressions.Regex.IsMatch(txtCharArr[i].ToString(), "[A-F]"))
                 {
-                    r_s = true;
+                    isHex = true;
                 }
                 else
                 {
-                    r_s = false;
+                    isHex = false;
                     break;
                 }
             }
-            return r_s;
+            return isHex;
         }
         #endregion
 

@@ -26,9 +26,9 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>
         /// Restores defaults by pasting the backup kept for this channel number and view type.
         /// </summary>
-        public void Reset(EViewType inOrOrt)
+        public void Reset(EViewType inOrOut)
         {
-            Paste(ViewDataService.GetBackUpViewData<T>(ChanNumber, inOrOrt));
+            Paste(ViewDataService.GetBackUpViewData<T>(ChanNumber, inOrOut));
         }
 
         /// <summary>

@@ -124,11 +124,11 @@ namespace Ixdenex.app.View.SimpleView
             {
                 if (danteBox.Nodes[dname].Nodes.Count < id)
                 {
-                    int tchc = danteBox.Nodes[dname].Nodes.Count;
+                    int childCount = danteBox.Nodes[dname].Nodes.Count;
                     // id is one-based. A device with fewer channels is padded with blank nodes up
                     // to id, e.g. 2 children and id 5 adds three, then node 4 is named. Text and
                     // Name both take the label.
-                    for (int i = 0; i < id - tchc; i++)
+                    for (int i = 0; i < id - childCount; i++)
                     {
                         TreeNode tn = new TreeNode() { Text = string.Empty };
                         danteBox.Nodes[dname].Nodes.Add(tn);
@@ -160,8 +160,8 @@ namespace Ixdenex.app.View.SimpleView
             {
                 if (danteBox.Nodes[dname].Nodes.Count < id)
                 {
-                    int tchc = danteBox.Nodes[dname].Nodes.Count;
-                    for (int i = 0; i < id - tchc; i++)
+                    int childCount = danteBox.Nodes[dname].Nodes.Count;
+                    for (int i = 0; i < id - childCount; i++)
                     {
                         TreeNode tn = new TreeNode() { Text = defname };
                         danteBox.Nodes[dname].Nodes.Add(tn);
