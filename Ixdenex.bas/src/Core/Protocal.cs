@@ -787,7 +787,7 @@ namespace Ixdenex.bas.Core
             {
                 DataLen = (uint)len,
                 DataType = msgResType,
-                PacketLen = 1024,
+                PacketLen = MsgDataLen,
                 Data = byteData,
                 CurrNum = 0,
                 TargetIp = targetIp,
@@ -893,7 +893,7 @@ namespace Ixdenex.bas.Core
             {
                 DataLen = 0,
                 DataType = msgResType,
-                PacketLen = 1024,
+                PacketLen = MsgDataLen,
                 CurrNum = 0,
                 TargetIp = targetIp,
                 TotalNum = 0,
@@ -982,7 +982,7 @@ namespace Ixdenex.bas.Core
             {
                 DataLen = 0,
                 DataType = msgResType,
-                PacketLen = 1024,
+                PacketLen = MsgDataLen,
                 CurrNum = 0,
                 TargetIp = targetIp,
                 TotalNum = 0,
