@@ -184,7 +184,7 @@ namespace Ixdenex.app
             quickOutputPanel.Top = _panelDetail.Bottom + 1;
             quickOutputPanel.Left = panelOutput.Location.X + panelOutput.Width;
             pnlMixer.Size = new Size(Width - 4, Height - 24);
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)

@@ -71,7 +71,7 @@ namespace Ixdenex.app
 
 			InputCollectionView view2 = Service.ViewCollection.GetView<InputCollectionView>();
 			view2.UpdateViewData();
-			IsQuickScrollEnable();
+			UpdateQuickScrollEnabled();
 			// Indices 4 and 5 are assigned out of order; each slot is tied to a specific property,
 			// so keep the index-to-property pairing when editing, not the line order.
 			_mBtnQuickInput[0].Value = view2.Mute;

@@ -435,7 +435,7 @@ namespace Ixdenex.app
                 panelInput.SlideMoveDistance(dis, 0);
             }
 
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         private void InUp_Click(object sender, EventArgs e)
@@ -450,7 +450,7 @@ namespace Ixdenex.app
                 panelInput.SlideMoveDistance(dis, 0);
             }
 
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace Ixdenex.app
         /// handlers, only visible strips are counted here. The analog channels are counted first
         /// and then the digital ones, which follow the analog strips in the same collection.
         /// </summary>
-        private void IsQuickScrollEnable()
+        private void UpdateQuickScrollEnabled()
         {
             int cur = 0;
             if (panelInput != null)
@@ -561,7 +561,7 @@ namespace Ixdenex.app
                 panelOutput.SlideMoveDistance(dis, 0);
             }
 
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         private void OutUp_Click(object sender, EventArgs e)
@@ -574,12 +574,12 @@ namespace Ixdenex.app
                 panelOutput.SlideMoveDistance(dis, 0);
             }
 
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         private void PanelSlideHandle()
         {
-            IsQuickScrollEnable();
+            UpdateQuickScrollEnabled();
         }
 
         private void SceneBtn_Click(object sender, EventArgs e)

@@ -147,7 +147,7 @@ namespace Ixdenex.app.View.SimpleView
         /// released inputs get back what they had. An input whose remote copy is on stays locked, and so does a remote
         /// input while its local input is on or claimed.
         /// </summary>
-        private void IsMyCheckButtonApEnable()
+        private void UpdateInputLocks()
         {
             var d = _localAecMixerData;
             if (d == null) return;

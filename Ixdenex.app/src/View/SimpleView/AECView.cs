@@ -306,7 +306,7 @@ namespace Ixdenex.app.View.SimpleView
                         d => (short)d.Value == _localAecMixerData.AecLevel.Value);
         }
 
-        private void IsOutButtonEnabledd()
+        private void UpdateOutButtonsEnabled()
         {
             if (_localAecMixerData != null)
             {
@@ -346,8 +346,8 @@ namespace Ixdenex.app.View.SimpleView
 
         private void localAECMixerData_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            IsMyCheckButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
         /// <summary>

@@ -179,8 +179,8 @@ namespace Ixdenex.app.View.SimpleView
                         _afcMixerData.MixerValues[routerIndex].Value = false;
                 }
 
-            IscheckedButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
         private void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -205,15 +205,15 @@ namespace Ixdenex.app.View.SimpleView
                 }
             }
 
-            IscheckedButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
         private void AutoMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
 
-            IscheckedButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Ixdenex.app.View.SimpleView
         /// never overwrite the saved value with the forced false. It is restored only when the
         /// button was disabled. The analog and Dante loops keep separate saved arrays.
         /// </summary>
-        private void IscheckedButtonApEnable()
+        private void UpdateInputLocks()
         {
             if (_afcMixerData != null && (_afcMixerData.DuckerMixerValues.Value || _afcMixerData.SplMixerValues.Value == true))
             {

@@ -214,7 +214,7 @@ namespace Ixdenex.app.View.SimpleView
         /// off, or when SPL routing is on. &amp;&amp; binds tighter than ||, so SPL on its own is
         /// enough to enable them.
         /// </summary>
-        private void IsOutButtonEnabledd()
+        private void UpdateOutButtonsEnabled()
         {
 
             if (_afcMixerData != null)
@@ -263,7 +263,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private void afcMixerData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            IsOutButtonEnabledd();
+            UpdateOutButtonsEnabled();
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Ixdenex.app.View.SimpleView
                 // data.
                 checkedButton_TEL.Value = _allMixerViewData.MixerValues[17][16];
             }
-            IsOutButtonEnabledd();
+            UpdateOutButtonsEnabled();
             InANCMixerView_PropertyChanged(null, null);
             InDuckerMixerView_PropertyChanged(null, null);
             InAutoMixerView_PropertyChanged(null, null);

@@ -137,7 +137,7 @@ namespace Ixdenex.app.View.SimpleView
 
         private void MixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            IsOutButtonEnabledd();
+            UpdateOutButtonsEnabled();
         }
 
         private void AnsLevel_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -150,7 +150,7 @@ namespace Ixdenex.app.View.SimpleView
         /// The return can be routed only while something reaches the ANS (an input, a Dante input, the ducker
         /// or the SPL sum); with nothing routed in, its output routes are cleared (and sent).
         /// </summary>
-        private void IsOutButtonEnabledd()
+        private void UpdateOutButtonsEnabled()
         {
             var d = _ansMixerViewData;
             if (d == null) return;

@@ -39,8 +39,8 @@ namespace Ixdenex.app.View.SimpleView
 
             // The button states are refreshed after the values change so that the saved settings
             // reflect the new claims.
-            IsMyCheckButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
 
@@ -69,8 +69,8 @@ namespace Ixdenex.app.View.SimpleView
                 }
             }
 
-            IsMyCheckButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
 
         }
 
@@ -92,8 +92,8 @@ namespace Ixdenex.app.View.SimpleView
                     }
                 }
             }
-            IsMyCheckButtonApEnable();
-            IsOutButtonEnabledd();
+            UpdateInputLocks();
+            UpdateOutButtonsEnabled();
         }
 
 
@@ -101,7 +101,7 @@ namespace Ixdenex.app.View.SimpleView
         /// Disables the analog and networked input buttons while noise compensation or ducking
         /// claims them, and puts back the earlier mix setting once a button is released.
         /// </summary>
-        private void IsMyCheckButtonApEnable()
+        private void UpdateInputLocks()
         {
             if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SplMixerValues.Value))
             {
