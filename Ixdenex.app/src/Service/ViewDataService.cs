@@ -100,23 +100,23 @@ namespace Ixdenex.app.Service
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             MatrixMixerViewData matrixMixerViewData = new MatrixMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             // Dante 1616 modules keep the main routing matrix under a different key. Every builder
             // below that reads the main mixer makes the same choice.
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            matrixMixerViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixMixerViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixMixerViewData.MixMatrixGain = mixer.InputGain;
+            matrixMixerViewData.InputNum.Value = (int)allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             // Slots 0..2 are placeholders that are never bypassed. Only slot 3 follows a real
             // bypass, the auto mixer's.
             matrixMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
@@ -158,7 +158,7 @@ namespace Ixdenex.app.Service
                 // instead of running past it. Example: OutNum = 20 gives (20 - 1) / 16 = 1. On
                 // page 1, k runs 16..31 and the shift is 16 - 20 % 16 = 12. The window therefore
                 // maps to outputs 4..19, shown one-based as 5..20.
-                int num = ((curOutIndex >= (int)(mixer.OutNum.Value - 1) / 16) ? (k - (16 - (int)mixer.OutNum.Value % 16)) : k);
+                int num = ((curOutIndex >= (int)(allMixer.OutNum.Value - 1) / 16) ? (k - (16 - (int)allMixer.OutNum.Value % 16)) : k);
                 matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][num] as Outputter).Alias;
                 // Visible indexes are one-based for display.
                 matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(num + 1);
@@ -167,7 +167,7 @@ namespace Ixdenex.app.Service
                 for (int l = 16 * curInIndex; l < 16 * (curInIndex + 1); l++)
                 {
                     // Inputs use the same last-page slide as the outputs above, based on InNum.
-                    int num2 = ((curInIndex >= (int)(mixer.InNum.Value - 1) / 16) ? (l - (16 - (int)mixer.InNum.Value % 16)) : l);
+                    int num2 = ((curInIndex >= (int)(allMixer.InNum.Value - 1) / 16) ? (l - (16 - (int)allMixer.InNum.Value % 16)) : l);
                     matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(num2 + 1);
                     if (num2 < 16)
                     {
@@ -207,30 +207,30 @@ namespace Ixdenex.app.Service
                     }
                     if (num2 < 16)
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = mixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = mixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[num2, num];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[num2, num];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = mixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = mixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[num2, num];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[num2, num];
                     }
                 }
                 // Columns 16..20 of each row hold the algorithm returns for the current page
                 // index. They are read at column curOutIndex, not at output num.
                 for (int m = 16; m < 21; m++)
                 {
-                    matrixMixerViewData.MixerValues[k % 16][m] = mixer.MixMatrix[m, curOutIndex];
-                    matrixMixerViewData.Gain[k % 16][m] = mixer.InputGain[m, curOutIndex];
+                    matrixMixerViewData.MixerValues[k % 16][m] = allMixer.MixMatrix[m, curOutIndex];
+                    matrixMixerViewData.Gain[k % 16][m] = allMixer.InputGain[m, curOutIndex];
                 }
             }
             // Columns 0..2 of the AFC mixer feed the three external strips. Each strip has up to
             // 34 input slots.
-            for (int n = 0; n < mixer2.InputNum.Value; n++)
+            for (int n = 0; n < afcMixer.InputNum.Value; n++)
             {
-                matrixMixerViewData.ExtMixer[0][n] = mixer2.MixMatrix[n, 0];
-                matrixMixerViewData.ExtMixer[1][n] = mixer2.MixMatrix[n, 1];
-                matrixMixerViewData.ExtMixer[2][n] = mixer2.MixMatrix[n, 2];
+                matrixMixerViewData.ExtMixer[0][n] = afcMixer.MixMatrix[n, 0];
+                matrixMixerViewData.ExtMixer[1][n] = afcMixer.MixMatrix[n, 1];
+                matrixMixerViewData.ExtMixer[2][n] = afcMixer.MixMatrix[n, 2];
             }
             for (int num3 = 0; num3 < autoMixer.ChanList.Count; num3++)
             {
@@ -239,12 +239,12 @@ namespace Ixdenex.app.Service
             // Rows 16 and 17 of the AFC mixer are copied explicitly into slots 16 and 17. This
             // also covers the case where InputNum is 16 or less and the loop above stops short of
             // them.
-            matrixMixerViewData.ExtMixer[0][16] = mixer2.MixMatrix[16, 0];
-            matrixMixerViewData.ExtMixer[1][16] = mixer2.MixMatrix[16, 1];
-            matrixMixerViewData.ExtMixer[2][16] = mixer2.MixMatrix[16, 2];
-            matrixMixerViewData.ExtMixer[0][17] = mixer2.MixMatrix[17, 0];
-            matrixMixerViewData.ExtMixer[1][17] = mixer2.MixMatrix[17, 1];
-            matrixMixerViewData.ExtMixer[2][17] = mixer2.MixMatrix[17, 2];
+            matrixMixerViewData.ExtMixer[0][16] = afcMixer.MixMatrix[16, 0];
+            matrixMixerViewData.ExtMixer[1][16] = afcMixer.MixMatrix[16, 1];
+            matrixMixerViewData.ExtMixer[2][16] = afcMixer.MixMatrix[16, 2];
+            matrixMixerViewData.ExtMixer[0][17] = afcMixer.MixMatrix[17, 0];
+            matrixMixerViewData.ExtMixer[1][17] = afcMixer.MixMatrix[17, 1];
+            matrixMixerViewData.ExtMixer[2][17] = afcMixer.MixMatrix[17, 2];
             return matrixMixerViewData;
         }
 
@@ -397,14 +397,14 @@ namespace Ixdenex.app.Service
         {
             Inputter inputter = dspParamDic["InputSource"][chanNumber] as Inputter;
             Meter meter = dspParamDic["InMeter"][0] as Meter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Expander expander = dspParamDic["Expander"][chanNumber] as Expander;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
@@ -441,7 +441,7 @@ namespace Ixdenex.app.Service
             inputViewData.Mix = new NotifyValue<bool>[24];
             for (int i = 0; i < inputViewData.Mix.Length - 1; i++)
             {
-                inputViewData.Mix[i] = mixer.MixMatrix[chanNumber, i];
+                inputViewData.Mix[i] = allMixer.MixMatrix[chanNumber, i];
             }
             return inputViewData;
         }
@@ -454,14 +454,14 @@ namespace Ixdenex.app.Service
         {
             Outputter outputter = dspParamDic["Output"][chanNumber] as Outputter;
             Meter meter = dspParamDic["OutMeter3"][0] as Meter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Delay delay = dspParamDic["Delay"][chanNumber] as Delay;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
@@ -503,7 +503,7 @@ namespace Ixdenex.app.Service
             outputViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < outputViewData.Mix.Length - 1; j++)
             {
-                outputViewData.Mix[j] = mixer.MixMatrix[j, chanNumber];
+                outputViewData.Mix[j] = allMixer.MixMatrix[j, chanNumber];
             }
             return outputViewData;
         }
@@ -675,16 +675,16 @@ namespace Ixdenex.app.Service
         private static AllMixerViewData GetAllMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AllMixerViewData allMixerViewData = new AllMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             allMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             allMixerViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
@@ -717,24 +717,24 @@ namespace Ixdenex.app.Service
                 allMixerViewData.Gain[k] = new NotifyValue<short>[26];
                 for (int l = 0; l < 20; l++)
                 {
-                    allMixerViewData.MixerValues[k][l] = mixer.MixMatrix[l, k];
-                    allMixerViewData.Gain[k][l] = mixer.InputGain[l, k];
+                    allMixerViewData.MixerValues[k][l] = allMixer.MixMatrix[l, k];
+                    allMixerViewData.Gain[k][l] = allMixer.InputGain[l, k];
                 }
                 // Source columns 22..25 read matrix inputs 25..28 (m + 3).
                 for (int m = 22; m < 26; m++)
                 {
-                    allMixerViewData.MixerValues[k][m] = mixer.MixMatrix[m + 3, k];
-                    allMixerViewData.Gain[k][m] = mixer.InputGain[m + 3, k];
+                    allMixerViewData.MixerValues[k][m] = allMixer.MixMatrix[m + 3, k];
+                    allMixerViewData.Gain[k][m] = allMixer.InputGain[m + 3, k];
                 }
                 // Column 21 is filled from matrix input 23 and column 20 from matrix input 21.
                 // View column 20 never reads matrix input 20.
-                allMixerViewData.MixerValues[k][21] = mixer.MixMatrix[23, k];
-                allMixerViewData.Gain[k][21] = mixer.InputGain[23, k];
-                allMixerViewData.MixerValues[k][20] = mixer.MixMatrix[21, k];
-                allMixerViewData.Gain[k][20] = mixer.InputGain[21, k];
-                allMixerViewData.ExtMixer[0][k] = mixer2.MixMatrix[k, 0];
-                allMixerViewData.ExtMixer[1][k] = mixer2.MixMatrix[k, 1];
-                allMixerViewData.ExtMixer[2][k] = mixer2.MixMatrix[k, 2];
+                allMixerViewData.MixerValues[k][21] = allMixer.MixMatrix[23, k];
+                allMixerViewData.Gain[k][21] = allMixer.InputGain[23, k];
+                allMixerViewData.MixerValues[k][20] = allMixer.MixMatrix[21, k];
+                allMixerViewData.Gain[k][20] = allMixer.InputGain[21, k];
+                allMixerViewData.ExtMixer[0][k] = afcMixer.MixMatrix[k, 0];
+                allMixerViewData.ExtMixer[1][k] = afcMixer.MixMatrix[k, 1];
+                allMixerViewData.ExtMixer[2][k] = afcMixer.MixMatrix[k, 2];
                 allMixerViewData.ExtMixer[3][k] = autoMixer.ChanList[k].AutoMix;
             }
             allMixerViewData.MixerValues[16] = new NotifyValue<bool>[26];
@@ -762,25 +762,25 @@ namespace Ixdenex.app.Service
             }
             for (int num2 = 0; num2 < 20; num2++)
             {
-                allMixerViewData.MixerValues[16][num2] = mixer.MixMatrix[num2, index];
-                allMixerViewData.Gain[16][num2] = mixer.InputGain[num2, index];
-                allMixerViewData.MixerValues[17][num2] = mixer.MixMatrix[num2, index2];
-                allMixerViewData.Gain[17][num2] = mixer.InputGain[num2, index2];
+                allMixerViewData.MixerValues[16][num2] = allMixer.MixMatrix[num2, index];
+                allMixerViewData.Gain[16][num2] = allMixer.InputGain[num2, index];
+                allMixerViewData.MixerValues[17][num2] = allMixer.MixMatrix[num2, index2];
+                allMixerViewData.Gain[17][num2] = allMixer.InputGain[num2, index2];
             }
-            allMixerViewData.MixerValues[16][21] = mixer.MixMatrix[23, index];
-            allMixerViewData.Gain[16][21] = mixer.InputGain[23, index];
-            allMixerViewData.MixerValues[17][21] = mixer.MixMatrix[23, index2];
-            allMixerViewData.Gain[17][21] = mixer.InputGain[23, index2];
-            allMixerViewData.MixerValues[17][20] = mixer.MixMatrix[21, index2];
-            allMixerViewData.Gain[17][20] = mixer.InputGain[21, index2];
-            allMixerViewData.MixerValues[16][20] = mixer.MixMatrix[21, index];
-            allMixerViewData.Gain[16][20] = mixer.InputGain[21, index];
+            allMixerViewData.MixerValues[16][21] = allMixer.MixMatrix[23, index];
+            allMixerViewData.Gain[16][21] = allMixer.InputGain[23, index];
+            allMixerViewData.MixerValues[17][21] = allMixer.MixMatrix[23, index2];
+            allMixerViewData.Gain[17][21] = allMixer.InputGain[23, index2];
+            allMixerViewData.MixerValues[17][20] = allMixer.MixMatrix[21, index2];
+            allMixerViewData.Gain[17][20] = allMixer.InputGain[21, index2];
+            allMixerViewData.MixerValues[16][20] = allMixer.MixMatrix[21, index];
+            allMixerViewData.Gain[16][20] = allMixer.InputGain[21, index];
             for (int num3 = 22; num3 < 26; num3++)
             {
-                allMixerViewData.MixerValues[16][num3] = mixer.MixMatrix[num3 + 3, index];
-                allMixerViewData.Gain[16][num3] = mixer.InputGain[num3 + 3, index];
-                allMixerViewData.MixerValues[17][num3] = mixer.MixMatrix[num3 + 3, index2];
-                allMixerViewData.Gain[17][num3] = mixer.InputGain[num3 + 3, index2];
+                allMixerViewData.MixerValues[16][num3] = allMixer.MixMatrix[num3 + 3, index];
+                allMixerViewData.Gain[16][num3] = allMixer.InputGain[num3 + 3, index];
+                allMixerViewData.MixerValues[17][num3] = allMixer.MixMatrix[num3 + 3, index2];
+                allMixerViewData.Gain[17][num3] = allMixer.InputGain[num3 + 3, index2];
             }
             // View rows 18..21 are outputs 20..23 (num4 + 2).
             for (int num4 = 18; num4 < 22; num4++)
@@ -789,25 +789,25 @@ namespace Ixdenex.app.Service
                 allMixerViewData.Gain[num4] = new NotifyValue<short>[26];
                 for (int num5 = 0; num5 < 20; num5++)
                 {
-                    allMixerViewData.MixerValues[num4][num5] = mixer.MixMatrix[num5, num4 + 2];
-                    allMixerViewData.Gain[num4][num5] = mixer.InputGain[num5, num4 + 2];
+                    allMixerViewData.MixerValues[num4][num5] = allMixer.MixMatrix[num5, num4 + 2];
+                    allMixerViewData.Gain[num4][num5] = allMixer.InputGain[num5, num4 + 2];
                 }
                 for (int num6 = 22; num6 < 26; num6++)
                 {
-                    allMixerViewData.MixerValues[num4][num6] = mixer.MixMatrix[num6 + 3, num4 + 2];
-                    allMixerViewData.Gain[num4][num6] = mixer.InputGain[num6 + 3, num4 + 2];
+                    allMixerViewData.MixerValues[num4][num6] = allMixer.MixMatrix[num6 + 3, num4 + 2];
+                    allMixerViewData.Gain[num4][num6] = allMixer.InputGain[num6 + 3, num4 + 2];
                 }
-                allMixerViewData.MixerValues[num4][21] = mixer.MixMatrix[23, num4 + 2];
-                allMixerViewData.Gain[num4][21] = mixer.InputGain[23, num4 + 2];
-                allMixerViewData.MixerValues[num4][20] = mixer.MixMatrix[21, num4 + 2];
-                allMixerViewData.Gain[num4][20] = mixer.InputGain[21, num4 + 2];
+                allMixerViewData.MixerValues[num4][21] = allMixer.MixMatrix[23, num4 + 2];
+                allMixerViewData.Gain[num4][21] = allMixer.InputGain[23, num4 + 2];
+                allMixerViewData.MixerValues[num4][20] = allMixer.MixMatrix[21, num4 + 2];
+                allMixerViewData.Gain[num4][20] = allMixer.InputGain[21, num4 + 2];
             }
-            allMixerViewData.ExtMixer[0][16] = mixer2.MixMatrix[16, 0];
-            allMixerViewData.ExtMixer[1][16] = mixer2.MixMatrix[16, 1];
-            allMixerViewData.ExtMixer[2][16] = mixer2.MixMatrix[16, 2];
-            allMixerViewData.ExtMixer[0][17] = mixer2.MixMatrix[17, 0];
-            allMixerViewData.ExtMixer[1][17] = mixer2.MixMatrix[17, 1];
-            allMixerViewData.ExtMixer[2][17] = mixer2.MixMatrix[17, 2];
+            allMixerViewData.ExtMixer[0][16] = afcMixer.MixMatrix[16, 0];
+            allMixerViewData.ExtMixer[1][16] = afcMixer.MixMatrix[16, 1];
+            allMixerViewData.ExtMixer[2][16] = afcMixer.MixMatrix[16, 2];
+            allMixerViewData.ExtMixer[0][17] = afcMixer.MixMatrix[17, 0];
+            allMixerViewData.ExtMixer[1][17] = afcMixer.MixMatrix[17, 1];
+            allMixerViewData.ExtMixer[2][17] = afcMixer.MixMatrix[17, 2];
             return allMixerViewData;
         }
 
@@ -886,15 +886,15 @@ namespace Ixdenex.app.Service
         private static InAfcMixerViewData GetInAfcMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AFC afc = dspParamDic["AFC"][0] as AFC;
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             InAfcMixerViewData inAfcMixerViewData = new InAfcMixerViewData
             {
@@ -911,35 +911,35 @@ namespace Ixdenex.app.Service
             inAfcMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAfcMixerViewData2.MixerValues[j] = mixer.MixMatrix[j, 0];
+                inAfcMixerViewData2.MixerValues[j] = afcMixer.MixMatrix[j, 0];
             }
             // A mixer with at least 34 inputs or outputs carries Dante channels at 16..31.
             // Otherwise the Dante arrays stay null.
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int k = 16; k < 32; k++)
                 {
-                    inAfcMixerViewData2.DanteMixerValues[k - 16] = mixer.MixMatrix[k, 0];
+                    inAfcMixerViewData2.DanteMixerValues[k - 16] = afcMixer.MixMatrix[k, 0];
                 }
             }
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAfcMixerViewData2.DanteOutMixerValues[l - 16] = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, l];
+                    inAfcMixerViewData2.DanteOutMixerValues[l - 16] = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, l];
                 }
             }
             for (int m = 0; m < 16; m++)
             {
-                inAfcMixerViewData2.LocalOutMixerValues[m] = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, m];
+                inAfcMixerViewData2.LocalOutMixerValues[m] = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, m];
             }
             Console.WriteLine($"inafc.InMixerIndex.Value=={afc.InMixerIndex.Value}");
             // Row 17 of the AFC mixer is read as the SPL send for this column. The ANS and AEC
             // pages read the same row in their own columns.
-            inAfcMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 0];
-            inAfcMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 0];
+            inAfcMixerViewData2.SplMixerValues = afcMixer.MixMatrix[17, 0];
+            inAfcMixerViewData2.DuckerMixerValues = afcMixer.MixMatrix[16, 0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             inAfcMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             inAfcMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
@@ -953,8 +953,8 @@ namespace Ixdenex.app.Service
             // and ANC pages read the same two columns.
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAfcMixerViewData2.InAncMixerValues[n] = mixer3.MixMatrix[n, 1];
-                inAfcMixerViewData2.InDuckerMixerValues[n] = mixer3.MixMatrix[n, 0];
+                inAfcMixerViewData2.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAfcMixerViewData2.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
                 inAfcMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
@@ -966,13 +966,13 @@ namespace Ixdenex.app.Service
             }
             // The USB record output is matrix output 32 on a layout with Dante outputs, and output
             // 16 otherwise.
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
-                inAfcMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, 32];
+                inAfcMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, 32];
             }
             else
             {
-                inAfcMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, 16];
+                inAfcMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, 16];
             }
             inAfcMixerViewData2.ByPass = autoMixer.ByPass;
             inAfcMixerViewData2.EQFilter.Clear();
@@ -994,15 +994,15 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static InAnsMixerViewData GetInAnsMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             ANS aNS = (ANS)dspParamDic["InANS"][0];
             InAnsMixerViewData inAnsMixerViewData = new InAnsMixerViewData
@@ -1020,36 +1020,36 @@ namespace Ixdenex.app.Service
             inAnsMixerViewData2.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAnsMixerViewData2.MixerValues[j] = mixer.MixMatrix[j, 1];
+                inAnsMixerViewData2.MixerValues[j] = afcMixer.MixMatrix[j, 1];
             }
             inAnsMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int k = 0; k < 16; k++)
             {
-                inAnsMixerViewData2.LocalOutMixerValues[k] = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, k];
+                inAnsMixerViewData2.LocalOutMixerValues[k] = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, k];
             }
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAnsMixerViewData2.DanteMixerValues[l - 16] = mixer.MixMatrix[l, 1];
+                    inAnsMixerViewData2.DanteMixerValues[l - 16] = afcMixer.MixMatrix[l, 1];
                 }
             }
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
                 for (int m = 16; m < 32; m++)
                 {
-                    inAnsMixerViewData2.DanteOutMixerValues[m - 16] = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, m];
+                    inAnsMixerViewData2.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, m];
                 }
-                inAnsMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, 32];
+                inAnsMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, 32];
             }
             else
             {
-                inAnsMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, 16];
+                inAnsMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, 16];
             }
-            inAnsMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 1];
-            inAnsMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 1];
+            inAnsMixerViewData2.SplMixerValues = afcMixer.MixMatrix[17, 1];
+            inAnsMixerViewData2.DuckerMixerValues = afcMixer.MixMatrix[16, 1];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             inAnsMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             inAnsMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
@@ -1059,8 +1059,8 @@ namespace Ixdenex.app.Service
             inAnsMixerViewData2.InAnCrouter = router.RouterOuterArray[65];
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAnsMixerViewData2.InAncMixerValues[n] = mixer3.MixMatrix[n, 1];
-                inAnsMixerViewData2.InDuckerMixerValues[n] = mixer3.MixMatrix[n, 0];
+                inAnsMixerViewData2.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAnsMixerViewData2.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
                 inAnsMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
@@ -1081,18 +1081,18 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static AecViewData GetAecViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            Mixer mixer3;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             AEC aEC = (AEC)dspParamDic["AEC"][0];
             AecViewData obj = new AecViewData
@@ -1111,32 +1111,32 @@ namespace Ixdenex.app.Service
             {
                 obj.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int j = 16; j < 32; j++)
                 {
-                    obj.DanteMixerValues[j - 16] = mixer.MixMatrix[j, 2];
+                    obj.DanteMixerValues[j - 16] = afcMixer.MixMatrix[j, 2];
                 }
                 for (int k = 16; k < 32; k++)
                 {
-                    obj.DanteRemoteMixerValues[k - 16] = mixer.MixMatrix[k, 3];
+                    obj.DanteRemoteMixerValues[k - 16] = afcMixer.MixMatrix[k, 3];
                 }
             }
             for (int l = 0; l < 16; l++)
             {
-                obj.LocalOutMixerValues[l] = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, l];
+                obj.LocalOutMixerValues[l] = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, l];
             }
-            if (mixer3.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
-                obj.UsbMixerValue = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, 32];
+                obj.UsbMixerValue = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, 32];
                 for (int m = 16; m < 32; m++)
                 {
-                    obj.DanteOutMixerValues[m - 16] = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, m];
+                    obj.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, m];
                 }
             }
             else
             {
-                obj.UsbMixerValue = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, 16];
+                obj.UsbMixerValue = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, 16];
             }
             // LocalMixerValues has 3 extra slots. Slot 16 is AFC-mixer row 16 in column 2. The
             // last two slots are rows MaxChannelCount and MaxChannelCount + 1 in column 3.
@@ -1154,29 +1154,29 @@ namespace Ixdenex.app.Service
             obj.ExtBypass[0] = autoMixer.ByPass;
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                obj.LocalMixerValues[n] = mixer.MixMatrix[n, 2];
+                obj.LocalMixerValues[n] = afcMixer.MixMatrix[n, 2];
             }
-            obj.LocalMixerValues[16] = mixer.MixMatrix[16, 2];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = mixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = mixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
+            obj.LocalMixerValues[16] = afcMixer.MixMatrix[16, 2];
+            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
+            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
             obj.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             obj.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
             for (int num = 0; num < BasicConfig.MaxChannelCount; num++)
             {
-                obj.RemoteMixerValues[num] = mixer.MixMatrix[num, 3];
+                obj.RemoteMixerValues[num] = afcMixer.MixMatrix[num, 3];
                 obj.InAutoMixerValues[num] = autoMixer.ChanList[num].AutoMix;
             }
             // The extra remote slot reads row MaxChannelCount + 2 of column 3. With 16 channels
             // that is row 18.
-            obj.RemoteMixerValues[BasicConfig.MaxChannelCount] = mixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
+            obj.RemoteMixerValues[BasicConfig.MaxChannelCount] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
             for (int num2 = 0; num2 < BasicConfig.MaxChannelCount; num2++)
             {
-                obj.ExtMixerValues[2][num2] = mixer2.MixMatrix[num2, 1];
-                obj.ExtMixerValues[1][num2] = mixer2.MixMatrix[num2, 0];
+                obj.ExtMixerValues[2][num2] = duckerMixer.MixMatrix[num2, 1];
+                obj.ExtMixerValues[1][num2] = duckerMixer.MixMatrix[num2, 0];
                 obj.ExtMixerValues[0][num2] = autoMixer.ChanList[num2].AutoMix;
             }
-            obj.DuckerMixerValues = mixer.MixMatrix[16, 2];
-            obj.SplMixerValues = mixer.MixMatrix[17, 2];
+            obj.DuckerMixerValues = afcMixer.MixMatrix[16, 2];
+            obj.SplMixerValues = afcMixer.MixMatrix[17, 2];
             if (autoMixer.ChanList.Count >= 32)
             {
                 for (int num3 = 0; num3 < 16; num3++)
@@ -1195,17 +1195,17 @@ namespace Ixdenex.app.Service
         {
             ANC aNC = (ANC)dspParamDic["InANC"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             Ducker ducker = (Ducker)dspParamDic["InDucker"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer3;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             // Sized by the module's input count rather than MaxChannelCount. The ducker mixer must
             // have at least that many rows.
@@ -1213,24 +1213,24 @@ namespace Ixdenex.app.Service
             NotifyValue<short>[] array2 = new NotifyValue<short>[BasicConfig.ModuleInfo.InChnnNum];
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
             {
-                array[i] = mixer.MixMatrix[i, 1];
-                array2[i] = mixer.InputGain[i, 1];
+                array[i] = duckerMixer.MixMatrix[i, 1];
+                array2[i] = duckerMixer.InputGain[i, 1];
             }
             // Slots 0..15 are the local outputs. Slots 16 and 17 read output columns 16 and 18.
             NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = mixer3.MixMatrix[20, j];
+                array3[j] = allMixer.MixMatrix[20, j];
             }
-            array3[16] = mixer3.MixMatrix[20, 16];
-            array3[17] = mixer3.MixMatrix[20, 18];
+            array3[16] = allMixer.MixMatrix[20, 16];
+            array3[17] = allMixer.MixMatrix[20, 18];
 
             var anc = new AncViewData
             {
                 AncParam = aNC,
                 RouterValue = router.RouterOuterArray[65],
-                AfcValue = mixer2.MixMatrix[17, 0],
-                AnsValue = mixer2.MixMatrix[17, 1],
+                AfcValue = afcMixer.MixMatrix[17, 0],
+                AnsValue = afcMixer.MixMatrix[17, 1],
                 DuckerThresHold = ducker.ThresHold,
                 MixerValues = array,
                 MixerGains = array2,
@@ -1253,38 +1253,38 @@ namespace Ixdenex.app.Service
         {
             Ducker ducker = (Ducker)dspParamDic["InDucker"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer = (Mixer)dspParamDic["INDuckerMixer"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer3;
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            NotifyValue<bool>[] array = new NotifyValue<bool>[mixer.InputNum.Value];
-            NotifyValue<short>[] array2 = new NotifyValue<short>[mixer.InputNum.Value];
-            for (int i = 0; i < mixer.InputNum.Value; i++)
+            NotifyValue<bool>[] array = new NotifyValue<bool>[duckerMixer.InputNum.Value];
+            NotifyValue<short>[] array2 = new NotifyValue<short>[duckerMixer.InputNum.Value];
+            for (int i = 0; i < duckerMixer.InputNum.Value; i++)
             {
-                array[i] = mixer.MixMatrix[i, 0];
-                array2[i] = mixer.InputGain[i, 0];
+                array[i] = duckerMixer.MixMatrix[i, 0];
+                array2[i] = duckerMixer.InputGain[i, 0];
             }
             NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = mixer3.MixMatrix[19, j];
+                array3[j] = allMixer.MixMatrix[19, j];
             }
-            array3[16] = mixer3.MixMatrix[19, 16];
-            array3[17] = mixer3.MixMatrix[19, 18];
+            array3[16] = allMixer.MixMatrix[19, 16];
+            array3[17] = allMixer.MixMatrix[19, 18];
 
             var d = new DuckerViewData
             {
                 DuckerParam = ducker,
                 RouterValue = router.RouterOuterArray[48],
-                AfcValue = mixer2.MixMatrix[16, 0],
-                AnsValue = mixer2.MixMatrix[16, 1],
+                AfcValue = afcMixer.MixMatrix[16, 0],
+                AnsValue = afcMixer.MixMatrix[16, 1],
                 MixerGains = array2,
                 MixerValues = array,
                 OutputMixerValues = array3,
@@ -1307,51 +1307,51 @@ namespace Ixdenex.app.Service
         private static AutoMixerViewData GetAutoMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             try
             {
                 NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
                 for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 {
-                    array[i] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
+                    array[i] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
                 }
                 // With Dante outputs, slot 16 is USB output 32 and slot 17 is output 19 of the
                 // auto-mixer return row. Without Dante outputs, both slots read fixed row 19 at
                 // outputs 16 and 18 instead of the InMixerIndex row.
-                if (mixer2.OutputNum.Value >= 34)
+                if (allMixer.OutputNum.Value >= 34)
                 {
-                    array[16] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, 32];
-                    array[17] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, 19];
+                    array[16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 32];
+                    array[17] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 19];
                 }
                 else
                 {
-                    array[16] = mixer2.MixMatrix[19, 16];
-                    array[17] = mixer2.MixMatrix[19, 18];
+                    array[16] = allMixer.MixMatrix[19, 16];
+                    array[17] = allMixer.MixMatrix[19, 18];
                 }
                 var newViewData = new AutoMixerViewData
                 {
                     AutoMixerParam = autoMixer,
-                    AfcValue = mixer.MixMatrix[16, 0],
-                    AnsValue = mixer.MixMatrix[16, 1],
+                    AfcValue = afcMixer.MixMatrix[16, 0],
+                    AnsValue = afcMixer.MixMatrix[16, 1],
                     AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
                     OutputMixerValues = array,
                     DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount]
                 };
                 AutoMixerViewData autoMixerViewData = newViewData;
-                if (mixer2.OutputNum.Value >= 34)
+                if (allMixer.OutputNum.Value >= 34)
                 {
                     for (int j = 16; j < 32; j++)
                     {
-                        autoMixerViewData.DanteOutMixerValues[j - 16] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, j];
+                        autoMixerViewData.DanteOutMixerValues[j - 16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, j];
                     }
                 }
                 autoMixerViewData.InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount];
@@ -1379,18 +1379,18 @@ namespace Ixdenex.app.Service
 
         private static AnsViewData GetAnsViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             AnsViewData ansViewData = new AnsViewData
             {
-                MixParam = mixer
+                MixParam = allMixer
             };
             ansViewData.InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount];
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
@@ -1417,15 +1417,15 @@ namespace Ixdenex.app.Service
         private static UsbViewData GetUsbViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             int index = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Outputter outputter = dspParamDic["Output"][index] as Outputter;
             Outputter outputter2 = dspParamDic["Output"][index + 1] as Outputter;
@@ -1440,7 +1440,7 @@ namespace Ixdenex.app.Service
             usbViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < usbViewData.Mix.Length; j++)
             {
-                usbViewData.Mix[j] = mixer.MixMatrix[j, 16];
+                usbViewData.Mix[j] = allMixer.MixMatrix[j, 16];
             }
             usbViewData.RecordValued = outputter.RecordValued;
             usbViewData.ChanGain = outputter.ChanGain;
@@ -1464,16 +1464,16 @@ namespace Ixdenex.app.Service
         {
             int index = 16;
             int index2 = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
                 index2 = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Outputter outputter = dspParamDic["Output"][index2] as Outputter;
             Inputter inputter = dspParamDic["InputSource"][index] as Inputter;
@@ -1494,7 +1494,7 @@ namespace Ixdenex.app.Service
             playViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < playViewData.Mix.Length; j++)
             {
-                playViewData.Mix[j] = mixer.MixMatrix[21, j];
+                playViewData.Mix[j] = allMixer.MixMatrix[21, j];
             }
             playViewData.Playpau = outputter.playpu;
             playViewData.Prebtn = outputter.pre;
@@ -1511,15 +1511,15 @@ namespace Ixdenex.app.Service
         private static UsbRecViewData GetUsbRecViewData(Dictionary<string, List<BaseParam>> dspParamDic, int chanNumber, EViewType inOrOut)
         {
             int index = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             UsbRecViewData usbRecViewData = new UsbRecViewData();
             Outputter outputter = dspParamDic["Output"][index] as Outputter;
@@ -1548,16 +1548,16 @@ namespace Ixdenex.app.Service
         {
             int index = 16;
             int index2 = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
                 index2 = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             PlayListViewData playListViewData = new PlayListViewData();
             Outputter outputter = dspParamDic["Output"][index2] as Outputter;
@@ -1587,14 +1587,14 @@ namespace Ixdenex.app.Service
         private static DanteOutViewData GetDanteOutViewData(Dictionary<string, List<BaseParam>> dspParamDic, int chanNumber)
         {
             Outputter outputter = dspParamDic["Output"][chanNumber] as Outputter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             DanteOutViewData danteOutViewData = new DanteOutViewData
             {
@@ -1616,7 +1616,7 @@ namespace Ixdenex.app.Service
             danteOutViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < danteOutViewData.Mix.Length - 1; j++)
             {
-                danteOutViewData.Mix[j] = mixer.MixMatrix[j, chanNumber];
+                danteOutViewData.Mix[j] = allMixer.MixMatrix[j, chanNumber];
             }
             return danteOutViewData;
         }
@@ -1641,14 +1641,14 @@ namespace Ixdenex.app.Service
         {
             Inputter inputter = dspParamDic["InputSource"][chanNumber + 1] as Inputter;
             Outputter outputter = dspParamDic["Output"][chanNumber + 1] as Outputter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             TelQicViewData d = new TelQicViewData
             {
@@ -1661,11 +1661,11 @@ namespace Ixdenex.app.Service
             };
             for (int i = 0; i < d.InMix.Length - 1; i++)
             {
-                d.InMix[i] = mixer.MixMatrix[chanNumber + 6, i];
+                d.InMix[i] = allMixer.MixMatrix[chanNumber + 6, i];
             }
             for (int j = 0; j < d.OutMix.Length - 1; j++)
             {
-                d.OutMix[j] = mixer.MixMatrix[j, chanNumber + 1];
+                d.OutMix[j] = allMixer.MixMatrix[j, chanNumber + 1];
             }
             return d;
         }
@@ -1677,34 +1677,34 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static MatrixViewData GetMatrixViewData(Dictionary<string, List<BaseParam>> dspParamDic, MatrixParm matrixParm, List<int> vInts)
         {
-            bool flag = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            bool isDante1616 = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             var matrixViewData = new MatrixViewData();
-            Mixer mixer;
-            if (flag)
+            Mixer allMixer;
+            if (isDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             // AlgIndexValue[0] is the first algorithm row. AFC, ANS, AEC and AM follow in that
             // order, at +0, +1, +2 and +3. Example: a first row of 16 puts AM at 19.
-            int num = (int)mixer.AlgIndexValue[0];
-            int num2 = (int)mixer.AlgIndexValue[1];
-            matrixViewData.AfcIndex.Value = (int)mixer.AlgIndexValue[0];
-            matrixViewData.AnsIndex.Value = (int)mixer.AlgIndexValue[0] + 1;
-            matrixViewData.AecIndex.Value = (int)mixer.AlgIndexValue[0] + 2;
-            matrixViewData.AmIndex.Value = (int)mixer.AlgIndexValue[0] + 3;
-            matrixViewData.AlgIndex.Value = (int)mixer2.AlgIndexValue[0];
-            matrixViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixViewData.MixMatrixGain = mixer.InputGain;
+            int num = (int)allMixer.AlgIndexValue[0];
+            int num2 = (int)allMixer.AlgIndexValue[1];
+            matrixViewData.AfcIndex.Value = (int)allMixer.AlgIndexValue[0];
+            matrixViewData.AnsIndex.Value = (int)allMixer.AlgIndexValue[0] + 1;
+            matrixViewData.AecIndex.Value = (int)allMixer.AlgIndexValue[0] + 2;
+            matrixViewData.AmIndex.Value = (int)allMixer.AlgIndexValue[0] + 3;
+            matrixViewData.AlgIndex.Value = (int)afcMixer.AlgIndexValue[0];
+            matrixViewData.InputNum.Value = (int)allMixer.InNum.Value;
+            matrixViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            matrixViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixViewData.MixMatrixGain = allMixer.InputGain;
             matrixViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             matrixViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
             matrixViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
@@ -1778,13 +1778,13 @@ namespace Ixdenex.app.Service
                     }
                     if (num5 < 16)
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = mixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = mixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num5, num3];
+                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num5, num3];
                     }
                     else
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = mixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = mixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num5, num3];
+                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num5, num3];
                     }
                 }
             }
@@ -1798,91 +1798,91 @@ namespace Ixdenex.app.Service
             // On a Dante 1616 module the play sources are matrix rows 32 and 33 and the record
             // outputs are columns 32 and 33. The telephone slot 18 reuses 33. The other layout
             // uses rows 21..23 and columns 16..18.
-            if (flag)
+            if (isDante1616)
             {
                 for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
                 {
-                    matrixViewData.MixerValues[16][num6 % 16] = mixer.MixMatrix[32, num6];
-                    matrixViewData.Gain[16][num6 % 16] = mixer.InputGain[32, num6];
-                    matrixViewData.MixerValues[17][num6 % 16] = mixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[17][num6 % 16] = mixer.InputGain[33, num6];
-                    matrixViewData.MixerValues[18][num6 % 16] = mixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[18][num6 % 16] = mixer.InputGain[33, num6];
+                    matrixViewData.MixerValues[16][num6 % 16] = allMixer.MixMatrix[32, num6];
+                    matrixViewData.Gain[16][num6 % 16] = allMixer.InputGain[32, num6];
+                    matrixViewData.MixerValues[17][num6 % 16] = allMixer.MixMatrix[33, num6];
+                    matrixViewData.Gain[17][num6 % 16] = allMixer.InputGain[33, num6];
+                    matrixViewData.MixerValues[18][num6 % 16] = allMixer.MixMatrix[33, num6];
+                    matrixViewData.Gain[18][num6 % 16] = allMixer.InputGain[33, num6];
                 }
                 for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
                 {
-                    matrixViewData.MixerValues[num7 % 16][16] = mixer.MixMatrix[num7, 32];
-                    matrixViewData.Gain[num7 % 16][16] = mixer.InputGain[num7, 32];
-                    matrixViewData.MixerValues[num7 % 16][17] = mixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][17] = mixer.InputGain[num7, 33];
-                    matrixViewData.MixerValues[num7 % 16][18] = mixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][18] = mixer.InputGain[num7, 33];
+                    matrixViewData.MixerValues[num7 % 16][16] = allMixer.MixMatrix[num7, 32];
+                    matrixViewData.Gain[num7 % 16][16] = allMixer.InputGain[num7, 32];
+                    matrixViewData.MixerValues[num7 % 16][17] = allMixer.MixMatrix[num7, 33];
+                    matrixViewData.Gain[num7 % 16][17] = allMixer.InputGain[num7, 33];
+                    matrixViewData.MixerValues[num7 % 16][18] = allMixer.MixMatrix[num7, 33];
+                    matrixViewData.Gain[num7 % 16][18] = allMixer.InputGain[num7, 33];
                 }
-                matrixViewData.MixerValues[16][16] = mixer.MixMatrix[32, 32];
-                matrixViewData.Gain[16][16] = mixer.InputGain[32, 32];
-                matrixViewData.MixerValues[16][17] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[16][17] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[16][18] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[16][18] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[17][16] = mixer.MixMatrix[33, 32];
-                matrixViewData.Gain[17][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[17][17] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[17][18] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[18][16] = mixer.MixMatrix[33, 32];
-                matrixViewData.Gain[18][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[18][17] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[18][18] = mixer.InputGain[33, 33];
+                matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[32, 32];
+                matrixViewData.Gain[16][16] = allMixer.InputGain[32, 32];
+                matrixViewData.MixerValues[16][17] = allMixer.MixMatrix[32, 33];
+                matrixViewData.Gain[16][17] = allMixer.InputGain[32, 33];
+                matrixViewData.MixerValues[16][18] = allMixer.MixMatrix[32, 33];
+                matrixViewData.Gain[16][18] = allMixer.InputGain[32, 33];
+                matrixViewData.MixerValues[17][16] = allMixer.MixMatrix[33, 32];
+                matrixViewData.Gain[17][16] = allMixer.InputGain[33, 32];
+                matrixViewData.MixerValues[17][17] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][17] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[17][18] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][18] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[18][16] = allMixer.MixMatrix[33, 32];
+                matrixViewData.Gain[18][16] = allMixer.InputGain[33, 32];
+                matrixViewData.MixerValues[18][17] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][17] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[18][18] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][18] = allMixer.InputGain[33, 33];
             }
             else
             {
                 for (int num8 = 16 * curOutIndex; num8 < 16 * (curOutIndex + 1); num8++)
                 {
-                    matrixViewData.MixerValues[16][num8 % 16] = mixer.MixMatrix[21, num8];
-                    matrixViewData.Gain[16][num8 % 16] = mixer.InputGain[21, num8];
-                    matrixViewData.MixerValues[17][num8 % 16] = mixer.MixMatrix[22, num8];
-                    matrixViewData.Gain[17][num8 % 16] = mixer.InputGain[22, num8];
-                    matrixViewData.MixerValues[18][num8 % 16] = mixer.MixMatrix[23, num8];
-                    matrixViewData.Gain[18][num8 % 16] = mixer.InputGain[23, num8];
+                    matrixViewData.MixerValues[16][num8 % 16] = allMixer.MixMatrix[21, num8];
+                    matrixViewData.Gain[16][num8 % 16] = allMixer.InputGain[21, num8];
+                    matrixViewData.MixerValues[17][num8 % 16] = allMixer.MixMatrix[22, num8];
+                    matrixViewData.Gain[17][num8 % 16] = allMixer.InputGain[22, num8];
+                    matrixViewData.MixerValues[18][num8 % 16] = allMixer.MixMatrix[23, num8];
+                    matrixViewData.Gain[18][num8 % 16] = allMixer.InputGain[23, num8];
                 }
                 for (int num9 = 16 * curInIndex; num9 < 16 * (curInIndex + 1); num9++)
                 {
-                    matrixViewData.MixerValues[num9 % 16][16] = mixer.MixMatrix[num9, 16];
-                    matrixViewData.Gain[num9 % 16][16] = mixer.InputGain[num9, 16];
-                    matrixViewData.MixerValues[num9 % 16][17] = mixer.MixMatrix[num9, 17];
-                    matrixViewData.Gain[num9 % 16][17] = mixer.InputGain[num9, 17];
-                    matrixViewData.MixerValues[num9 % 16][18] = mixer.MixMatrix[num9, 18];
-                    matrixViewData.Gain[num9 % 16][18] = mixer.InputGain[num9, 18];
+                    matrixViewData.MixerValues[num9 % 16][16] = allMixer.MixMatrix[num9, 16];
+                    matrixViewData.Gain[num9 % 16][16] = allMixer.InputGain[num9, 16];
+                    matrixViewData.MixerValues[num9 % 16][17] = allMixer.MixMatrix[num9, 17];
+                    matrixViewData.Gain[num9 % 16][17] = allMixer.InputGain[num9, 17];
+                    matrixViewData.MixerValues[num9 % 16][18] = allMixer.MixMatrix[num9, 18];
+                    matrixViewData.Gain[num9 % 16][18] = allMixer.InputGain[num9, 18];
                 }
-                matrixViewData.MixerValues[16][16] = mixer.MixMatrix[21, 16];
-                matrixViewData.Gain[16][16] = mixer.InputGain[21, 16];
-                matrixViewData.MixerValues[17][16] = mixer.MixMatrix[22, 16];
-                matrixViewData.Gain[17][16] = mixer.InputGain[22, 16];
-                matrixViewData.MixerValues[18][16] = mixer.MixMatrix[23, 16];
-                matrixViewData.Gain[18][16] = mixer.InputGain[23, 16];
-                matrixViewData.MixerValues[16][17] = mixer.MixMatrix[21, 17];
-                matrixViewData.Gain[16][17] = mixer.InputGain[21, 17];
-                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[22, 17];
-                matrixViewData.Gain[17][17] = mixer.InputGain[22, 17];
-                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[23, 17];
-                matrixViewData.Gain[18][17] = mixer.InputGain[23, 17];
-                matrixViewData.MixerValues[16][18] = mixer.MixMatrix[21, 18];
-                matrixViewData.Gain[16][18] = mixer.InputGain[21, 18];
-                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[22, 18];
-                matrixViewData.Gain[17][18] = mixer.InputGain[22, 18];
-                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[23, 18];
-                matrixViewData.Gain[18][18] = mixer.InputGain[23, 18];
+                matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[21, 16];
+                matrixViewData.Gain[16][16] = allMixer.InputGain[21, 16];
+                matrixViewData.MixerValues[17][16] = allMixer.MixMatrix[22, 16];
+                matrixViewData.Gain[17][16] = allMixer.InputGain[22, 16];
+                matrixViewData.MixerValues[18][16] = allMixer.MixMatrix[23, 16];
+                matrixViewData.Gain[18][16] = allMixer.InputGain[23, 16];
+                matrixViewData.MixerValues[16][17] = allMixer.MixMatrix[21, 17];
+                matrixViewData.Gain[16][17] = allMixer.InputGain[21, 17];
+                matrixViewData.MixerValues[17][17] = allMixer.MixMatrix[22, 17];
+                matrixViewData.Gain[17][17] = allMixer.InputGain[22, 17];
+                matrixViewData.MixerValues[18][17] = allMixer.MixMatrix[23, 17];
+                matrixViewData.Gain[18][17] = allMixer.InputGain[23, 17];
+                matrixViewData.MixerValues[16][18] = allMixer.MixMatrix[21, 18];
+                matrixViewData.Gain[16][18] = allMixer.InputGain[21, 18];
+                matrixViewData.MixerValues[17][18] = allMixer.MixMatrix[22, 18];
+                matrixViewData.Gain[17][18] = allMixer.InputGain[22, 18];
+                matrixViewData.MixerValues[18][18] = allMixer.MixMatrix[23, 18];
+                matrixViewData.Gain[18][18] = allMixer.InputGain[23, 18];
             }
             // The AFC mixer's input count must not exceed 34, the size of the external strip
             // arrays.
-            for (int num10 = 0; num10 < mixer2.InputNum.Value; num10++)
+            for (int num10 = 0; num10 < afcMixer.InputNum.Value; num10++)
             {
-                matrixViewData.ExtMixer[0][num10] = mixer2.MixMatrix[num10, 0];
-                matrixViewData.ExtMixer[1][num10] = mixer2.MixMatrix[num10, 1];
-                matrixViewData.ExtMixer[2][num10] = mixer2.MixMatrix[num10, 2];
+                matrixViewData.ExtMixer[0][num10] = afcMixer.MixMatrix[num10, 0];
+                matrixViewData.ExtMixer[1][num10] = afcMixer.MixMatrix[num10, 1];
+                matrixViewData.ExtMixer[2][num10] = afcMixer.MixMatrix[num10, 2];
             }
             for (int num11 = 0; num11 < autoMixer.ChanList.Count; num11++)
             {
@@ -1890,12 +1890,12 @@ namespace Ixdenex.app.Service
             }
             // The two algorithm rows of the AFC mixer are rewritten at their own indexes. They
             // must be below 34.
-            matrixViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 0];
-            matrixViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 1];
-            matrixViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 2];
-            matrixViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 0];
-            matrixViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 1];
-            matrixViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 2];
+            matrixViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 0];
+            matrixViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 1];
+            matrixViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 2];
+            matrixViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 0];
+            matrixViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 1];
+            matrixViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 2];
             return matrixViewData;
         }
 
@@ -1911,27 +1911,27 @@ namespace Ixdenex.app.Service
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             MatrixMixerViewData matrixMixerViewData = new MatrixMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            int num = (int)mixer.AlgIndexValue[0];
-            int num2 = (int)mixer.AlgIndexValue[1];
-            matrixMixerViewData.AfcIndex.Value = (int)mixer.AlgIndexValue[0];
-            matrixMixerViewData.AnsIndex.Value = (int)mixer.AlgIndexValue[0] + 1;
-            matrixMixerViewData.AecIndex.Value = (int)mixer.AlgIndexValue[0] + 2;
-            matrixMixerViewData.AmIndex.Value = (int)mixer.AlgIndexValue[0] + 3;
-            matrixMixerViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixMixerViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixMixerViewData.MixMatrixGain = mixer.InputGain;
+            int num = (int)allMixer.AlgIndexValue[0];
+            int num2 = (int)allMixer.AlgIndexValue[1];
+            matrixMixerViewData.AfcIndex.Value = (int)allMixer.AlgIndexValue[0];
+            matrixMixerViewData.AnsIndex.Value = (int)allMixer.AlgIndexValue[0] + 1;
+            matrixMixerViewData.AecIndex.Value = (int)allMixer.AlgIndexValue[0] + 2;
+            matrixMixerViewData.AmIndex.Value = (int)allMixer.AlgIndexValue[0] + 3;
+            matrixMixerViewData.InputNum.Value = (int)allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             matrixMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             matrixMixerViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
             matrixMixerViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
@@ -2019,13 +2019,13 @@ namespace Ixdenex.app.Service
                     }
                     if (num4 < 16)
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[num4, num3];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[num4, num3];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[num4, num3];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[num4, num3];
                     }
                 }
                 // This loop only counts and changes nothing in the view.
@@ -2039,32 +2039,32 @@ namespace Ixdenex.app.Service
             // current input page. Slot 16 holds the USB-to-USB crosspoint.
             for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
             {
-                matrixMixerViewData.UsbInValues[num6 % 16] = mixer.MixMatrix[32, num6];
-                matrixMixerViewData.UsbInGain[num6 % 16] = mixer.InputGain[32, num6];
+                matrixMixerViewData.UsbInValues[num6 % 16] = allMixer.MixMatrix[32, num6];
+                matrixMixerViewData.UsbInGain[num6 % 16] = allMixer.InputGain[32, num6];
             }
             for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
             {
-                matrixMixerViewData.UsbOutValues[num7 % 16] = mixer.MixMatrix[num7, 32];
-                matrixMixerViewData.UsbOutGain[num7 % 16] = mixer.InputGain[num7, 32];
+                matrixMixerViewData.UsbOutValues[num7 % 16] = allMixer.MixMatrix[num7, 32];
+                matrixMixerViewData.UsbOutGain[num7 % 16] = allMixer.InputGain[num7, 32];
             }
-            matrixMixerViewData.UsbInValues[16] = mixer.MixMatrix[32, 32];
-            matrixMixerViewData.UsbInGain[16] = mixer.InputGain[32, 32];
-            for (int num8 = 0; num8 < mixer2.InputNum.Value; num8++)
+            matrixMixerViewData.UsbInValues[16] = allMixer.MixMatrix[32, 32];
+            matrixMixerViewData.UsbInGain[16] = allMixer.InputGain[32, 32];
+            for (int num8 = 0; num8 < afcMixer.InputNum.Value; num8++)
             {
-                matrixMixerViewData.ExtMixer[0][num8] = mixer2.MixMatrix[num8, 0];
-                matrixMixerViewData.ExtMixer[1][num8] = mixer2.MixMatrix[num8, 1];
-                matrixMixerViewData.ExtMixer[2][num8] = mixer2.MixMatrix[num8, 2];
+                matrixMixerViewData.ExtMixer[0][num8] = afcMixer.MixMatrix[num8, 0];
+                matrixMixerViewData.ExtMixer[1][num8] = afcMixer.MixMatrix[num8, 1];
+                matrixMixerViewData.ExtMixer[2][num8] = afcMixer.MixMatrix[num8, 2];
             }
             for (int num9 = 0; num9 < autoMixer.ChanList.Count; num9++)
             {
                 matrixMixerViewData.ExtMixer[3][num9] = autoMixer.ChanList[num9].AutoMix;
             }
-            matrixMixerViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 0];
-            matrixMixerViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 1];
-            matrixMixerViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 2];
-            matrixMixerViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 0];
-            matrixMixerViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 1];
-            matrixMixerViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 2];
+            matrixMixerViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 0];
+            matrixMixerViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 1];
+            matrixMixerViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 2];
+            matrixMixerViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 0];
+            matrixMixerViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 1];
+            matrixMixerViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 2];
             return matrixMixerViewData;
         }
     }
