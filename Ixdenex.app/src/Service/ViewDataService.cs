@@ -113,8 +113,8 @@ namespace Ixdenex.app.Service
             }
             Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            matrixMixerViewData.InputNum.Value = (int)allMixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            matrixMixerViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = allMixer.OutNum.Value;
             matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
             matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             // Slots 0..2 are placeholders that are never bypassed. Only slot 3 follows a real
@@ -158,7 +158,7 @@ namespace Ixdenex.app.Service
                 // instead of running past it. Example: OutNum = 20 gives (20 - 1) / 16 = 1. On
                 // page 1, k runs 16..31 and the shift is 16 - 20 % 16 = 12. The window therefore
                 // maps to outputs 4..19, shown one-based as 5..20.
-                int num = ((curOutIndex >= (int)(allMixer.OutNum.Value - 1) / 16) ? (k - (16 - (int)allMixer.OutNum.Value % 16)) : k);
+                int num = ((curOutIndex >= (allMixer.OutNum.Value - 1) / 16) ? (k - (16 - allMixer.OutNum.Value % 16)) : k);
                 matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][num] as Outputter).Alias;
                 // Visible indexes are one-based for display.
                 matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(num + 1);
@@ -167,7 +167,7 @@ namespace Ixdenex.app.Service
                 for (int l = 16 * curInIndex; l < 16 * (curInIndex + 1); l++)
                 {
                     // Inputs use the same last-page slide as the outputs above, based on InNum.
-                    int num2 = ((curInIndex >= (int)(allMixer.InNum.Value - 1) / 16) ? (l - (16 - (int)allMixer.InNum.Value % 16)) : l);
+                    int num2 = ((curInIndex >= (allMixer.InNum.Value - 1) / 16) ? (l - (16 - allMixer.InNum.Value % 16)) : l);
                     matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(num2 + 1);
                     if (num2 < 16)
                     {
@@ -900,18 +900,17 @@ namespace Ixdenex.app.Service
             {
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            InAfcMixerViewData inAfcMixerViewData2 = inAfcMixerViewData;
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                inAfcMixerViewData2.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                inAfcMixerViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            inAfcMixerViewData2.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAfcMixerViewData2.MixerValues[j] = afcMixer.MixMatrix[j, 0];
+                inAfcMixerViewData.MixerValues[j] = afcMixer.MixMatrix[j, 0];
             }
             // A mixer with at least 34 inputs or outputs carries Dante channels at 16..31.
             // Otherwise the Dante arrays stay null.
@@ -919,73 +918,73 @@ namespace Ixdenex.app.Service
             {
                 for (int k = 16; k < 32; k++)
                 {
-                    inAfcMixerViewData2.DanteMixerValues[k - 16] = afcMixer.MixMatrix[k, 0];
+                    inAfcMixerViewData.DanteMixerValues[k - 16] = afcMixer.MixMatrix[k, 0];
                 }
             }
             if (allMixer.OutputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAfcMixerViewData2.DanteOutMixerValues[l - 16] = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, l];
+                    inAfcMixerViewData.DanteOutMixerValues[l - 16] = allMixer.MixMatrix[afc.InMixerIndex.Value, l];
                 }
             }
             for (int m = 0; m < 16; m++)
             {
-                inAfcMixerViewData2.LocalOutMixerValues[m] = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, m];
+                inAfcMixerViewData.LocalOutMixerValues[m] = allMixer.MixMatrix[afc.InMixerIndex.Value, m];
             }
             Console.WriteLine($"inafc.InMixerIndex.Value=={afc.InMixerIndex.Value}");
             // Row 17 of the AFC mixer is read as the SPL send for this column. The ANS and AEC
             // pages read the same row in their own columns.
-            inAfcMixerViewData2.SplMixerValues = afcMixer.MixMatrix[17, 0];
-            inAfcMixerViewData2.DuckerMixerValues = afcMixer.MixMatrix[16, 0];
+            inAfcMixerViewData.SplMixerValues = afcMixer.MixMatrix[17, 0];
+            inAfcMixerViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
             Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            inAfcMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             // Router entries 48 and 65 are the ones the ducker and ANC pages also use. All of
             // these pages therefore share the same two router values.
-            inAfcMixerViewData2.InDuckerrouter = router.RouterOuterArray[48];
-            inAfcMixerViewData2.InAnCrouter = router.RouterOuterArray[65];
+            inAfcMixerViewData.InDuckerrouter = router.RouterOuterArray[48];
+            inAfcMixerViewData.InAnCrouter = router.RouterOuterArray[65];
             // INDuckerMixer column 0 is the ducker send and column 1 is the ANC send. The ducker
             // and ANC pages read the same two columns.
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAfcMixerViewData2.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
-                inAfcMixerViewData2.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
-                inAfcMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
+                inAfcMixerViewData.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAfcMixerViewData.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
+                inAfcMixerViewData.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
             {
                 for (int num = 0; num < 16; num++)
                 {
-                    inAfcMixerViewData2.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAfcMixerViewData.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
                 }
             }
             // The USB record output is matrix output 32 on a layout with Dante outputs, and output
             // 16 otherwise.
             if (allMixer.OutputNum.Value >= 34)
             {
-                inAfcMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, 32];
+                inAfcMixerViewData.UsbMixerValue = allMixer.MixMatrix[afc.InMixerIndex.Value, 32];
             }
             else
             {
-                inAfcMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)afc.InMixerIndex.Value, 16];
+                inAfcMixerViewData.UsbMixerValue = allMixer.MixMatrix[afc.InMixerIndex.Value, 16];
             }
-            inAfcMixerViewData2.ByPass = autoMixer.ByPass;
-            inAfcMixerViewData2.EQFilter.Clear();
-            inAfcMixerViewData2.Threshold = afc.Threshold;
-            inAfcMixerViewData2.Limiter = afc.Limiter;
-            inAfcMixerViewData2.AfcType = afc.AFCType;
+            inAfcMixerViewData.ByPass = autoMixer.ByPass;
+            inAfcMixerViewData.EQFilter.Clear();
+            inAfcMixerViewData.Threshold = afc.Threshold;
+            inAfcMixerViewData.Limiter = afc.Limiter;
+            inAfcMixerViewData.AfcType = afc.AFCType;
             // Only the first EQNum filters are shown. EQNum must not exceed the number of filters
             // in the AFC parameter list.
             for (int num2 = 0; num2 < afc.EQNum.Value; num2++)
             {
-                inAfcMixerViewData2.EQFilter.Add(afc.EQFilter[num2]);
+                inAfcMixerViewData.EQFilter.Add(afc.EQFilter[num2]);
             }
-            return inAfcMixerViewData2;
+            return inAfcMixerViewData;
         }
 
         /// <summary>
@@ -1012,66 +1011,65 @@ namespace Ixdenex.app.Service
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount],
                 AnsLevel = aNS.ANSLevel
             };
-            InAnsMixerViewData inAnsMixerViewData2 = inAnsMixerViewData;
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                inAnsMixerViewData2.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                inAnsMixerViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            inAnsMixerViewData2.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAnsMixerViewData2.MixerValues[j] = afcMixer.MixMatrix[j, 1];
+                inAnsMixerViewData.MixerValues[j] = afcMixer.MixMatrix[j, 1];
             }
-            inAnsMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int k = 0; k < 16; k++)
             {
-                inAnsMixerViewData2.LocalOutMixerValues[k] = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, k];
+                inAnsMixerViewData.LocalOutMixerValues[k] = allMixer.MixMatrix[aNS.InMixerIndex.Value, k];
             }
             if (afcMixer.InputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAnsMixerViewData2.DanteMixerValues[l - 16] = afcMixer.MixMatrix[l, 1];
+                    inAnsMixerViewData.DanteMixerValues[l - 16] = afcMixer.MixMatrix[l, 1];
                 }
             }
             if (allMixer.OutputNum.Value >= 34)
             {
                 for (int m = 16; m < 32; m++)
                 {
-                    inAnsMixerViewData2.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, m];
+                    inAnsMixerViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aNS.InMixerIndex.Value, m];
                 }
-                inAnsMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, 32];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[aNS.InMixerIndex.Value, 32];
             }
             else
             {
-                inAnsMixerViewData2.UsbMixerValue = allMixer.MixMatrix[(int)aNS.InMixerIndex.Value, 16];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[aNS.InMixerIndex.Value, 16];
             }
-            inAnsMixerViewData2.SplMixerValues = afcMixer.MixMatrix[17, 1];
-            inAnsMixerViewData2.DuckerMixerValues = afcMixer.MixMatrix[16, 1];
+            inAnsMixerViewData.SplMixerValues = afcMixer.MixMatrix[17, 1];
+            inAnsMixerViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 1];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
             Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            inAnsMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAnsMixerViewData2.InDuckerrouter = router.RouterOuterArray[48];
-            inAnsMixerViewData2.InAnCrouter = router.RouterOuterArray[65];
+            inAnsMixerViewData.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAnsMixerViewData.InDuckerrouter = router.RouterOuterArray[48];
+            inAnsMixerViewData.InAnCrouter = router.RouterOuterArray[65];
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAnsMixerViewData2.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
-                inAnsMixerViewData2.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
-                inAnsMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
+                inAnsMixerViewData.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAnsMixerViewData.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
+                inAnsMixerViewData.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
             {
                 for (int num = 0; num < 16; num++)
                 {
-                    inAnsMixerViewData2.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAnsMixerViewData.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
                 }
             }
-            inAnsMixerViewData2.ByPass = autoMixer.ByPass;
-            return inAnsMixerViewData2;
+            inAnsMixerViewData.ByPass = autoMixer.ByPass;
+            return inAnsMixerViewData;
         }
 
         /// <summary>
@@ -1124,19 +1122,19 @@ namespace Ixdenex.app.Service
             }
             for (int l = 0; l < 16; l++)
             {
-                obj.LocalOutMixerValues[l] = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, l];
+                obj.LocalOutMixerValues[l] = allMixer.MixMatrix[aEC.InMixerIndex.Value, l];
             }
             if (allMixer.OutputNum.Value >= 34)
             {
-                obj.UsbMixerValue = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, 32];
+                obj.UsbMixerValue = allMixer.MixMatrix[aEC.InMixerIndex.Value, 32];
                 for (int m = 16; m < 32; m++)
                 {
-                    obj.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, m];
+                    obj.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aEC.InMixerIndex.Value, m];
                 }
             }
             else
             {
-                obj.UsbMixerValue = allMixer.MixMatrix[(int)aEC.InMixerIndex.Value, 16];
+                obj.UsbMixerValue = allMixer.MixMatrix[aEC.InMixerIndex.Value, 16];
             }
             // LocalMixerValues has 3 extra slots. Slot 16 is AFC-mixer row 16 in column 2. The
             // last two slots are rows MaxChannelCount and MaxChannelCount + 1 in column 3.
@@ -1225,7 +1223,7 @@ namespace Ixdenex.app.Service
             array3[16] = allMixer.MixMatrix[20, 16];
             array3[17] = allMixer.MixMatrix[20, 18];
 
-            var anc = new AncViewData
+            var ancViewData = new AncViewData
             {
                 AncParam = aNC,
                 RouterValue = router.RouterOuterArray[65],
@@ -1238,7 +1236,6 @@ namespace Ixdenex.app.Service
                 AutoMixerSplRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            AncViewData ancViewData = anc;
             for (int k = 0; k < BasicConfig.MaxChannelCount; k++)
             {
                 ancViewData.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
@@ -1279,7 +1276,7 @@ namespace Ixdenex.app.Service
             array3[16] = allMixer.MixMatrix[19, 16];
             array3[17] = allMixer.MixMatrix[19, 18];
 
-            var d = new DuckerViewData
+            var duckerViewData = new DuckerViewData
             {
                 DuckerParam = ducker,
                 RouterValue = router.RouterOuterArray[48],
@@ -1291,12 +1288,11 @@ namespace Ixdenex.app.Service
                 AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            DuckerViewData ducker2 = d;
             for (int k = 0; k < BasicConfig.MaxChannelCount; k++)
             {
-                ducker2.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
+                duckerViewData.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
             }
-            return ducker2;
+            return duckerViewData;
         }
 
         /// <summary>
@@ -1322,22 +1318,22 @@ namespace Ixdenex.app.Service
                 NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
                 for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 {
-                    array[i] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
+                    array[i] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, i];
                 }
                 // With Dante outputs, slot 16 is USB output 32 and slot 17 is output 19 of the
                 // auto-mixer return row. Without Dante outputs, both slots read fixed row 19 at
                 // outputs 16 and 18 instead of the InMixerIndex row.
                 if (allMixer.OutputNum.Value >= 34)
                 {
-                    array[16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 32];
-                    array[17] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, 19];
+                    array[16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 32];
+                    array[17] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 19];
                 }
                 else
                 {
                     array[16] = allMixer.MixMatrix[19, 16];
                     array[17] = allMixer.MixMatrix[19, 18];
                 }
-                var newViewData = new AutoMixerViewData
+                var autoMixerViewData = new AutoMixerViewData
                 {
                     AutoMixerParam = autoMixer,
                     AfcValue = afcMixer.MixMatrix[16, 0],
@@ -1346,12 +1342,11 @@ namespace Ixdenex.app.Service
                     OutputMixerValues = array,
                     DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount]
                 };
-                AutoMixerViewData autoMixerViewData = newViewData;
                 if (allMixer.OutputNum.Value >= 34)
                 {
                     for (int j = 16; j < 32; j++)
                     {
-                        autoMixerViewData.DanteOutMixerValues[j - 16] = allMixer.MixMatrix[(int)autoMixer.InMixerIndex.Value, j];
+                        autoMixerViewData.DanteOutMixerValues[j - 16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, j];
                     }
                 }
                 autoMixerViewData.InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount];
@@ -1694,15 +1689,15 @@ namespace Ixdenex.app.Service
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             // AlgIndexValue[0] is the first algorithm row. AFC, ANS, AEC and AM follow in that
             // order, at +0, +1, +2 and +3. Example: a first row of 16 puts AM at 19.
-            int num = (int)allMixer.AlgIndexValue[0];
-            int num2 = (int)allMixer.AlgIndexValue[1];
-            matrixViewData.AfcIndex.Value = (int)allMixer.AlgIndexValue[0];
-            matrixViewData.AnsIndex.Value = (int)allMixer.AlgIndexValue[0] + 1;
-            matrixViewData.AecIndex.Value = (int)allMixer.AlgIndexValue[0] + 2;
-            matrixViewData.AmIndex.Value = (int)allMixer.AlgIndexValue[0] + 3;
-            matrixViewData.AlgIndex.Value = (int)afcMixer.AlgIndexValue[0];
-            matrixViewData.InputNum.Value = (int)allMixer.InNum.Value;
-            matrixViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            int num = allMixer.AlgIndexValue[0];
+            int num2 = allMixer.AlgIndexValue[1];
+            matrixViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
+            matrixViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
+            matrixViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
+            matrixViewData.AmIndex.Value = allMixer.AlgIndexValue[0] + 3;
+            matrixViewData.AlgIndex.Value = afcMixer.AlgIndexValue[0];
+            matrixViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixViewData.OutputNum.Value = allMixer.OutNum.Value;
             matrixViewData.MixMatrixValues = allMixer.MixMatrix;
             matrixViewData.MixMatrixGain = allMixer.InputGain;
             matrixViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
@@ -1761,30 +1756,28 @@ namespace Ixdenex.app.Service
             }
             for (int n = 16 * curOutIndex; n < 16 * (curOutIndex + 1); n++)
             {
-                int num3 = n;
-                matrixViewData.OutputChanName[n % 16] = (dspParamDic["Output"][num3] as Outputter).Alias;
-                matrixViewData.VisiOutIndexs[n % 16] = new NotifyValue<int>(num3 + 1);
+                matrixViewData.OutputChanName[n % 16] = (dspParamDic["Output"][n] as Outputter).Alias;
+                matrixViewData.VisiOutIndexs[n % 16] = new NotifyValue<int>(n + 1);
                 for (int num4 = 16 * curInIndex; num4 < 16 * (curInIndex + 1); num4++)
                 {
-                    int num5 = num4;
-                    matrixViewData.VisiInIndexs[num4 % 16] = new NotifyValue<int>(num5 + 1);
-                    if (num5 < 16)
+                    matrixViewData.VisiInIndexs[num4 % 16] = new NotifyValue<int>(num4 + 1);
+                    if (num4 < 16)
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num5] as Inputter).Alias;
+                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
                     }
                     else
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num5] as Inputter).Alias;
+                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
                     }
-                    if (num5 < 16)
+                    if (num4 < 16)
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num4, n];
+                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num4, n];
                     }
                     else
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num4, n];
+                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num4, n];
                     }
                 }
             }
@@ -1890,12 +1883,12 @@ namespace Ixdenex.app.Service
             }
             // The two algorithm rows of the AFC mixer are rewritten at their own indexes. They
             // must be below 34.
-            matrixViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 0];
-            matrixViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 1];
-            matrixViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 2];
-            matrixViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 0];
-            matrixViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 1];
-            matrixViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 2];
+            matrixViewData.ExtMixer[0][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 0];
+            matrixViewData.ExtMixer[1][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 1];
+            matrixViewData.ExtMixer[2][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 2];
+            matrixViewData.ExtMixer[0][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 0];
+            matrixViewData.ExtMixer[1][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 1];
+            matrixViewData.ExtMixer[2][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 2];
             return matrixViewData;
         }
 
@@ -1922,14 +1915,14 @@ namespace Ixdenex.app.Service
             }
             Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            int num = (int)allMixer.AlgIndexValue[0];
-            int num2 = (int)allMixer.AlgIndexValue[1];
-            matrixMixerViewData.AfcIndex.Value = (int)allMixer.AlgIndexValue[0];
-            matrixMixerViewData.AnsIndex.Value = (int)allMixer.AlgIndexValue[0] + 1;
-            matrixMixerViewData.AecIndex.Value = (int)allMixer.AlgIndexValue[0] + 2;
-            matrixMixerViewData.AmIndex.Value = (int)allMixer.AlgIndexValue[0] + 3;
-            matrixMixerViewData.InputNum.Value = (int)allMixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)allMixer.OutNum.Value;
+            int num = allMixer.AlgIndexValue[0];
+            int num2 = allMixer.AlgIndexValue[1];
+            matrixMixerViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
+            matrixMixerViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
+            matrixMixerViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
+            matrixMixerViewData.AmIndex.Value = allMixer.AlgIndexValue[0] + 3;
+            matrixMixerViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = allMixer.OutNum.Value;
             matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
             matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             matrixMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
@@ -1979,22 +1972,20 @@ namespace Ixdenex.app.Service
             }
             for (int m = 16 * curOutIndex; m < 16 * (curOutIndex + 1); m++)
             {
-                int num3 = m;
-                matrixMixerViewData.OutputChanName[m % 16] = (dspParamDic["Output"][num3] as Outputter).Alias;
-                matrixMixerViewData.VisiOutIndexs[m % 16] = new NotifyValue<int>(num3 + 1);
+                matrixMixerViewData.OutputChanName[m % 16] = (dspParamDic["Output"][m] as Outputter).Alias;
+                matrixMixerViewData.VisiOutIndexs[m % 16] = new NotifyValue<int>(m + 1);
                 matrixMixerViewData.MixerValues[m % 16] = new NotifyValue<bool>[21];
                 matrixMixerViewData.Gain[m % 16] = new NotifyValue<short>[21];
                 for (int n = 16 * curInIndex; n < 16 * (curInIndex + 1); n++)
                 {
-                    int num4 = n;
-                    matrixMixerViewData.VisiInIndexs[n % 16] = new NotifyValue<int>(num4 + 1);
-                    if (num4 < 16)
+                    matrixMixerViewData.VisiInIndexs[n % 16] = new NotifyValue<int>(n + 1);
+                    if (n < 16)
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][n] as Inputter).Alias;
                     }
-                    else if (num4 >= num && num4 < num2)
+                    else if (n >= num && n < num2)
                     {
-                        switch (num4)
+                        switch (n)
                         {
                             case 16:
                                 matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AFC");
@@ -2015,17 +2006,17 @@ namespace Ixdenex.app.Service
                     }
                     else
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][n] as Inputter).Alias;
                     }
-                    if (num4 < 16)
+                    if (n < 16)
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[n, m];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[n, m];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[n, m];
+                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[n, m];
                     }
                 }
                 // This loop only counts and changes nothing in the view.
@@ -2059,12 +2050,12 @@ namespace Ixdenex.app.Service
             {
                 matrixMixerViewData.ExtMixer[3][num9] = autoMixer.ChanList[num9].AutoMix;
             }
-            matrixMixerViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 0];
-            matrixMixerViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 1];
-            matrixMixerViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[0], 2];
-            matrixMixerViewData.ExtMixer[0][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 0];
-            matrixMixerViewData.ExtMixer[1][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 1];
-            matrixMixerViewData.ExtMixer[2][(int)afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[(int)afcMixer.AlgIndexValue[1], 2];
+            matrixMixerViewData.ExtMixer[0][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 0];
+            matrixMixerViewData.ExtMixer[1][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 1];
+            matrixMixerViewData.ExtMixer[2][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 2];
+            matrixMixerViewData.ExtMixer[0][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 0];
+            matrixMixerViewData.ExtMixer[1][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 1];
+            matrixMixerViewData.ExtMixer[2][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 2];
             return matrixMixerViewData;
         }
     }
