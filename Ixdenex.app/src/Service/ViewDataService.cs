@@ -158,24 +158,24 @@ namespace Ixdenex.app.Service
                 // instead of running past it. Example: OutNum = 20 gives (20 - 1) / 16 = 1. On
                 // page 1, k runs 16..31 and the shift is 16 - 20 % 16 = 12. The window therefore
                 // maps to outputs 4..19, shown one-based as 5..20.
-                int num = ((curOutIndex >= (allMixer.OutNum.Value - 1) / 16) ? (k - (16 - allMixer.OutNum.Value % 16)) : k);
-                matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][num] as Outputter).Alias;
+                int outIndex = ((curOutIndex >= (allMixer.OutNum.Value - 1) / 16) ? (k - (16 - allMixer.OutNum.Value % 16)) : k);
+                matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
                 // Visible indexes are one-based for display.
-                matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(num + 1);
+                matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(outIndex + 1);
                 matrixMixerViewData.MixerValues[k % 16] = new NotifyValue<bool>[21];
                 matrixMixerViewData.Gain[k % 16] = new NotifyValue<short>[21];
                 for (int l = 16 * curInIndex; l < 16 * (curInIndex + 1); l++)
                 {
                     // Inputs use the same last-page slide as the outputs above, based on InNum.
-                    int num2 = ((curInIndex >= (allMixer.InNum.Value - 1) / 16) ? (l - (16 - allMixer.InNum.Value % 16)) : l);
-                    matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(num2 + 1);
-                    if (num2 < 16)
+                    int inIndex = ((curInIndex >= (allMixer.InNum.Value - 1) / 16) ? (l - (16 - allMixer.InNum.Value % 16)) : l);
+                    matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.InputChanName[l % 16] = (dspParamDic["InputSource"][num2] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[l % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    else if (num2 >= 16 && num2 < 21)
+                    else if (inIndex >= 16 && inIndex < 21)
                     {
-                        switch (num2)
+                        switch (inIndex)
                         {
                             case 16:
                                 matrixMixerViewData.InputChanName[l % 16] = new NotifyValue<string>("AFC");
@@ -199,25 +199,25 @@ namespace Ixdenex.app.Service
                         // Rows above the five algorithm rows map back to the input list with an
                         // offset of 5. Example: matrix row 21 is InputSource[16]. A non-Inputter
                         // entry leaves the name unset instead of throwing.
-                        Inputter inputter = dspParamDic["InputSource"][num2 - 5] as Inputter;
+                        Inputter inputter = dspParamDic["InputSource"][inIndex - 5] as Inputter;
                         if (inputter != null)
                         {
                             matrixMixerViewData.InputChanName[l % 16] = inputter.Alias;
                         }
                     }
-                    if (num2 < 16)
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
                 // Columns 16..20 of each row hold the algorithm returns for the current page
-                // index. They are read at column curOutIndex, not at output num.
+                // index. They are read at column curOutIndex, not at output outIndex.
                 for (int m = 16; m < 21; m++)
                 {
                     matrixMixerViewData.MixerValues[k % 16][m] = allMixer.MixMatrix[m, curOutIndex];
@@ -226,15 +226,15 @@ namespace Ixdenex.app.Service
             }
             // Columns 0..2 of the AFC mixer feed the three external strips. Each strip has up to
             // 34 input slots.
-            for (int n = 0; n < afcMixer.InputNum.Value; n++)
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixMixerViewData.ExtMixer[0][n] = afcMixer.MixMatrix[n, 0];
-                matrixMixerViewData.ExtMixer[1][n] = afcMixer.MixMatrix[n, 1];
-                matrixMixerViewData.ExtMixer[2][n] = afcMixer.MixMatrix[n, 2];
+                matrixMixerViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixMixerViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixMixerViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num3 = 0; num3 < autoMixer.ChanList.Count; num3++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixMixerViewData.ExtMixer[3][num3] = autoMixer.ChanList[num3].AutoMix;
+                matrixMixerViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
             // Rows 16 and 17 of the AFC mixer are copied explicitly into slots 16 and 17. This
             // also covers the case where InputNum is 16 or less and the loop above stops short of
@@ -414,10 +414,10 @@ namespace Ixdenex.app.Service
             // The strip's EQ bypass follows whichever equaliser the graphic-EQ screen is currently
             // bound to. When that screen is set to inputs, the graphic EQ's bypass is shown.
             // Otherwise the parametric EQ's bypass is shown.
-            bool flag = false;
+            bool geqShowsInputs = false;
             if (ViewCollection.BaseMainViewDic.ContainsKey("GeqViewData"))
             {
-                flag = ViewCollection.BaseMainViewDic["GeqViewData"].InOrOut == EViewType.Input;
+                geqShowsInputs = ViewCollection.BaseMainViewDic["GeqViewData"].InOrOut == EViewType.Input;
             }
             InputViewData inputViewData = new InputViewData
             {
@@ -431,7 +431,7 @@ namespace Ixdenex.app.Service
                 Mute = inputter.Mute,
                 ShowTip = inputter.ShowTip,
                 ExpanderBypass = expander.Bypass,
-                EqualizerBypass = (flag ? equalizer_G.ByPassAll : equalizer_P.ByPassAll),
+                EqualizerBypass = (geqShowsInputs ? equalizer_G.ByPassAll : equalizer_P.ByPassAll),
                 AgcBypass = aGC.Bypass,
                 CommpressBypass = compress.Bypass,
                 Phant = inputter.Phant
@@ -471,10 +471,10 @@ namespace Ixdenex.app.Service
             // The EQ bypass flag is chosen the other way round from the input strip. When the EQ
             // screen shows outputs, the parametric EQ's bypass is used. Otherwise the graphic EQ's
             // bypass is used.
-            bool flag = false;
+            bool eqShowsOutputs = false;
             if (ViewCollection.BaseMainViewDic.ContainsKey("EqViewData"))
             {
-                flag = ViewCollection.BaseMainViewDic["EqViewData"].InOrOut == EViewType.Output;
+                eqShowsOutputs = ViewCollection.BaseMainViewDic["EqViewData"].InOrOut == EViewType.Output;
             }
             OutputViewData outputViewData = new OutputViewData
             {
@@ -488,7 +488,7 @@ namespace Ixdenex.app.Service
                 Mute = outputter.Mute,
                 ShowTip = outputter.ShowTip,
                 Delay_bypass = delay.ByPass,
-                Equalizer_bypass = (flag ? equalizer_P.ByPassAll : equalizer_G.ByPassAll),
+                Equalizer_bypass = (eqShowsOutputs ? equalizer_P.ByPassAll : equalizer_G.ByPassAll),
                 Xover_bypass = xOVER.ByPass,
                 Invert_disable = outputter.Invert,
                 Limit_bypass = limiter.Bypass
@@ -752,20 +752,20 @@ namespace Ixdenex.app.Service
             allMixerViewData.MixerValues[17] = new NotifyValue<bool>[26];
             allMixerViewData.Gain[17] = new NotifyValue<short>[26];
             int index2 = 18;
-            for (int num = 0; num < dspParamDic["Output"].Count; num++)
+            for (int n = 0; n < dspParamDic["Output"].Count; n++)
             {
-                Outputter outputter2 = dspParamDic["Output"][num] as Outputter;
-                if (outputter2.Type.Value == 2)
+                Outputter outputter = dspParamDic["Output"][n] as Outputter;
+                if (outputter.Type.Value == 2)
                 {
                     break;
                 }
             }
-            for (int num2 = 0; num2 < 20; num2++)
+            for (int l = 0; l < 20; l++)
             {
-                allMixerViewData.MixerValues[16][num2] = allMixer.MixMatrix[num2, index];
-                allMixerViewData.Gain[16][num2] = allMixer.InputGain[num2, index];
-                allMixerViewData.MixerValues[17][num2] = allMixer.MixMatrix[num2, index2];
-                allMixerViewData.Gain[17][num2] = allMixer.InputGain[num2, index2];
+                allMixerViewData.MixerValues[16][l] = allMixer.MixMatrix[l, index];
+                allMixerViewData.Gain[16][l] = allMixer.InputGain[l, index];
+                allMixerViewData.MixerValues[17][l] = allMixer.MixMatrix[l, index2];
+                allMixerViewData.Gain[17][l] = allMixer.InputGain[l, index2];
             }
             allMixerViewData.MixerValues[16][21] = allMixer.MixMatrix[23, index];
             allMixerViewData.Gain[16][21] = allMixer.InputGain[23, index];
@@ -775,32 +775,32 @@ namespace Ixdenex.app.Service
             allMixerViewData.Gain[17][20] = allMixer.InputGain[21, index2];
             allMixerViewData.MixerValues[16][20] = allMixer.MixMatrix[21, index];
             allMixerViewData.Gain[16][20] = allMixer.InputGain[21, index];
-            for (int num3 = 22; num3 < 26; num3++)
+            for (int m = 22; m < 26; m++)
             {
-                allMixerViewData.MixerValues[16][num3] = allMixer.MixMatrix[num3 + 3, index];
-                allMixerViewData.Gain[16][num3] = allMixer.InputGain[num3 + 3, index];
-                allMixerViewData.MixerValues[17][num3] = allMixer.MixMatrix[num3 + 3, index2];
-                allMixerViewData.Gain[17][num3] = allMixer.InputGain[num3 + 3, index2];
+                allMixerViewData.MixerValues[16][m] = allMixer.MixMatrix[m + 3, index];
+                allMixerViewData.Gain[16][m] = allMixer.InputGain[m + 3, index];
+                allMixerViewData.MixerValues[17][m] = allMixer.MixMatrix[m + 3, index2];
+                allMixerViewData.Gain[17][m] = allMixer.InputGain[m + 3, index2];
             }
-            // View rows 18..21 are outputs 20..23 (num4 + 2).
-            for (int num4 = 18; num4 < 22; num4++)
+            // View rows 18..21 are outputs 20..23 (k + 2).
+            for (int k = 18; k < 22; k++)
             {
-                allMixerViewData.MixerValues[num4] = new NotifyValue<bool>[26];
-                allMixerViewData.Gain[num4] = new NotifyValue<short>[26];
-                for (int num5 = 0; num5 < 20; num5++)
+                allMixerViewData.MixerValues[k] = new NotifyValue<bool>[26];
+                allMixerViewData.Gain[k] = new NotifyValue<short>[26];
+                for (int l = 0; l < 20; l++)
                 {
-                    allMixerViewData.MixerValues[num4][num5] = allMixer.MixMatrix[num5, num4 + 2];
-                    allMixerViewData.Gain[num4][num5] = allMixer.InputGain[num5, num4 + 2];
+                    allMixerViewData.MixerValues[k][l] = allMixer.MixMatrix[l, k + 2];
+                    allMixerViewData.Gain[k][l] = allMixer.InputGain[l, k + 2];
                 }
-                for (int num6 = 22; num6 < 26; num6++)
+                for (int m = 22; m < 26; m++)
                 {
-                    allMixerViewData.MixerValues[num4][num6] = allMixer.MixMatrix[num6 + 3, num4 + 2];
-                    allMixerViewData.Gain[num4][num6] = allMixer.InputGain[num6 + 3, num4 + 2];
+                    allMixerViewData.MixerValues[k][m] = allMixer.MixMatrix[m + 3, k + 2];
+                    allMixerViewData.Gain[k][m] = allMixer.InputGain[m + 3, k + 2];
                 }
-                allMixerViewData.MixerValues[num4][21] = allMixer.MixMatrix[23, num4 + 2];
-                allMixerViewData.Gain[num4][21] = allMixer.InputGain[23, num4 + 2];
-                allMixerViewData.MixerValues[num4][20] = allMixer.MixMatrix[21, num4 + 2];
-                allMixerViewData.Gain[num4][20] = allMixer.InputGain[21, num4 + 2];
+                allMixerViewData.MixerValues[k][21] = allMixer.MixMatrix[23, k + 2];
+                allMixerViewData.Gain[k][21] = allMixer.InputGain[23, k + 2];
+                allMixerViewData.MixerValues[k][20] = allMixer.MixMatrix[21, k + 2];
+                allMixerViewData.Gain[k][20] = allMixer.InputGain[21, k + 2];
             }
             allMixerViewData.ExtMixer[0][16] = afcMixer.MixMatrix[16, 0];
             allMixerViewData.ExtMixer[1][16] = afcMixer.MixMatrix[16, 1];
@@ -958,9 +958,9 @@ namespace Ixdenex.app.Service
             }
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num = 0; num < 16; num++)
+                for (int i = 0; i < 16; i++)
                 {
-                    inAfcMixerViewData.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAfcMixerViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
             // The USB record output is matrix output 32 on a layout with Dante outputs, and output
@@ -980,9 +980,9 @@ namespace Ixdenex.app.Service
             inAfcMixerViewData.AfcType = afc.AFCType;
             // Only the first EQNum filters are shown. EQNum must not exceed the number of filters
             // in the AFC parameter list.
-            for (int num2 = 0; num2 < afc.EQNum.Value; num2++)
+            for (int i = 0; i < afc.EQNum.Value; i++)
             {
-                inAfcMixerViewData.EQFilter.Add(afc.EQFilter[num2]);
+                inAfcMixerViewData.EQFilter.Add(afc.EQFilter[i]);
             }
             return inAfcMixerViewData;
         }
@@ -1063,9 +1063,9 @@ namespace Ixdenex.app.Service
             }
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num = 0; num < 16; num++)
+                for (int i = 0; i < 16; i++)
                 {
-                    inAnsMixerViewData.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAnsMixerViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
             inAnsMixerViewData.ByPass = autoMixer.ByPass;
@@ -1159,27 +1159,27 @@ namespace Ixdenex.app.Service
             obj.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
             obj.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             obj.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            for (int num = 0; num < BasicConfig.MaxChannelCount; num++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.RemoteMixerValues[num] = afcMixer.MixMatrix[num, 3];
-                obj.InAutoMixerValues[num] = autoMixer.ChanList[num].AutoMix;
+                obj.RemoteMixerValues[i] = afcMixer.MixMatrix[i, 3];
+                obj.InAutoMixerValues[i] = autoMixer.ChanList[i].AutoMix;
             }
             // The extra remote slot reads row MaxChannelCount + 2 of column 3. With 16 channels
             // that is row 18.
             obj.RemoteMixerValues[BasicConfig.MaxChannelCount] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
-            for (int num2 = 0; num2 < BasicConfig.MaxChannelCount; num2++)
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.ExtMixerValues[2][num2] = duckerMixer.MixMatrix[num2, 1];
-                obj.ExtMixerValues[1][num2] = duckerMixer.MixMatrix[num2, 0];
-                obj.ExtMixerValues[0][num2] = autoMixer.ChanList[num2].AutoMix;
+                obj.ExtMixerValues[2][i] = duckerMixer.MixMatrix[i, 1];
+                obj.ExtMixerValues[1][i] = duckerMixer.MixMatrix[i, 0];
+                obj.ExtMixerValues[0][i] = autoMixer.ChanList[i].AutoMix;
             }
             obj.DuckerMixerValues = afcMixer.MixMatrix[16, 2];
             obj.SplMixerValues = afcMixer.MixMatrix[17, 2];
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num3 = 0; num3 < 16; num3++)
+                for (int i = 0; i < 16; i++)
                 {
-                    obj.DanteInAutoMixerValues[num3] = autoMixer.ChanList[num3 + 16].AutoMix;
+                    obj.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
             return obj;
@@ -1207,21 +1207,21 @@ namespace Ixdenex.app.Service
             }
             // Sized by the module's input count rather than MaxChannelCount. The ducker mixer must
             // have at least that many rows.
-            NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.ModuleInfo.InChnnNum];
-            NotifyValue<short>[] array2 = new NotifyValue<short>[BasicConfig.ModuleInfo.InChnnNum];
+            NotifyValue<bool>[] mixerValues = new NotifyValue<bool>[BasicConfig.ModuleInfo.InChnnNum];
+            NotifyValue<short>[] mixerGains = new NotifyValue<short>[BasicConfig.ModuleInfo.InChnnNum];
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
             {
-                array[i] = duckerMixer.MixMatrix[i, 1];
-                array2[i] = duckerMixer.InputGain[i, 1];
+                mixerValues[i] = duckerMixer.MixMatrix[i, 1];
+                mixerGains[i] = duckerMixer.InputGain[i, 1];
             }
             // Slots 0..15 are the local outputs. Slots 16 and 17 read output columns 16 and 18.
-            NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+            NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = allMixer.MixMatrix[20, j];
+                outputMixerValues[j] = allMixer.MixMatrix[20, j];
             }
-            array3[16] = allMixer.MixMatrix[20, 16];
-            array3[17] = allMixer.MixMatrix[20, 18];
+            outputMixerValues[16] = allMixer.MixMatrix[20, 16];
+            outputMixerValues[17] = allMixer.MixMatrix[20, 18];
 
             var ancViewData = new AncViewData
             {
@@ -1230,9 +1230,9 @@ namespace Ixdenex.app.Service
                 AfcValue = afcMixer.MixMatrix[17, 0],
                 AnsValue = afcMixer.MixMatrix[17, 1],
                 DuckerThresHold = ducker.ThresHold,
-                MixerValues = array,
-                MixerGains = array2,
-                OutputMixerValues = array3,
+                MixerValues = mixerValues,
+                MixerGains = mixerGains,
+                OutputMixerValues = outputMixerValues,
                 AutoMixerSplRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
@@ -1261,20 +1261,20 @@ namespace Ixdenex.app.Service
             {
                 allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            NotifyValue<bool>[] array = new NotifyValue<bool>[duckerMixer.InputNum.Value];
-            NotifyValue<short>[] array2 = new NotifyValue<short>[duckerMixer.InputNum.Value];
+            NotifyValue<bool>[] mixerValues = new NotifyValue<bool>[duckerMixer.InputNum.Value];
+            NotifyValue<short>[] mixerGains = new NotifyValue<short>[duckerMixer.InputNum.Value];
             for (int i = 0; i < duckerMixer.InputNum.Value; i++)
             {
-                array[i] = duckerMixer.MixMatrix[i, 0];
-                array2[i] = duckerMixer.InputGain[i, 0];
+                mixerValues[i] = duckerMixer.MixMatrix[i, 0];
+                mixerGains[i] = duckerMixer.InputGain[i, 0];
             }
-            NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+            NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = allMixer.MixMatrix[19, j];
+                outputMixerValues[j] = allMixer.MixMatrix[19, j];
             }
-            array3[16] = allMixer.MixMatrix[19, 16];
-            array3[17] = allMixer.MixMatrix[19, 18];
+            outputMixerValues[16] = allMixer.MixMatrix[19, 16];
+            outputMixerValues[17] = allMixer.MixMatrix[19, 18];
 
             var duckerViewData = new DuckerViewData
             {
@@ -1282,9 +1282,9 @@ namespace Ixdenex.app.Service
                 RouterValue = router.RouterOuterArray[48],
                 AfcValue = afcMixer.MixMatrix[16, 0],
                 AnsValue = afcMixer.MixMatrix[16, 1],
-                MixerGains = array2,
-                MixerValues = array,
-                OutputMixerValues = array3,
+                MixerGains = mixerGains,
+                MixerValues = mixerValues,
+                OutputMixerValues = outputMixerValues,
                 AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
@@ -1315,23 +1315,23 @@ namespace Ixdenex.app.Service
             }
             try
             {
-                NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+                NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
                 for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 {
-                    array[i] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, i];
+                    outputMixerValues[i] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, i];
                 }
                 // With Dante outputs, slot 16 is USB output 32 and slot 17 is output 19 of the
                 // auto-mixer return row. Without Dante outputs, both slots read fixed row 19 at
                 // outputs 16 and 18 instead of the InMixerIndex row.
                 if (allMixer.OutputNum.Value >= 34)
                 {
-                    array[16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 32];
-                    array[17] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 19];
+                    outputMixerValues[16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 32];
+                    outputMixerValues[17] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 19];
                 }
                 else
                 {
-                    array[16] = allMixer.MixMatrix[19, 16];
-                    array[17] = allMixer.MixMatrix[19, 18];
+                    outputMixerValues[16] = allMixer.MixMatrix[19, 16];
+                    outputMixerValues[17] = allMixer.MixMatrix[19, 18];
                 }
                 var autoMixerViewData = new AutoMixerViewData
                 {
@@ -1339,7 +1339,7 @@ namespace Ixdenex.app.Service
                     AfcValue = afcMixer.MixMatrix[16, 0],
                     AnsValue = afcMixer.MixMatrix[16, 1],
                     AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
-                    OutputMixerValues = array,
+                    OutputMixerValues = outputMixerValues,
                     DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount]
                 };
                 if (allMixer.OutputNum.Value >= 34)
@@ -1689,8 +1689,8 @@ namespace Ixdenex.app.Service
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             // AlgIndexValue[0] is the first algorithm row. AFC, ANS, AEC and AM follow in that
             // order, at +0, +1, +2 and +3. Example: a first row of 16 puts AM at 19.
-            int num = allMixer.AlgIndexValue[0];
-            int num2 = allMixer.AlgIndexValue[1];
+            int algStart = allMixer.AlgIndexValue[0];
+            int algEnd = allMixer.AlgIndexValue[1];
             matrixViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
             matrixViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
             matrixViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
@@ -1754,30 +1754,30 @@ namespace Ixdenex.app.Service
             {
                 matrixViewData.OutputName[m] = (dspParamDic["Output"][m] as Outputter).Alias;
             }
-            for (int n = 16 * curOutIndex; n < 16 * (curOutIndex + 1); n++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                matrixViewData.OutputChanName[n % 16] = (dspParamDic["Output"][n] as Outputter).Alias;
-                matrixViewData.VisiOutIndexs[n % 16] = new NotifyValue<int>(n + 1);
-                for (int num4 = 16 * curInIndex; num4 < 16 * (curInIndex + 1); num4++)
+                matrixViewData.OutputChanName[outIndex % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
+                matrixViewData.VisiOutIndexs[outIndex % 16] = new NotifyValue<int>(outIndex + 1);
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixViewData.VisiInIndexs[num4 % 16] = new NotifyValue<int>(num4 + 1);
-                    if (num4 < 16)
+                    matrixViewData.VisiInIndexs[inIndex % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
                     else
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    if (num4 < 16)
+                    if (inIndex < 16)
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num4, n];
-                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num4, n];
+                        matrixViewData.MixerValues[inIndex % 16][outIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixViewData.Gain[inIndex % 16][outIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = allMixer.MixMatrix[num4, n];
-                        matrixViewData.Gain[num4 % 16][n % 16] = allMixer.InputGain[num4, n];
+                        matrixViewData.MixerValues[inIndex % 16][outIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixViewData.Gain[inIndex % 16][outIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
             }
@@ -1793,23 +1793,23 @@ namespace Ixdenex.app.Service
             // uses rows 21..23 and columns 16..18.
             if (isDante1616)
             {
-                for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
+                for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
                 {
-                    matrixViewData.MixerValues[16][num6 % 16] = allMixer.MixMatrix[32, num6];
-                    matrixViewData.Gain[16][num6 % 16] = allMixer.InputGain[32, num6];
-                    matrixViewData.MixerValues[17][num6 % 16] = allMixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[17][num6 % 16] = allMixer.InputGain[33, num6];
-                    matrixViewData.MixerValues[18][num6 % 16] = allMixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[18][num6 % 16] = allMixer.InputGain[33, num6];
+                    matrixViewData.MixerValues[16][outIndex % 16] = allMixer.MixMatrix[32, outIndex];
+                    matrixViewData.Gain[16][outIndex % 16] = allMixer.InputGain[32, outIndex];
+                    matrixViewData.MixerValues[17][outIndex % 16] = allMixer.MixMatrix[33, outIndex];
+                    matrixViewData.Gain[17][outIndex % 16] = allMixer.InputGain[33, outIndex];
+                    matrixViewData.MixerValues[18][outIndex % 16] = allMixer.MixMatrix[33, outIndex];
+                    matrixViewData.Gain[18][outIndex % 16] = allMixer.InputGain[33, outIndex];
                 }
-                for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixViewData.MixerValues[num7 % 16][16] = allMixer.MixMatrix[num7, 32];
-                    matrixViewData.Gain[num7 % 16][16] = allMixer.InputGain[num7, 32];
-                    matrixViewData.MixerValues[num7 % 16][17] = allMixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][17] = allMixer.InputGain[num7, 33];
-                    matrixViewData.MixerValues[num7 % 16][18] = allMixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][18] = allMixer.InputGain[num7, 33];
+                    matrixViewData.MixerValues[inIndex % 16][16] = allMixer.MixMatrix[inIndex, 32];
+                    matrixViewData.Gain[inIndex % 16][16] = allMixer.InputGain[inIndex, 32];
+                    matrixViewData.MixerValues[inIndex % 16][17] = allMixer.MixMatrix[inIndex, 33];
+                    matrixViewData.Gain[inIndex % 16][17] = allMixer.InputGain[inIndex, 33];
+                    matrixViewData.MixerValues[inIndex % 16][18] = allMixer.MixMatrix[inIndex, 33];
+                    matrixViewData.Gain[inIndex % 16][18] = allMixer.InputGain[inIndex, 33];
                 }
                 matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[32, 32];
                 matrixViewData.Gain[16][16] = allMixer.InputGain[32, 32];
@@ -1832,23 +1832,23 @@ namespace Ixdenex.app.Service
             }
             else
             {
-                for (int num8 = 16 * curOutIndex; num8 < 16 * (curOutIndex + 1); num8++)
+                for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
                 {
-                    matrixViewData.MixerValues[16][num8 % 16] = allMixer.MixMatrix[21, num8];
-                    matrixViewData.Gain[16][num8 % 16] = allMixer.InputGain[21, num8];
-                    matrixViewData.MixerValues[17][num8 % 16] = allMixer.MixMatrix[22, num8];
-                    matrixViewData.Gain[17][num8 % 16] = allMixer.InputGain[22, num8];
-                    matrixViewData.MixerValues[18][num8 % 16] = allMixer.MixMatrix[23, num8];
-                    matrixViewData.Gain[18][num8 % 16] = allMixer.InputGain[23, num8];
+                    matrixViewData.MixerValues[16][outIndex % 16] = allMixer.MixMatrix[21, outIndex];
+                    matrixViewData.Gain[16][outIndex % 16] = allMixer.InputGain[21, outIndex];
+                    matrixViewData.MixerValues[17][outIndex % 16] = allMixer.MixMatrix[22, outIndex];
+                    matrixViewData.Gain[17][outIndex % 16] = allMixer.InputGain[22, outIndex];
+                    matrixViewData.MixerValues[18][outIndex % 16] = allMixer.MixMatrix[23, outIndex];
+                    matrixViewData.Gain[18][outIndex % 16] = allMixer.InputGain[23, outIndex];
                 }
-                for (int num9 = 16 * curInIndex; num9 < 16 * (curInIndex + 1); num9++)
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixViewData.MixerValues[num9 % 16][16] = allMixer.MixMatrix[num9, 16];
-                    matrixViewData.Gain[num9 % 16][16] = allMixer.InputGain[num9, 16];
-                    matrixViewData.MixerValues[num9 % 16][17] = allMixer.MixMatrix[num9, 17];
-                    matrixViewData.Gain[num9 % 16][17] = allMixer.InputGain[num9, 17];
-                    matrixViewData.MixerValues[num9 % 16][18] = allMixer.MixMatrix[num9, 18];
-                    matrixViewData.Gain[num9 % 16][18] = allMixer.InputGain[num9, 18];
+                    matrixViewData.MixerValues[inIndex % 16][16] = allMixer.MixMatrix[inIndex, 16];
+                    matrixViewData.Gain[inIndex % 16][16] = allMixer.InputGain[inIndex, 16];
+                    matrixViewData.MixerValues[inIndex % 16][17] = allMixer.MixMatrix[inIndex, 17];
+                    matrixViewData.Gain[inIndex % 16][17] = allMixer.InputGain[inIndex, 17];
+                    matrixViewData.MixerValues[inIndex % 16][18] = allMixer.MixMatrix[inIndex, 18];
+                    matrixViewData.Gain[inIndex % 16][18] = allMixer.InputGain[inIndex, 18];
                 }
                 matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[21, 16];
                 matrixViewData.Gain[16][16] = allMixer.InputGain[21, 16];
@@ -1871,15 +1871,15 @@ namespace Ixdenex.app.Service
             }
             // The AFC mixer's input count must not exceed 34, the size of the external strip
             // arrays.
-            for (int num10 = 0; num10 < afcMixer.InputNum.Value; num10++)
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixViewData.ExtMixer[0][num10] = afcMixer.MixMatrix[num10, 0];
-                matrixViewData.ExtMixer[1][num10] = afcMixer.MixMatrix[num10, 1];
-                matrixViewData.ExtMixer[2][num10] = afcMixer.MixMatrix[num10, 2];
+                matrixViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num11 = 0; num11 < autoMixer.ChanList.Count; num11++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixViewData.ExtMixer[3][num11] = autoMixer.ChanList[num11].AutoMix;
+                matrixViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
             // The two algorithm rows of the AFC mixer are rewritten at their own indexes. They
             // must be below 34.
@@ -1915,8 +1915,8 @@ namespace Ixdenex.app.Service
             }
             Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            int num = allMixer.AlgIndexValue[0];
-            int num2 = allMixer.AlgIndexValue[1];
+            int algStart = allMixer.AlgIndexValue[0];
+            int algEnd = allMixer.AlgIndexValue[1];
             matrixMixerViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
             matrixMixerViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
             matrixMixerViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
@@ -1970,85 +1970,85 @@ namespace Ixdenex.app.Service
             {
                 matrixMixerViewData.OutputName[l] = (dspParamDic["Output"][l] as Outputter).Alias;
             }
-            for (int m = 16 * curOutIndex; m < 16 * (curOutIndex + 1); m++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                matrixMixerViewData.OutputChanName[m % 16] = (dspParamDic["Output"][m] as Outputter).Alias;
-                matrixMixerViewData.VisiOutIndexs[m % 16] = new NotifyValue<int>(m + 1);
-                matrixMixerViewData.MixerValues[m % 16] = new NotifyValue<bool>[21];
-                matrixMixerViewData.Gain[m % 16] = new NotifyValue<short>[21];
-                for (int n = 16 * curInIndex; n < 16 * (curInIndex + 1); n++)
+                matrixMixerViewData.OutputChanName[outIndex % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
+                matrixMixerViewData.VisiOutIndexs[outIndex % 16] = new NotifyValue<int>(outIndex + 1);
+                matrixMixerViewData.MixerValues[outIndex % 16] = new NotifyValue<bool>[21];
+                matrixMixerViewData.Gain[outIndex % 16] = new NotifyValue<short>[21];
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixMixerViewData.VisiInIndexs[n % 16] = new NotifyValue<int>(n + 1);
-                    if (n < 16)
+                    matrixMixerViewData.VisiInIndexs[inIndex % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][n] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    else if (n >= num && n < num2)
+                    else if (inIndex >= algStart && inIndex < algEnd)
                     {
-                        switch (n)
+                        switch (inIndex)
                         {
                             case 16:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AFC");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AFC");
                                 break;
                             case 17:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("ANS");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("ANS");
                                 break;
                             case 18:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AEC");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AEC");
                                 break;
                             case 19:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AM");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AM");
                                 break;
                             case 20:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("");
                                 break;
                         }
                     }
                     else
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][n] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    if (n < 16)
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[n, m];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[n, m];
+                        matrixMixerViewData.MixerValues[outIndex % 16][inIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[outIndex % 16][inIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = allMixer.MixMatrix[n, m];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = allMixer.InputGain[n, m];
+                        matrixMixerViewData.MixerValues[outIndex % 16][inIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[outIndex % 16][inIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
                 // This loop only counts and changes nothing in the view.
-                int num5 = num;
-                while (num5 < num2)
+                int algRow = algStart;
+                while (algRow < algEnd)
                 {
-                    num5++;
+                    algRow++;
                 }
             }
             // USB input 32 is shown across the current output page, and USB output 32 across the
             // current input page. Slot 16 holds the USB-to-USB crosspoint.
-            for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                matrixMixerViewData.UsbInValues[num6 % 16] = allMixer.MixMatrix[32, num6];
-                matrixMixerViewData.UsbInGain[num6 % 16] = allMixer.InputGain[32, num6];
+                matrixMixerViewData.UsbInValues[outIndex % 16] = allMixer.MixMatrix[32, outIndex];
+                matrixMixerViewData.UsbInGain[outIndex % 16] = allMixer.InputGain[32, outIndex];
             }
-            for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
+            for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
             {
-                matrixMixerViewData.UsbOutValues[num7 % 16] = allMixer.MixMatrix[num7, 32];
-                matrixMixerViewData.UsbOutGain[num7 % 16] = allMixer.InputGain[num7, 32];
+                matrixMixerViewData.UsbOutValues[inIndex % 16] = allMixer.MixMatrix[inIndex, 32];
+                matrixMixerViewData.UsbOutGain[inIndex % 16] = allMixer.InputGain[inIndex, 32];
             }
             matrixMixerViewData.UsbInValues[16] = allMixer.MixMatrix[32, 32];
             matrixMixerViewData.UsbInGain[16] = allMixer.InputGain[32, 32];
-            for (int num8 = 0; num8 < afcMixer.InputNum.Value; num8++)
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixMixerViewData.ExtMixer[0][num8] = afcMixer.MixMatrix[num8, 0];
-                matrixMixerViewData.ExtMixer[1][num8] = afcMixer.MixMatrix[num8, 1];
-                matrixMixerViewData.ExtMixer[2][num8] = afcMixer.MixMatrix[num8, 2];
+                matrixMixerViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixMixerViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixMixerViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num9 = 0; num9 < autoMixer.ChanList.Count; num9++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixMixerViewData.ExtMixer[3][num9] = autoMixer.ChanList[num9].AutoMix;
+                matrixMixerViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
             matrixMixerViewData.ExtMixer[0][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 0];
             matrixMixerViewData.ExtMixer[1][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 1];
