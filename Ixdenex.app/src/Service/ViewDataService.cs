@@ -71,23 +71,23 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static DanteChnViewData GetDanteChnViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            DanteChnViewData DanteChnViewData = new DanteChnViewData();
+            DanteChnViewData danteChnViewData = new DanteChnViewData();
             Meter inMeter = dspParamDic["InMeter"][0] as Meter;
             Meter outMeter = dspParamDic["OutMeter3"][0] as Meter;
             // The arrays are sized by MaxDanteChannelCount, but only the first 16 slots are
             // filled.
-            DanteChnViewData.DanteInChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.DanteOutChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.InMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.DanteInChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.DanteOutChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.InMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
             for (int i = 0; i < 16; i++)
             {
-                DanteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
-                DanteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
-                DanteChnViewData.InMeterValues[i] = inMeter.LevelValue[i + 16];
-                DanteChnViewData.OutMeterValues[i] = outMeter.LevelValue[i + 16];
+                danteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
+                danteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
+                danteChnViewData.InMeterValues[i] = inMeter.LevelValue[i + 16];
+                danteChnViewData.OutMeterValues[i] = outMeter.LevelValue[i + 16];
             }
-            return DanteChnViewData;
+            return danteChnViewData;
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace Ixdenex.app.Service
             Expander expander = dspParamDic["Expander"][chanNumber] as Expander;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
             Equalizer_G equalizer_G = dspParamDic["OUTPEQ31"][chanNumber] as Equalizer_G;
-            AGC aGC = dspParamDic["AGC"][chanNumber] as AGC;
+            AGC agc = dspParamDic["AGC"][chanNumber] as AGC;
             Compress compress = dspParamDic["Compress"][chanNumber] as Compress;
             // The strip's EQ bypass follows whichever equaliser the graphic-EQ screen is currently
             // bound to. When that screen is set to inputs, the graphic EQ's bypass is shown.
@@ -432,7 +432,7 @@ namespace Ixdenex.app.Service
                 ShowTip = inputter.ShowTip,
                 ExpanderBypass = expander.Bypass,
                 EqualizerBypass = (geqShowsInputs ? equalizer_G.ByPassAll : equalizer_P.ByPassAll),
-                AgcBypass = aGC.Bypass,
+                AgcBypass = agc.Bypass,
                 CommpressBypass = compress.Bypass,
                 Phant = inputter.Phant
             };
@@ -466,7 +466,7 @@ namespace Ixdenex.app.Service
             Delay delay = dspParamDic["Delay"][chanNumber] as Delay;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
             Equalizer_G equalizer_G = dspParamDic["OUTPEQ31"][chanNumber] as Equalizer_G;
-            XOVER xOVER = dspParamDic["XOVER"][chanNumber] as XOVER;
+            XOVER xover = dspParamDic["XOVER"][chanNumber] as XOVER;
             Limiter limiter = dspParamDic["Limiter"][chanNumber] as Limiter;
             // The EQ bypass flag is chosen the other way round from the input strip. When the EQ
             // screen shows outputs, the parametric EQ's bypass is used. Otherwise the graphic EQ's
@@ -489,7 +489,7 @@ namespace Ixdenex.app.Service
                 ShowTip = outputter.ShowTip,
                 Delay_bypass = delay.ByPass,
                 Equalizer_bypass = (eqShowsOutputs ? equalizer_P.ByPassAll : equalizer_G.ByPassAll),
-                Xover_bypass = xOVER.ByPass,
+                Xover_bypass = xover.ByPass,
                 Invert_disable = outputter.Invert,
                 Limit_bypass = limiter.Bypass
             };
@@ -518,7 +518,7 @@ namespace Ixdenex.app.Service
             Inputter inputter = dspParamDic["InputSource"][chanNumber] as Inputter;
             // Signal generators exist only for channels 0..15. Higher channels get a fresh default
             // GEN, so the generator controls show defaults that are not tied to the device.
-            GEN gEN = ((chanNumber <= 15) ? (dspParamDic["GEN"][chanNumber] as GEN) : new GEN());
+            GEN gen = ((chanNumber <= 15) ? (dspParamDic["GEN"][chanNumber] as GEN) : new GEN());
             Router router = (Router)dspParamDic["InRouter"][0];
             NotifyValue<int> meterRefInRouterValue;
             NotifyValue<int> outputRefInRouterValue;
@@ -550,10 +550,10 @@ namespace Ixdenex.app.Service
                 Mute = inputter.Mute,
                 Sensitivity = inputter.Sensitivity,
                 DisSensitivity = inputter.DisSensitivity,
-                GLevel = gEN.SignalGenAttr.Level,
-                GFreq = gEN.SignalGenAttr.Freq,
-                GAvail = gEN.Avail,
-                GType = gEN.SignalGenType,
+                GLevel = gen.SignalGenAttr.Level,
+                GFreq = gen.SignalGenAttr.Freq,
+                GAvail = gen.Avail,
+                GType = gen.SignalGenType,
                 MeterRefInRouterValue = meterRefInRouterValue,
                 OutputRefInRouterValue = outputRefInRouterValue,
                 ChanNumber = chanNumber,
@@ -1003,13 +1003,13 @@ namespace Ixdenex.app.Service
             {
                 allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            ANS aNS = (ANS)dspParamDic["InANS"][0];
+            ANS ans = (ANS)dspParamDic["InANS"][0];
             InAnsMixerViewData inAnsMixerViewData = new InAnsMixerViewData
             {
                 DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
                 DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount],
-                AnsLevel = aNS.ANSLevel
+                AnsLevel = ans.ANSLevel
             };
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
@@ -1023,7 +1023,7 @@ namespace Ixdenex.app.Service
             inAnsMixerViewData.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int k = 0; k < 16; k++)
             {
-                inAnsMixerViewData.LocalOutMixerValues[k] = allMixer.MixMatrix[aNS.InMixerIndex.Value, k];
+                inAnsMixerViewData.LocalOutMixerValues[k] = allMixer.MixMatrix[ans.InMixerIndex.Value, k];
             }
             if (afcMixer.InputNum.Value >= 34)
             {
@@ -1036,13 +1036,13 @@ namespace Ixdenex.app.Service
             {
                 for (int m = 16; m < 32; m++)
                 {
-                    inAnsMixerViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aNS.InMixerIndex.Value, m];
+                    inAnsMixerViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[ans.InMixerIndex.Value, m];
                 }
-                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[aNS.InMixerIndex.Value, 32];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[ans.InMixerIndex.Value, 32];
             }
             else
             {
-                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[aNS.InMixerIndex.Value, 16];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[ans.InMixerIndex.Value, 16];
             }
             inAnsMixerViewData.SplMixerValues = afcMixer.MixMatrix[17, 1];
             inAnsMixerViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 1];
@@ -1092,11 +1092,11 @@ namespace Ixdenex.app.Service
             {
                 allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            AEC aEC = (AEC)dspParamDic["AEC"][0];
-            AecViewData obj = new AecViewData
+            AEC aec = (AEC)dspParamDic["AEC"][0];
+            AecViewData aecViewData = new AecViewData
             {
-                AecLevel = aEC.AECLevel,
-                AecNsLevel = aEC.AECNsLevel,
+                AecLevel = aec.AECLevel,
+                AecNsLevel = aec.AECNsLevel,
                 InDuckerrouter = router.RouterOuterArray[48],
                 InAnCrouter = router.RouterOuterArray[65],
                 DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
@@ -1107,82 +1107,82 @@ namespace Ixdenex.app.Service
             };
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                aecViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
             if (afcMixer.InputNum.Value >= 34)
             {
                 for (int j = 16; j < 32; j++)
                 {
-                    obj.DanteMixerValues[j - 16] = afcMixer.MixMatrix[j, 2];
+                    aecViewData.DanteMixerValues[j - 16] = afcMixer.MixMatrix[j, 2];
                 }
                 for (int k = 16; k < 32; k++)
                 {
-                    obj.DanteRemoteMixerValues[k - 16] = afcMixer.MixMatrix[k, 3];
+                    aecViewData.DanteRemoteMixerValues[k - 16] = afcMixer.MixMatrix[k, 3];
                 }
             }
             for (int l = 0; l < 16; l++)
             {
-                obj.LocalOutMixerValues[l] = allMixer.MixMatrix[aEC.InMixerIndex.Value, l];
+                aecViewData.LocalOutMixerValues[l] = allMixer.MixMatrix[aec.InMixerIndex.Value, l];
             }
             if (allMixer.OutputNum.Value >= 34)
             {
-                obj.UsbMixerValue = allMixer.MixMatrix[aEC.InMixerIndex.Value, 32];
+                aecViewData.UsbMixerValue = allMixer.MixMatrix[aec.InMixerIndex.Value, 32];
                 for (int m = 16; m < 32; m++)
                 {
-                    obj.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aEC.InMixerIndex.Value, m];
+                    aecViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aec.InMixerIndex.Value, m];
                 }
             }
             else
             {
-                obj.UsbMixerValue = allMixer.MixMatrix[aEC.InMixerIndex.Value, 16];
+                aecViewData.UsbMixerValue = allMixer.MixMatrix[aec.InMixerIndex.Value, 16];
             }
             // LocalMixerValues has 3 extra slots. Slot 16 is AFC-mixer row 16 in column 2. The
             // last two slots are rows MaxChannelCount and MaxChannelCount + 1 in column 3.
             // Example: with 16 channels, slots 17 and 18 read rows 16 and 17 of column 3.
-            obj.LocalMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 3];
-            obj.RemoteMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 1];
-            obj.ExtMixerValues[0] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.ExtMixerValues[1] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.ExtMixerValues[2] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.LocalMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 3];
+            aecViewData.RemoteMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 1];
+            aecViewData.ExtMixerValues[0] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.ExtMixerValues[1] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.ExtMixerValues[2] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             // This page has three external strips. Slot 0 follows the auto mixer's bypass and the
             // other two are never bypassed.
-            obj.ExtBypass = new NotifyValue<bool>[3];
-            obj.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
-            obj.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
-            obj.ExtBypass[0] = autoMixer.ByPass;
+            aecViewData.ExtBypass = new NotifyValue<bool>[3];
+            aecViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
+            aecViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
+            aecViewData.ExtBypass[0] = autoMixer.ByPass;
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                obj.LocalMixerValues[n] = afcMixer.MixMatrix[n, 2];
+                aecViewData.LocalMixerValues[n] = afcMixer.MixMatrix[n, 2];
             }
-            obj.LocalMixerValues[16] = afcMixer.MixMatrix[16, 2];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
-            obj.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            aecViewData.LocalMixerValues[16] = afcMixer.MixMatrix[16, 2];
+            aecViewData.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
+            aecViewData.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
+            aecViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.RemoteMixerValues[i] = afcMixer.MixMatrix[i, 3];
-                obj.InAutoMixerValues[i] = autoMixer.ChanList[i].AutoMix;
+                aecViewData.RemoteMixerValues[i] = afcMixer.MixMatrix[i, 3];
+                aecViewData.InAutoMixerValues[i] = autoMixer.ChanList[i].AutoMix;
             }
             // The extra remote slot reads row MaxChannelCount + 2 of column 3. With 16 channels
             // that is row 18.
-            obj.RemoteMixerValues[BasicConfig.MaxChannelCount] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
+            aecViewData.RemoteMixerValues[BasicConfig.MaxChannelCount] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.ExtMixerValues[2][i] = duckerMixer.MixMatrix[i, 1];
-                obj.ExtMixerValues[1][i] = duckerMixer.MixMatrix[i, 0];
-                obj.ExtMixerValues[0][i] = autoMixer.ChanList[i].AutoMix;
+                aecViewData.ExtMixerValues[2][i] = duckerMixer.MixMatrix[i, 1];
+                aecViewData.ExtMixerValues[1][i] = duckerMixer.MixMatrix[i, 0];
+                aecViewData.ExtMixerValues[0][i] = autoMixer.ChanList[i].AutoMix;
             }
-            obj.DuckerMixerValues = afcMixer.MixMatrix[16, 2];
-            obj.SplMixerValues = afcMixer.MixMatrix[17, 2];
+            aecViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 2];
+            aecViewData.SplMixerValues = afcMixer.MixMatrix[17, 2];
             if (autoMixer.ChanList.Count >= 32)
             {
                 for (int i = 0; i < 16; i++)
                 {
-                    obj.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
+                    aecViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
-            return obj;
+            return aecViewData;
         }
 
         /// <summary>
@@ -1191,7 +1191,7 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static AncViewData GetAncViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            ANC aNC = (ANC)dspParamDic["InANC"][0];
+            ANC anc = (ANC)dspParamDic["InANC"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
             Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             Ducker ducker = (Ducker)dspParamDic["InDucker"][0];
@@ -1225,7 +1225,7 @@ namespace Ixdenex.app.Service
 
             var ancViewData = new AncViewData
             {
-                AncParam = aNC,
+                AncParam = anc,
                 RouterValue = router.RouterOuterArray[65],
                 AfcValue = afcMixer.MixMatrix[17, 0],
                 AnsValue = afcMixer.MixMatrix[17, 1],
@@ -1398,10 +1398,10 @@ namespace Ixdenex.app.Service
         private static MeterViewData GetMeterViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             MeterViewData meterViewData = new MeterViewData();
-            Meter meter = dspParamDic["InMeter"][0] as Meter;
-            Meter meter2 = dspParamDic["OutMeter3"][0] as Meter;
-            meterViewData.ShowInText = meter.ShowValue;
-            meterViewData.ShowOutText = meter2.ShowValue;
+            Meter inMeter = dspParamDic["InMeter"][0] as Meter;
+            Meter outMeter = dspParamDic["OutMeter3"][0] as Meter;
+            meterViewData.ShowInText = inMeter.ShowValue;
+            meterViewData.ShowOutText = outMeter.ShowValue;
             return meterViewData;
         }
 
@@ -1645,7 +1645,7 @@ namespace Ixdenex.app.Service
             {
                 allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            TelQicViewData d = new TelQicViewData
+            TelQicViewData telQicViewData = new TelQicViewData
             {
                 inChanGain = inputter.ChanGain,
                 outChanGain = outputter.ChanGain,
@@ -1654,15 +1654,15 @@ namespace Ixdenex.app.Service
                 InMix = new NotifyValue<bool>[24],
                 OutMix = new NotifyValue<bool>[24]
             };
-            for (int i = 0; i < d.InMix.Length - 1; i++)
+            for (int i = 0; i < telQicViewData.InMix.Length - 1; i++)
             {
-                d.InMix[i] = allMixer.MixMatrix[chanNumber + 6, i];
+                telQicViewData.InMix[i] = allMixer.MixMatrix[chanNumber + 6, i];
             }
-            for (int j = 0; j < d.OutMix.Length - 1; j++)
+            for (int j = 0; j < telQicViewData.OutMix.Length - 1; j++)
             {
-                d.OutMix[j] = allMixer.MixMatrix[j, chanNumber + 1];
+                telQicViewData.OutMix[j] = allMixer.MixMatrix[j, chanNumber + 1];
             }
-            return d;
+            return telQicViewData;
         }
 
         /// <summary>
