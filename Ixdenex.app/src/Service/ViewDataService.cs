@@ -71,23 +71,23 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static DanteChnViewData GetDanteChnViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            DanteChnViewData DanteChnViewData = new DanteChnViewData();
+            DanteChnViewData danteChnViewData = new DanteChnViewData();
             Meter inMeter = dspParamDic["InMeter"][0] as Meter;
             Meter outMeter = dspParamDic["OutMeter3"][0] as Meter;
             // The arrays are sized by MaxDanteChannelCount, but only the first 16 slots are
             // filled.
-            DanteChnViewData.DanteInChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.DanteOutChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.InMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
-            DanteChnViewData.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.DanteInChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.DanteOutChanName = new NotifyValue<string>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.InMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
+            danteChnViewData.OutMeterValues = new NotifyValue<float>[BasicConfig.MaxDanteChannelCount];
             for (int i = 0; i < 16; i++)
             {
-                DanteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
-                DanteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
-                DanteChnViewData.InMeterValues[i] = inMeter.LevelValue[i + 16];
-                DanteChnViewData.OutMeterValues[i] = outMeter.LevelValue[i + 16];
+                danteChnViewData.DanteInChanName[i] = (dspParamDic["InputSource"][i + 16] as Inputter).Alias;
+                danteChnViewData.DanteOutChanName[i] = (dspParamDic["Output"][i + 16] as Outputter).Alias;
+                danteChnViewData.InMeterValues[i] = inMeter.LevelValue[i + 16];
+                danteChnViewData.OutMeterValues[i] = outMeter.LevelValue[i + 16];
             }
-            return DanteChnViewData;
+            return danteChnViewData;
         }
 
         /// <summary>
@@ -100,23 +100,23 @@ namespace Ixdenex.app.Service
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             MatrixMixerViewData matrixMixerViewData = new MatrixMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             // Dante 1616 modules keep the main routing matrix under a different key. Every builder
             // below that reads the main mixer makes the same choice.
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            matrixMixerViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixMixerViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixMixerViewData.MixMatrixGain = mixer.InputGain;
+            matrixMixerViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = allMixer.OutNum.Value;
+            matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             // Slots 0..2 are placeholders that are never bypassed. Only slot 3 follows a real
             // bypass, the auto mixer's.
             matrixMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
@@ -158,24 +158,24 @@ namespace Ixdenex.app.Service
                 // instead of running past it. Example: OutNum = 20 gives (20 - 1) / 16 = 1. On
                 // page 1, k runs 16..31 and the shift is 16 - 20 % 16 = 12. The window therefore
                 // maps to outputs 4..19, shown one-based as 5..20.
-                int num = ((curOutIndex >= (int)(mixer.OutNum.Value - 1) / 16) ? (k - (16 - (int)mixer.OutNum.Value % 16)) : k);
-                matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][num] as Outputter).Alias;
+                int outIndex = ((curOutIndex >= (allMixer.OutNum.Value - 1) / 16) ? (k - (16 - allMixer.OutNum.Value % 16)) : k);
+                matrixMixerViewData.OutputChanName[k % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
                 // Visible indexes are one-based for display.
-                matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(num + 1);
+                matrixMixerViewData.VisiOutIndexs[k % 16] = new NotifyValue<int>(outIndex + 1);
                 matrixMixerViewData.MixerValues[k % 16] = new NotifyValue<bool>[21];
                 matrixMixerViewData.Gain[k % 16] = new NotifyValue<short>[21];
                 for (int l = 16 * curInIndex; l < 16 * (curInIndex + 1); l++)
                 {
                     // Inputs use the same last-page slide as the outputs above, based on InNum.
-                    int num2 = ((curInIndex >= (int)(mixer.InNum.Value - 1) / 16) ? (l - (16 - (int)mixer.InNum.Value % 16)) : l);
-                    matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(num2 + 1);
-                    if (num2 < 16)
+                    int inIndex = ((curInIndex >= (allMixer.InNum.Value - 1) / 16) ? (l - (16 - allMixer.InNum.Value % 16)) : l);
+                    matrixMixerViewData.VisiInIndexs[l % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.InputChanName[l % 16] = (dspParamDic["InputSource"][num2] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[l % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    else if (num2 >= 16 && num2 < 21)
+                    else if (inIndex >= 16 && inIndex < 21)
                     {
-                        switch (num2)
+                        switch (inIndex)
                         {
                             case 16:
                                 matrixMixerViewData.InputChanName[l % 16] = new NotifyValue<string>("AFC");
@@ -199,52 +199,52 @@ namespace Ixdenex.app.Service
                         // Rows above the five algorithm rows map back to the input list with an
                         // offset of 5. Example: matrix row 21 is InputSource[16]. A non-Inputter
                         // entry leaves the name unset instead of throwing.
-                        Inputter inputter = dspParamDic["InputSource"][num2 - 5] as Inputter;
+                        Inputter inputter = dspParamDic["InputSource"][inIndex - 5] as Inputter;
                         if (inputter != null)
                         {
                             matrixMixerViewData.InputChanName[l % 16] = inputter.Alias;
                         }
                     }
-                    if (num2 < 16)
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = mixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = mixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[k % 16][l % 16] = mixer.MixMatrix[num2, num];
-                        matrixMixerViewData.Gain[k % 16][l % 16] = mixer.InputGain[num2, num];
+                        matrixMixerViewData.MixerValues[k % 16][l % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[k % 16][l % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
                 // Columns 16..20 of each row hold the algorithm returns for the current page
-                // index. They are read at column curOutIndex, not at output num.
+                // index. They are read at column curOutIndex, not at output outIndex.
                 for (int m = 16; m < 21; m++)
                 {
-                    matrixMixerViewData.MixerValues[k % 16][m] = mixer.MixMatrix[m, curOutIndex];
-                    matrixMixerViewData.Gain[k % 16][m] = mixer.InputGain[m, curOutIndex];
+                    matrixMixerViewData.MixerValues[k % 16][m] = allMixer.MixMatrix[m, curOutIndex];
+                    matrixMixerViewData.Gain[k % 16][m] = allMixer.InputGain[m, curOutIndex];
                 }
             }
             // Columns 0..2 of the AFC mixer feed the three external strips. Each strip has up to
             // 34 input slots.
-            for (int n = 0; n < mixer2.InputNum.Value; n++)
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixMixerViewData.ExtMixer[0][n] = mixer2.MixMatrix[n, 0];
-                matrixMixerViewData.ExtMixer[1][n] = mixer2.MixMatrix[n, 1];
-                matrixMixerViewData.ExtMixer[2][n] = mixer2.MixMatrix[n, 2];
+                matrixMixerViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixMixerViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixMixerViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num3 = 0; num3 < autoMixer.ChanList.Count; num3++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixMixerViewData.ExtMixer[3][num3] = autoMixer.ChanList[num3].AutoMix;
+                matrixMixerViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
             // Rows 16 and 17 of the AFC mixer are copied explicitly into slots 16 and 17. This
             // also covers the case where InputNum is 16 or less and the loop above stops short of
             // them.
-            matrixMixerViewData.ExtMixer[0][16] = mixer2.MixMatrix[16, 0];
-            matrixMixerViewData.ExtMixer[1][16] = mixer2.MixMatrix[16, 1];
-            matrixMixerViewData.ExtMixer[2][16] = mixer2.MixMatrix[16, 2];
-            matrixMixerViewData.ExtMixer[0][17] = mixer2.MixMatrix[17, 0];
-            matrixMixerViewData.ExtMixer[1][17] = mixer2.MixMatrix[17, 1];
-            matrixMixerViewData.ExtMixer[2][17] = mixer2.MixMatrix[17, 2];
+            matrixMixerViewData.ExtMixer[0][16] = afcMixer.MixMatrix[16, 0];
+            matrixMixerViewData.ExtMixer[1][16] = afcMixer.MixMatrix[16, 1];
+            matrixMixerViewData.ExtMixer[2][16] = afcMixer.MixMatrix[16, 2];
+            matrixMixerViewData.ExtMixer[0][17] = afcMixer.MixMatrix[17, 0];
+            matrixMixerViewData.ExtMixer[1][17] = afcMixer.MixMatrix[17, 1];
+            matrixMixerViewData.ExtMixer[2][17] = afcMixer.MixMatrix[17, 2];
             return matrixMixerViewData;
         }
 
@@ -397,27 +397,27 @@ namespace Ixdenex.app.Service
         {
             Inputter inputter = dspParamDic["InputSource"][chanNumber] as Inputter;
             Meter meter = dspParamDic["InMeter"][0] as Meter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Expander expander = dspParamDic["Expander"][chanNumber] as Expander;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
             Equalizer_G equalizer_G = dspParamDic["OUTPEQ31"][chanNumber] as Equalizer_G;
-            AGC aGC = dspParamDic["AGC"][chanNumber] as AGC;
+            AGC agc = dspParamDic["AGC"][chanNumber] as AGC;
             Compress compress = dspParamDic["Compress"][chanNumber] as Compress;
             // The strip's EQ bypass follows whichever equaliser the graphic-EQ screen is currently
             // bound to. When that screen is set to inputs, the graphic EQ's bypass is shown.
             // Otherwise the parametric EQ's bypass is shown.
-            bool flag = false;
+            bool geqShowsInputs = false;
             if (ViewCollection.BaseMainViewDic.ContainsKey("GeqViewData"))
             {
-                flag = ViewCollection.BaseMainViewDic["GeqViewData"].InOrOut == EViewType.Input;
+                geqShowsInputs = ViewCollection.BaseMainViewDic["GeqViewData"].InOrOut == EViewType.Input;
             }
             InputViewData inputViewData = new InputViewData
             {
@@ -431,8 +431,8 @@ namespace Ixdenex.app.Service
                 Mute = inputter.Mute,
                 ShowTip = inputter.ShowTip,
                 ExpanderBypass = expander.Bypass,
-                EqualizerBypass = (flag ? equalizer_G.ByPassAll : equalizer_P.ByPassAll),
-                AgcBypass = aGC.Bypass,
+                EqualizerBypass = (geqShowsInputs ? equalizer_G.ByPassAll : equalizer_P.ByPassAll),
+                AgcBypass = agc.Bypass,
                 CommpressBypass = compress.Bypass,
                 Phant = inputter.Phant
             };
@@ -441,7 +441,7 @@ namespace Ixdenex.app.Service
             inputViewData.Mix = new NotifyValue<bool>[24];
             for (int i = 0; i < inputViewData.Mix.Length - 1; i++)
             {
-                inputViewData.Mix[i] = mixer.MixMatrix[chanNumber, i];
+                inputViewData.Mix[i] = allMixer.MixMatrix[chanNumber, i];
             }
             return inputViewData;
         }
@@ -454,27 +454,27 @@ namespace Ixdenex.app.Service
         {
             Outputter outputter = dspParamDic["Output"][chanNumber] as Outputter;
             Meter meter = dspParamDic["OutMeter3"][0] as Meter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Delay delay = dspParamDic["Delay"][chanNumber] as Delay;
             Equalizer_P equalizer_P = dspParamDic["INPEQ5"][chanNumber] as Equalizer_P;
             Equalizer_G equalizer_G = dspParamDic["OUTPEQ31"][chanNumber] as Equalizer_G;
-            XOVER xOVER = dspParamDic["XOVER"][chanNumber] as XOVER;
+            XOVER xover = dspParamDic["XOVER"][chanNumber] as XOVER;
             Limiter limiter = dspParamDic["Limiter"][chanNumber] as Limiter;
             // The EQ bypass flag is chosen the other way round from the input strip. When the EQ
             // screen shows outputs, the parametric EQ's bypass is used. Otherwise the graphic EQ's
             // bypass is used.
-            bool flag = false;
+            bool eqShowsOutputs = false;
             if (ViewCollection.BaseMainViewDic.ContainsKey("EqViewData"))
             {
-                flag = ViewCollection.BaseMainViewDic["EqViewData"].InOrOut == EViewType.Output;
+                eqShowsOutputs = ViewCollection.BaseMainViewDic["EqViewData"].InOrOut == EViewType.Output;
             }
             OutputViewData outputViewData = new OutputViewData
             {
@@ -488,8 +488,8 @@ namespace Ixdenex.app.Service
                 Mute = outputter.Mute,
                 ShowTip = outputter.ShowTip,
                 Delay_bypass = delay.ByPass,
-                Equalizer_bypass = (flag ? equalizer_P.ByPassAll : equalizer_G.ByPassAll),
-                Xover_bypass = xOVER.ByPass,
+                Equalizer_bypass = (eqShowsOutputs ? equalizer_P.ByPassAll : equalizer_G.ByPassAll),
+                Xover_bypass = xover.ByPass,
                 Invert_disable = outputter.Invert,
                 Limit_bypass = limiter.Bypass
             };
@@ -503,7 +503,7 @@ namespace Ixdenex.app.Service
             outputViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < outputViewData.Mix.Length - 1; j++)
             {
-                outputViewData.Mix[j] = mixer.MixMatrix[j, chanNumber];
+                outputViewData.Mix[j] = allMixer.MixMatrix[j, chanNumber];
             }
             return outputViewData;
         }
@@ -518,7 +518,7 @@ namespace Ixdenex.app.Service
             Inputter inputter = dspParamDic["InputSource"][chanNumber] as Inputter;
             // Signal generators exist only for channels 0..15. Higher channels get a fresh default
             // GEN, so the generator controls show defaults that are not tied to the device.
-            GEN gEN = ((chanNumber <= 15) ? (dspParamDic["GEN"][chanNumber] as GEN) : new GEN());
+            GEN gen = ((chanNumber <= 15) ? (dspParamDic["GEN"][chanNumber] as GEN) : new GEN());
             Router router = (Router)dspParamDic["InRouter"][0];
             NotifyValue<int> meterRefInRouterValue;
             NotifyValue<int> outputRefInRouterValue;
@@ -550,10 +550,10 @@ namespace Ixdenex.app.Service
                 Mute = inputter.Mute,
                 Sensitivity = inputter.Sensitivity,
                 DisSensitivity = inputter.DisSensitivity,
-                GLevel = gEN.SignalGenAttr.Level,
-                GFreq = gEN.SignalGenAttr.Freq,
-                GAvail = gEN.Avail,
-                GType = gEN.SignalGenType,
+                GLevel = gen.SignalGenAttr.Level,
+                GFreq = gen.SignalGenAttr.Freq,
+                GAvail = gen.Avail,
+                GType = gen.SignalGenType,
                 MeterRefInRouterValue = meterRefInRouterValue,
                 OutputRefInRouterValue = outputRefInRouterValue,
                 ChanNumber = chanNumber,
@@ -675,16 +675,16 @@ namespace Ixdenex.app.Service
         private static AllMixerViewData GetAllMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AllMixerViewData allMixerViewData = new AllMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             allMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             allMixerViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
@@ -717,24 +717,24 @@ namespace Ixdenex.app.Service
                 allMixerViewData.Gain[k] = new NotifyValue<short>[26];
                 for (int l = 0; l < 20; l++)
                 {
-                    allMixerViewData.MixerValues[k][l] = mixer.MixMatrix[l, k];
-                    allMixerViewData.Gain[k][l] = mixer.InputGain[l, k];
+                    allMixerViewData.MixerValues[k][l] = allMixer.MixMatrix[l, k];
+                    allMixerViewData.Gain[k][l] = allMixer.InputGain[l, k];
                 }
                 // Source columns 22..25 read matrix inputs 25..28 (m + 3).
                 for (int m = 22; m < 26; m++)
                 {
-                    allMixerViewData.MixerValues[k][m] = mixer.MixMatrix[m + 3, k];
-                    allMixerViewData.Gain[k][m] = mixer.InputGain[m + 3, k];
+                    allMixerViewData.MixerValues[k][m] = allMixer.MixMatrix[m + 3, k];
+                    allMixerViewData.Gain[k][m] = allMixer.InputGain[m + 3, k];
                 }
                 // Column 21 is filled from matrix input 23 and column 20 from matrix input 21.
                 // View column 20 never reads matrix input 20.
-                allMixerViewData.MixerValues[k][21] = mixer.MixMatrix[23, k];
-                allMixerViewData.Gain[k][21] = mixer.InputGain[23, k];
-                allMixerViewData.MixerValues[k][20] = mixer.MixMatrix[21, k];
-                allMixerViewData.Gain[k][20] = mixer.InputGain[21, k];
-                allMixerViewData.ExtMixer[0][k] = mixer2.MixMatrix[k, 0];
-                allMixerViewData.ExtMixer[1][k] = mixer2.MixMatrix[k, 1];
-                allMixerViewData.ExtMixer[2][k] = mixer2.MixMatrix[k, 2];
+                allMixerViewData.MixerValues[k][21] = allMixer.MixMatrix[23, k];
+                allMixerViewData.Gain[k][21] = allMixer.InputGain[23, k];
+                allMixerViewData.MixerValues[k][20] = allMixer.MixMatrix[21, k];
+                allMixerViewData.Gain[k][20] = allMixer.InputGain[21, k];
+                allMixerViewData.ExtMixer[0][k] = afcMixer.MixMatrix[k, 0];
+                allMixerViewData.ExtMixer[1][k] = afcMixer.MixMatrix[k, 1];
+                allMixerViewData.ExtMixer[2][k] = afcMixer.MixMatrix[k, 2];
                 allMixerViewData.ExtMixer[3][k] = autoMixer.ChanList[k].AutoMix;
             }
             allMixerViewData.MixerValues[16] = new NotifyValue<bool>[26];
@@ -752,62 +752,62 @@ namespace Ixdenex.app.Service
             allMixerViewData.MixerValues[17] = new NotifyValue<bool>[26];
             allMixerViewData.Gain[17] = new NotifyValue<short>[26];
             int index2 = 18;
-            for (int num = 0; num < dspParamDic["Output"].Count; num++)
+            for (int n = 0; n < dspParamDic["Output"].Count; n++)
             {
-                Outputter outputter2 = dspParamDic["Output"][num] as Outputter;
-                if (outputter2.Type.Value == 2)
+                Outputter outputter = dspParamDic["Output"][n] as Outputter;
+                if (outputter.Type.Value == 2)
                 {
                     break;
                 }
             }
-            for (int num2 = 0; num2 < 20; num2++)
+            for (int l = 0; l < 20; l++)
             {
-                allMixerViewData.MixerValues[16][num2] = mixer.MixMatrix[num2, index];
-                allMixerViewData.Gain[16][num2] = mixer.InputGain[num2, index];
-                allMixerViewData.MixerValues[17][num2] = mixer.MixMatrix[num2, index2];
-                allMixerViewData.Gain[17][num2] = mixer.InputGain[num2, index2];
+                allMixerViewData.MixerValues[16][l] = allMixer.MixMatrix[l, index];
+                allMixerViewData.Gain[16][l] = allMixer.InputGain[l, index];
+                allMixerViewData.MixerValues[17][l] = allMixer.MixMatrix[l, index2];
+                allMixerViewData.Gain[17][l] = allMixer.InputGain[l, index2];
             }
-            allMixerViewData.MixerValues[16][21] = mixer.MixMatrix[23, index];
-            allMixerViewData.Gain[16][21] = mixer.InputGain[23, index];
-            allMixerViewData.MixerValues[17][21] = mixer.MixMatrix[23, index2];
-            allMixerViewData.Gain[17][21] = mixer.InputGain[23, index2];
-            allMixerViewData.MixerValues[17][20] = mixer.MixMatrix[21, index2];
-            allMixerViewData.Gain[17][20] = mixer.InputGain[21, index2];
-            allMixerViewData.MixerValues[16][20] = mixer.MixMatrix[21, index];
-            allMixerViewData.Gain[16][20] = mixer.InputGain[21, index];
-            for (int num3 = 22; num3 < 26; num3++)
+            allMixerViewData.MixerValues[16][21] = allMixer.MixMatrix[23, index];
+            allMixerViewData.Gain[16][21] = allMixer.InputGain[23, index];
+            allMixerViewData.MixerValues[17][21] = allMixer.MixMatrix[23, index2];
+            allMixerViewData.Gain[17][21] = allMixer.InputGain[23, index2];
+            allMixerViewData.MixerValues[17][20] = allMixer.MixMatrix[21, index2];
+            allMixerViewData.Gain[17][20] = allMixer.InputGain[21, index2];
+            allMixerViewData.MixerValues[16][20] = allMixer.MixMatrix[21, index];
+            allMixerViewData.Gain[16][20] = allMixer.InputGain[21, index];
+            for (int m = 22; m < 26; m++)
             {
-                allMixerViewData.MixerValues[16][num3] = mixer.MixMatrix[num3 + 3, index];
-                allMixerViewData.Gain[16][num3] = mixer.InputGain[num3 + 3, index];
-                allMixerViewData.MixerValues[17][num3] = mixer.MixMatrix[num3 + 3, index2];
-                allMixerViewData.Gain[17][num3] = mixer.InputGain[num3 + 3, index2];
+                allMixerViewData.MixerValues[16][m] = allMixer.MixMatrix[m + 3, index];
+                allMixerViewData.Gain[16][m] = allMixer.InputGain[m + 3, index];
+                allMixerViewData.MixerValues[17][m] = allMixer.MixMatrix[m + 3, index2];
+                allMixerViewData.Gain[17][m] = allMixer.InputGain[m + 3, index2];
             }
-            // View rows 18..21 are outputs 20..23 (num4 + 2).
-            for (int num4 = 18; num4 < 22; num4++)
+            // View rows 18..21 are outputs 20..23 (k + 2).
+            for (int k = 18; k < 22; k++)
             {
-                allMixerViewData.MixerValues[num4] = new NotifyValue<bool>[26];
-                allMixerViewData.Gain[num4] = new NotifyValue<short>[26];
-                for (int num5 = 0; num5 < 20; num5++)
+                allMixerViewData.MixerValues[k] = new NotifyValue<bool>[26];
+                allMixerViewData.Gain[k] = new NotifyValue<short>[26];
+                for (int l = 0; l < 20; l++)
                 {
-                    allMixerViewData.MixerValues[num4][num5] = mixer.MixMatrix[num5, num4 + 2];
-                    allMixerViewData.Gain[num4][num5] = mixer.InputGain[num5, num4 + 2];
+                    allMixerViewData.MixerValues[k][l] = allMixer.MixMatrix[l, k + 2];
+                    allMixerViewData.Gain[k][l] = allMixer.InputGain[l, k + 2];
                 }
-                for (int num6 = 22; num6 < 26; num6++)
+                for (int m = 22; m < 26; m++)
                 {
-                    allMixerViewData.MixerValues[num4][num6] = mixer.MixMatrix[num6 + 3, num4 + 2];
-                    allMixerViewData.Gain[num4][num6] = mixer.InputGain[num6 + 3, num4 + 2];
+                    allMixerViewData.MixerValues[k][m] = allMixer.MixMatrix[m + 3, k + 2];
+                    allMixerViewData.Gain[k][m] = allMixer.InputGain[m + 3, k + 2];
                 }
-                allMixerViewData.MixerValues[num4][21] = mixer.MixMatrix[23, num4 + 2];
-                allMixerViewData.Gain[num4][21] = mixer.InputGain[23, num4 + 2];
-                allMixerViewData.MixerValues[num4][20] = mixer.MixMatrix[21, num4 + 2];
-                allMixerViewData.Gain[num4][20] = mixer.InputGain[21, num4 + 2];
+                allMixerViewData.MixerValues[k][21] = allMixer.MixMatrix[23, k + 2];
+                allMixerViewData.Gain[k][21] = allMixer.InputGain[23, k + 2];
+                allMixerViewData.MixerValues[k][20] = allMixer.MixMatrix[21, k + 2];
+                allMixerViewData.Gain[k][20] = allMixer.InputGain[21, k + 2];
             }
-            allMixerViewData.ExtMixer[0][16] = mixer2.MixMatrix[16, 0];
-            allMixerViewData.ExtMixer[1][16] = mixer2.MixMatrix[16, 1];
-            allMixerViewData.ExtMixer[2][16] = mixer2.MixMatrix[16, 2];
-            allMixerViewData.ExtMixer[0][17] = mixer2.MixMatrix[17, 0];
-            allMixerViewData.ExtMixer[1][17] = mixer2.MixMatrix[17, 1];
-            allMixerViewData.ExtMixer[2][17] = mixer2.MixMatrix[17, 2];
+            allMixerViewData.ExtMixer[0][16] = afcMixer.MixMatrix[16, 0];
+            allMixerViewData.ExtMixer[1][16] = afcMixer.MixMatrix[16, 1];
+            allMixerViewData.ExtMixer[2][16] = afcMixer.MixMatrix[16, 2];
+            allMixerViewData.ExtMixer[0][17] = afcMixer.MixMatrix[17, 0];
+            allMixerViewData.ExtMixer[1][17] = afcMixer.MixMatrix[17, 1];
+            allMixerViewData.ExtMixer[2][17] = afcMixer.MixMatrix[17, 2];
             return allMixerViewData;
         }
 
@@ -886,106 +886,105 @@ namespace Ixdenex.app.Service
         private static InAfcMixerViewData GetInAfcMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AFC afc = dspParamDic["AFC"][0] as AFC;
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             InAfcMixerViewData inAfcMixerViewData = new InAfcMixerViewData
             {
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            InAfcMixerViewData inAfcMixerViewData2 = inAfcMixerViewData;
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                inAfcMixerViewData2.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                inAfcMixerViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            inAfcMixerViewData2.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAfcMixerViewData2.MixerValues[j] = mixer.MixMatrix[j, 0];
+                inAfcMixerViewData.MixerValues[j] = afcMixer.MixMatrix[j, 0];
             }
             // A mixer with at least 34 inputs or outputs carries Dante channels at 16..31.
             // Otherwise the Dante arrays stay null.
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int k = 16; k < 32; k++)
                 {
-                    inAfcMixerViewData2.DanteMixerValues[k - 16] = mixer.MixMatrix[k, 0];
+                    inAfcMixerViewData.DanteMixerValues[k - 16] = afcMixer.MixMatrix[k, 0];
                 }
             }
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAfcMixerViewData2.DanteOutMixerValues[l - 16] = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, l];
+                    inAfcMixerViewData.DanteOutMixerValues[l - 16] = allMixer.MixMatrix[afc.InMixerIndex.Value, l];
                 }
             }
             for (int m = 0; m < 16; m++)
             {
-                inAfcMixerViewData2.LocalOutMixerValues[m] = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, m];
+                inAfcMixerViewData.LocalOutMixerValues[m] = allMixer.MixMatrix[afc.InMixerIndex.Value, m];
             }
             Console.WriteLine($"inafc.InMixerIndex.Value=={afc.InMixerIndex.Value}");
             // Row 17 of the AFC mixer is read as the SPL send for this column. The ANS and AEC
             // pages read the same row in their own columns.
-            inAfcMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 0];
-            inAfcMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 0];
+            inAfcMixerViewData.SplMixerValues = afcMixer.MixMatrix[17, 0];
+            inAfcMixerViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            inAfcMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAfcMixerViewData2.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAfcMixerViewData2.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAfcMixerViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAfcMixerViewData.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             // Router entries 48 and 65 are the ones the ducker and ANC pages also use. All of
             // these pages therefore share the same two router values.
-            inAfcMixerViewData2.InDuckerrouter = router.RouterOuterArray[48];
-            inAfcMixerViewData2.InAnCrouter = router.RouterOuterArray[65];
+            inAfcMixerViewData.InDuckerrouter = router.RouterOuterArray[48];
+            inAfcMixerViewData.InAnCrouter = router.RouterOuterArray[65];
             // INDuckerMixer column 0 is the ducker send and column 1 is the ANC send. The ducker
             // and ANC pages read the same two columns.
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAfcMixerViewData2.InAncMixerValues[n] = mixer3.MixMatrix[n, 1];
-                inAfcMixerViewData2.InDuckerMixerValues[n] = mixer3.MixMatrix[n, 0];
-                inAfcMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
+                inAfcMixerViewData.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAfcMixerViewData.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
+                inAfcMixerViewData.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num = 0; num < 16; num++)
+                for (int i = 0; i < 16; i++)
                 {
-                    inAfcMixerViewData2.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAfcMixerViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
             // The USB record output is matrix output 32 on a layout with Dante outputs, and output
             // 16 otherwise.
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
-                inAfcMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, 32];
+                inAfcMixerViewData.UsbMixerValue = allMixer.MixMatrix[afc.InMixerIndex.Value, 32];
             }
             else
             {
-                inAfcMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)afc.InMixerIndex.Value, 16];
+                inAfcMixerViewData.UsbMixerValue = allMixer.MixMatrix[afc.InMixerIndex.Value, 16];
             }
-            inAfcMixerViewData2.ByPass = autoMixer.ByPass;
-            inAfcMixerViewData2.EQFilter.Clear();
-            inAfcMixerViewData2.Threshold = afc.Threshold;
-            inAfcMixerViewData2.Limiter = afc.Limiter;
-            inAfcMixerViewData2.AfcType = afc.AFCType;
+            inAfcMixerViewData.ByPass = autoMixer.ByPass;
+            inAfcMixerViewData.EQFilter.Clear();
+            inAfcMixerViewData.Threshold = afc.Threshold;
+            inAfcMixerViewData.Limiter = afc.Limiter;
+            inAfcMixerViewData.AfcType = afc.AFCType;
             // Only the first EQNum filters are shown. EQNum must not exceed the number of filters
             // in the AFC parameter list.
-            for (int num2 = 0; num2 < afc.EQNum.Value; num2++)
+            for (int i = 0; i < afc.EQNum.Value; i++)
             {
-                inAfcMixerViewData2.EQFilter.Add(afc.EQFilter[num2]);
+                inAfcMixerViewData.EQFilter.Add(afc.EQFilter[i]);
             }
-            return inAfcMixerViewData2;
+            return inAfcMixerViewData;
         }
 
         /// <summary>
@@ -994,84 +993,83 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static InAnsMixerViewData GetInAnsMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            ANS aNS = (ANS)dspParamDic["InANS"][0];
+            ANS ans = (ANS)dspParamDic["InANS"][0];
             InAnsMixerViewData inAnsMixerViewData = new InAnsMixerViewData
             {
                 DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
                 DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount],
-                AnsLevel = aNS.ANSLevel
+                AnsLevel = ans.ANSLevel
             };
-            InAnsMixerViewData inAnsMixerViewData2 = inAnsMixerViewData;
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                inAnsMixerViewData2.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                inAnsMixerViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            inAnsMixerViewData2.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.MixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int j = 0; j < 16; j++)
             {
-                inAnsMixerViewData2.MixerValues[j] = mixer.MixMatrix[j, 1];
+                inAnsMixerViewData.MixerValues[j] = afcMixer.MixMatrix[j, 1];
             }
-            inAnsMixerViewData2.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.LocalOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             for (int k = 0; k < 16; k++)
             {
-                inAnsMixerViewData2.LocalOutMixerValues[k] = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, k];
+                inAnsMixerViewData.LocalOutMixerValues[k] = allMixer.MixMatrix[ans.InMixerIndex.Value, k];
             }
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int l = 16; l < 32; l++)
                 {
-                    inAnsMixerViewData2.DanteMixerValues[l - 16] = mixer.MixMatrix[l, 1];
+                    inAnsMixerViewData.DanteMixerValues[l - 16] = afcMixer.MixMatrix[l, 1];
                 }
             }
-            if (mixer2.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
                 for (int m = 16; m < 32; m++)
                 {
-                    inAnsMixerViewData2.DanteOutMixerValues[m - 16] = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, m];
+                    inAnsMixerViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[ans.InMixerIndex.Value, m];
                 }
-                inAnsMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, 32];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[ans.InMixerIndex.Value, 32];
             }
             else
             {
-                inAnsMixerViewData2.UsbMixerValue = mixer2.MixMatrix[(int)aNS.InMixerIndex.Value, 16];
+                inAnsMixerViewData.UsbMixerValue = allMixer.MixMatrix[ans.InMixerIndex.Value, 16];
             }
-            inAnsMixerViewData2.SplMixerValues = mixer.MixMatrix[17, 1];
-            inAnsMixerViewData2.DuckerMixerValues = mixer.MixMatrix[16, 1];
+            inAnsMixerViewData.SplMixerValues = afcMixer.MixMatrix[17, 1];
+            inAnsMixerViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 1];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer3 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            inAnsMixerViewData2.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            inAnsMixerViewData2.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            inAnsMixerViewData2.InDuckerrouter = router.RouterOuterArray[48];
-            inAnsMixerViewData2.InAnCrouter = router.RouterOuterArray[65];
+            inAnsMixerViewData.InAncMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.InDuckerMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            inAnsMixerViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            inAnsMixerViewData.InDuckerrouter = router.RouterOuterArray[48];
+            inAnsMixerViewData.InAnCrouter = router.RouterOuterArray[65];
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                inAnsMixerViewData2.InAncMixerValues[n] = mixer3.MixMatrix[n, 1];
-                inAnsMixerViewData2.InDuckerMixerValues[n] = mixer3.MixMatrix[n, 0];
-                inAnsMixerViewData2.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
+                inAnsMixerViewData.InAncMixerValues[n] = duckerMixer.MixMatrix[n, 1];
+                inAnsMixerViewData.InDuckerMixerValues[n] = duckerMixer.MixMatrix[n, 0];
+                inAnsMixerViewData.InAutoMixerValues[n] = autoMixer.ChanList[n].AutoMix;
             }
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num = 0; num < 16; num++)
+                for (int i = 0; i < 16; i++)
                 {
-                    inAnsMixerViewData2.DanteInAutoMixerValues[num] = autoMixer.ChanList[num + 16].AutoMix;
+                    inAnsMixerViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
-            inAnsMixerViewData2.ByPass = autoMixer.ByPass;
-            return inAnsMixerViewData2;
+            inAnsMixerViewData.ByPass = autoMixer.ByPass;
+            return inAnsMixerViewData;
         }
 
         /// <summary>
@@ -1081,24 +1079,24 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static AecViewData GetAecViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            Mixer mixer3;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            AEC aEC = (AEC)dspParamDic["AEC"][0];
-            AecViewData obj = new AecViewData
+            AEC aec = (AEC)dspParamDic["AEC"][0];
+            AecViewData aecViewData = new AecViewData
             {
-                AecLevel = aEC.AECLevel,
-                AecNsLevel = aEC.AECNsLevel,
+                AecLevel = aec.AECLevel,
+                AecNsLevel = aec.AECNsLevel,
                 InDuckerrouter = router.RouterOuterArray[48],
                 InAnCrouter = router.RouterOuterArray[65],
                 DanteMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount],
@@ -1109,82 +1107,82 @@ namespace Ixdenex.app.Service
             };
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
+                aecViewData.InputChanName[i] = (dspParamDic["InputSource"][i] as Inputter).Alias;
             }
-            if (mixer.InputNum.Value >= 34)
+            if (afcMixer.InputNum.Value >= 34)
             {
                 for (int j = 16; j < 32; j++)
                 {
-                    obj.DanteMixerValues[j - 16] = mixer.MixMatrix[j, 2];
+                    aecViewData.DanteMixerValues[j - 16] = afcMixer.MixMatrix[j, 2];
                 }
                 for (int k = 16; k < 32; k++)
                 {
-                    obj.DanteRemoteMixerValues[k - 16] = mixer.MixMatrix[k, 3];
+                    aecViewData.DanteRemoteMixerValues[k - 16] = afcMixer.MixMatrix[k, 3];
                 }
             }
             for (int l = 0; l < 16; l++)
             {
-                obj.LocalOutMixerValues[l] = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, l];
+                aecViewData.LocalOutMixerValues[l] = allMixer.MixMatrix[aec.InMixerIndex.Value, l];
             }
-            if (mixer3.OutputNum.Value >= 34)
+            if (allMixer.OutputNum.Value >= 34)
             {
-                obj.UsbMixerValue = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, 32];
+                aecViewData.UsbMixerValue = allMixer.MixMatrix[aec.InMixerIndex.Value, 32];
                 for (int m = 16; m < 32; m++)
                 {
-                    obj.DanteOutMixerValues[m - 16] = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, m];
+                    aecViewData.DanteOutMixerValues[m - 16] = allMixer.MixMatrix[aec.InMixerIndex.Value, m];
                 }
             }
             else
             {
-                obj.UsbMixerValue = mixer3.MixMatrix[(int)aEC.InMixerIndex.Value, 16];
+                aecViewData.UsbMixerValue = allMixer.MixMatrix[aec.InMixerIndex.Value, 16];
             }
             // LocalMixerValues has 3 extra slots. Slot 16 is AFC-mixer row 16 in column 2. The
             // last two slots are rows MaxChannelCount and MaxChannelCount + 1 in column 3.
             // Example: with 16 channels, slots 17 and 18 read rows 16 and 17 of column 3.
-            obj.LocalMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 3];
-            obj.RemoteMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 1];
-            obj.ExtMixerValues[0] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.ExtMixerValues[1] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.ExtMixerValues[2] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.LocalMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 3];
+            aecViewData.RemoteMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 1];
+            aecViewData.ExtMixerValues[0] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.ExtMixerValues[1] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.ExtMixerValues[2] = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
             // This page has three external strips. Slot 0 follows the auto mixer's bypass and the
             // other two are never bypassed.
-            obj.ExtBypass = new NotifyValue<bool>[3];
-            obj.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
-            obj.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
-            obj.ExtBypass[0] = autoMixer.ByPass;
+            aecViewData.ExtBypass = new NotifyValue<bool>[3];
+            aecViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
+            aecViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
+            aecViewData.ExtBypass[0] = autoMixer.ByPass;
             for (int n = 0; n < BasicConfig.MaxChannelCount; n++)
             {
-                obj.LocalMixerValues[n] = mixer.MixMatrix[n, 2];
+                aecViewData.LocalMixerValues[n] = afcMixer.MixMatrix[n, 2];
             }
-            obj.LocalMixerValues[16] = mixer.MixMatrix[16, 2];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = mixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
-            obj.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = mixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
-            obj.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
-            obj.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
-            for (int num = 0; num < BasicConfig.MaxChannelCount; num++)
+            aecViewData.LocalMixerValues[16] = afcMixer.MixMatrix[16, 2];
+            aecViewData.LocalMixerValues[BasicConfig.MaxChannelCount + 1] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount, 3];
+            aecViewData.LocalMixerValues[BasicConfig.MaxChannelCount + 2] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 1, 3];
+            aecViewData.InAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount];
+            aecViewData.DanteInAutoMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount];
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.RemoteMixerValues[num] = mixer.MixMatrix[num, 3];
-                obj.InAutoMixerValues[num] = autoMixer.ChanList[num].AutoMix;
+                aecViewData.RemoteMixerValues[i] = afcMixer.MixMatrix[i, 3];
+                aecViewData.InAutoMixerValues[i] = autoMixer.ChanList[i].AutoMix;
             }
             // The extra remote slot reads row MaxChannelCount + 2 of column 3. With 16 channels
             // that is row 18.
-            obj.RemoteMixerValues[BasicConfig.MaxChannelCount] = mixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
-            for (int num2 = 0; num2 < BasicConfig.MaxChannelCount; num2++)
+            aecViewData.RemoteMixerValues[BasicConfig.MaxChannelCount] = afcMixer.MixMatrix[BasicConfig.MaxChannelCount + 2, 3];
+            for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
             {
-                obj.ExtMixerValues[2][num2] = mixer2.MixMatrix[num2, 1];
-                obj.ExtMixerValues[1][num2] = mixer2.MixMatrix[num2, 0];
-                obj.ExtMixerValues[0][num2] = autoMixer.ChanList[num2].AutoMix;
+                aecViewData.ExtMixerValues[2][i] = duckerMixer.MixMatrix[i, 1];
+                aecViewData.ExtMixerValues[1][i] = duckerMixer.MixMatrix[i, 0];
+                aecViewData.ExtMixerValues[0][i] = autoMixer.ChanList[i].AutoMix;
             }
-            obj.DuckerMixerValues = mixer.MixMatrix[16, 2];
-            obj.SplMixerValues = mixer.MixMatrix[17, 2];
+            aecViewData.DuckerMixerValues = afcMixer.MixMatrix[16, 2];
+            aecViewData.SplMixerValues = afcMixer.MixMatrix[17, 2];
             if (autoMixer.ChanList.Count >= 32)
             {
-                for (int num3 = 0; num3 < 16; num3++)
+                for (int i = 0; i < 16; i++)
                 {
-                    obj.DanteInAutoMixerValues[num3] = autoMixer.ChanList[num3 + 16].AutoMix;
+                    aecViewData.DanteInAutoMixerValues[i] = autoMixer.ChanList[i + 16].AutoMix;
                 }
             }
-            return obj;
+            return aecViewData;
         }
 
         /// <summary>
@@ -1193,52 +1191,51 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static AncViewData GetAncViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            ANC aNC = (ANC)dspParamDic["InANC"][0];
+            ANC anc = (ANC)dspParamDic["InANC"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
             Ducker ducker = (Ducker)dspParamDic["InDucker"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer3;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             // Sized by the module's input count rather than MaxChannelCount. The ducker mixer must
             // have at least that many rows.
-            NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.ModuleInfo.InChnnNum];
-            NotifyValue<short>[] array2 = new NotifyValue<short>[BasicConfig.ModuleInfo.InChnnNum];
+            NotifyValue<bool>[] mixerValues = new NotifyValue<bool>[BasicConfig.ModuleInfo.InChnnNum];
+            NotifyValue<short>[] mixerGains = new NotifyValue<short>[BasicConfig.ModuleInfo.InChnnNum];
             for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
             {
-                array[i] = mixer.MixMatrix[i, 1];
-                array2[i] = mixer.InputGain[i, 1];
+                mixerValues[i] = duckerMixer.MixMatrix[i, 1];
+                mixerGains[i] = duckerMixer.InputGain[i, 1];
             }
             // Slots 0..15 are the local outputs. Slots 16 and 17 read output columns 16 and 18.
-            NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+            NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = mixer3.MixMatrix[20, j];
+                outputMixerValues[j] = allMixer.MixMatrix[20, j];
             }
-            array3[16] = mixer3.MixMatrix[20, 16];
-            array3[17] = mixer3.MixMatrix[20, 18];
+            outputMixerValues[16] = allMixer.MixMatrix[20, 16];
+            outputMixerValues[17] = allMixer.MixMatrix[20, 18];
 
-            var anc = new AncViewData
+            var ancViewData = new AncViewData
             {
-                AncParam = aNC,
+                AncParam = anc,
                 RouterValue = router.RouterOuterArray[65],
-                AfcValue = mixer2.MixMatrix[17, 0],
-                AnsValue = mixer2.MixMatrix[17, 1],
+                AfcValue = afcMixer.MixMatrix[17, 0],
+                AnsValue = afcMixer.MixMatrix[17, 1],
                 DuckerThresHold = ducker.ThresHold,
-                MixerValues = array,
-                MixerGains = array2,
-                OutputMixerValues = array3,
+                MixerValues = mixerValues,
+                MixerGains = mixerGains,
+                OutputMixerValues = outputMixerValues,
                 AutoMixerSplRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            AncViewData ancViewData = anc;
             for (int k = 0; k < BasicConfig.MaxChannelCount; k++)
             {
                 ancViewData.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
@@ -1253,50 +1250,49 @@ namespace Ixdenex.app.Service
         {
             Ducker ducker = (Ducker)dspParamDic["InDucker"][0];
             Router router = (Router)dspParamDic["InAGCRouter"][0];
-            Mixer mixer = (Mixer)dspParamDic["INDuckerMixer"][0];
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer3;
+            Mixer duckerMixer = (Mixer)dspParamDic["INDuckerMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer3 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer3 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            NotifyValue<bool>[] array = new NotifyValue<bool>[mixer.InputNum.Value];
-            NotifyValue<short>[] array2 = new NotifyValue<short>[mixer.InputNum.Value];
-            for (int i = 0; i < mixer.InputNum.Value; i++)
+            NotifyValue<bool>[] mixerValues = new NotifyValue<bool>[duckerMixer.InputNum.Value];
+            NotifyValue<short>[] mixerGains = new NotifyValue<short>[duckerMixer.InputNum.Value];
+            for (int i = 0; i < duckerMixer.InputNum.Value; i++)
             {
-                array[i] = mixer.MixMatrix[i, 0];
-                array2[i] = mixer.InputGain[i, 0];
+                mixerValues[i] = duckerMixer.MixMatrix[i, 0];
+                mixerGains[i] = duckerMixer.InputGain[i, 0];
             }
-            NotifyValue<bool>[] array3 = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+            NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
             for (int j = 0; j < BasicConfig.MaxChannelCount; j++)
             {
-                array3[j] = mixer3.MixMatrix[19, j];
+                outputMixerValues[j] = allMixer.MixMatrix[19, j];
             }
-            array3[16] = mixer3.MixMatrix[19, 16];
-            array3[17] = mixer3.MixMatrix[19, 18];
+            outputMixerValues[16] = allMixer.MixMatrix[19, 16];
+            outputMixerValues[17] = allMixer.MixMatrix[19, 18];
 
-            var d = new DuckerViewData
+            var duckerViewData = new DuckerViewData
             {
                 DuckerParam = ducker,
                 RouterValue = router.RouterOuterArray[48],
-                AfcValue = mixer2.MixMatrix[16, 0],
-                AnsValue = mixer2.MixMatrix[16, 1],
-                MixerGains = array2,
-                MixerValues = array,
-                OutputMixerValues = array3,
+                AfcValue = afcMixer.MixMatrix[16, 0],
+                AnsValue = afcMixer.MixMatrix[16, 1],
+                MixerGains = mixerGains,
+                MixerValues = mixerValues,
+                OutputMixerValues = outputMixerValues,
                 AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
                 InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount]
             };
-            DuckerViewData ducker2 = d;
             for (int k = 0; k < BasicConfig.MaxChannelCount; k++)
             {
-                ducker2.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
+                duckerViewData.InputChanName[k] = (dspParamDic["InputSource"][k] as Inputter).Alias;
             }
-            return ducker2;
+            return duckerViewData;
         }
 
         /// <summary>
@@ -1307,51 +1303,50 @@ namespace Ixdenex.app.Service
         private static AutoMixerViewData GetAutoMixerViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            Mixer mixer = (Mixer)dspParamDic["INAFCMixer"][0];
-            Mixer mixer2;
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer2 = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer2 = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             try
             {
-                NotifyValue<bool>[] array = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
+                NotifyValue<bool>[] outputMixerValues = new NotifyValue<bool>[BasicConfig.MaxChannelCount + 2];
                 for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
                 {
-                    array[i] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, i];
+                    outputMixerValues[i] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, i];
                 }
                 // With Dante outputs, slot 16 is USB output 32 and slot 17 is output 19 of the
                 // auto-mixer return row. Without Dante outputs, both slots read fixed row 19 at
                 // outputs 16 and 18 instead of the InMixerIndex row.
-                if (mixer2.OutputNum.Value >= 34)
+                if (allMixer.OutputNum.Value >= 34)
                 {
-                    array[16] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, 32];
-                    array[17] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, 19];
+                    outputMixerValues[16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 32];
+                    outputMixerValues[17] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, 19];
                 }
                 else
                 {
-                    array[16] = mixer2.MixMatrix[19, 16];
-                    array[17] = mixer2.MixMatrix[19, 18];
+                    outputMixerValues[16] = allMixer.MixMatrix[19, 16];
+                    outputMixerValues[17] = allMixer.MixMatrix[19, 18];
                 }
-                var newViewData = new AutoMixerViewData
+                var autoMixerViewData = new AutoMixerViewData
                 {
                     AutoMixerParam = autoMixer,
-                    AfcValue = mixer.MixMatrix[16, 0],
-                    AnsValue = mixer.MixMatrix[16, 1],
+                    AfcValue = afcMixer.MixMatrix[16, 0],
+                    AnsValue = afcMixer.MixMatrix[16, 1],
                     AutoMixerDuckerRouter = (Router)dspParamDic["InDuckerRouter"][0],
-                    OutputMixerValues = array,
+                    OutputMixerValues = outputMixerValues,
                     DanteOutMixerValues = new NotifyValue<bool>[BasicConfig.MaxDanteChannelCount]
                 };
-                AutoMixerViewData autoMixerViewData = newViewData;
-                if (mixer2.OutputNum.Value >= 34)
+                if (allMixer.OutputNum.Value >= 34)
                 {
                     for (int j = 16; j < 32; j++)
                     {
-                        autoMixerViewData.DanteOutMixerValues[j - 16] = mixer2.MixMatrix[(int)autoMixer.InMixerIndex.Value, j];
+                        autoMixerViewData.DanteOutMixerValues[j - 16] = allMixer.MixMatrix[autoMixer.InMixerIndex.Value, j];
                     }
                 }
                 autoMixerViewData.InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount];
@@ -1379,18 +1374,18 @@ namespace Ixdenex.app.Service
 
         private static AnsViewData GetAnsViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             AnsViewData ansViewData = new AnsViewData
             {
-                MixParam = mixer
+                MixParam = allMixer
             };
             ansViewData.InputChanName = new NotifyValue<string>[BasicConfig.MaxChannelCount];
             for (int i = 0; i < BasicConfig.MaxChannelCount; i++)
@@ -1403,10 +1398,10 @@ namespace Ixdenex.app.Service
         private static MeterViewData GetMeterViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             MeterViewData meterViewData = new MeterViewData();
-            Meter meter = dspParamDic["InMeter"][0] as Meter;
-            Meter meter2 = dspParamDic["OutMeter3"][0] as Meter;
-            meterViewData.ShowInText = meter.ShowValue;
-            meterViewData.ShowOutText = meter2.ShowValue;
+            Meter inMeter = dspParamDic["InMeter"][0] as Meter;
+            Meter outMeter = dspParamDic["OutMeter3"][0] as Meter;
+            meterViewData.ShowInText = inMeter.ShowValue;
+            meterViewData.ShowOutText = outMeter.ShowValue;
             return meterViewData;
         }
 
@@ -1417,15 +1412,15 @@ namespace Ixdenex.app.Service
         private static UsbViewData GetUsbViewData(Dictionary<string, List<BaseParam>> dspParamDic)
         {
             int index = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Outputter outputter = dspParamDic["Output"][index] as Outputter;
             Outputter outputter2 = dspParamDic["Output"][index + 1] as Outputter;
@@ -1440,7 +1435,7 @@ namespace Ixdenex.app.Service
             usbViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < usbViewData.Mix.Length; j++)
             {
-                usbViewData.Mix[j] = mixer.MixMatrix[j, 16];
+                usbViewData.Mix[j] = allMixer.MixMatrix[j, 16];
             }
             usbViewData.RecordValued = outputter.RecordValued;
             usbViewData.ChanGain = outputter.ChanGain;
@@ -1464,16 +1459,16 @@ namespace Ixdenex.app.Service
         {
             int index = 16;
             int index2 = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
                 index2 = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             Outputter outputter = dspParamDic["Output"][index2] as Outputter;
             Inputter inputter = dspParamDic["InputSource"][index] as Inputter;
@@ -1494,7 +1489,7 @@ namespace Ixdenex.app.Service
             playViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < playViewData.Mix.Length; j++)
             {
-                playViewData.Mix[j] = mixer.MixMatrix[21, j];
+                playViewData.Mix[j] = allMixer.MixMatrix[21, j];
             }
             playViewData.Playpau = outputter.playpu;
             playViewData.Prebtn = outputter.pre;
@@ -1511,15 +1506,15 @@ namespace Ixdenex.app.Service
         private static UsbRecViewData GetUsbRecViewData(Dictionary<string, List<BaseParam>> dspParamDic, int chanNumber, EViewType inOrOut)
         {
             int index = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             UsbRecViewData usbRecViewData = new UsbRecViewData();
             Outputter outputter = dspParamDic["Output"][index] as Outputter;
@@ -1548,16 +1543,16 @@ namespace Ixdenex.app.Service
         {
             int index = 16;
             int index2 = 16;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
                 index = 32;
                 index2 = 32;
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             PlayListViewData playListViewData = new PlayListViewData();
             Outputter outputter = dspParamDic["Output"][index2] as Outputter;
@@ -1587,14 +1582,14 @@ namespace Ixdenex.app.Service
         private static DanteOutViewData GetDanteOutViewData(Dictionary<string, List<BaseParam>> dspParamDic, int chanNumber)
         {
             Outputter outputter = dspParamDic["Output"][chanNumber] as Outputter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
             DanteOutViewData danteOutViewData = new DanteOutViewData
             {
@@ -1616,7 +1611,7 @@ namespace Ixdenex.app.Service
             danteOutViewData.Mix = new NotifyValue<bool>[24];
             for (int j = 0; j < danteOutViewData.Mix.Length - 1; j++)
             {
-                danteOutViewData.Mix[j] = mixer.MixMatrix[j, chanNumber];
+                danteOutViewData.Mix[j] = allMixer.MixMatrix[j, chanNumber];
             }
             return danteOutViewData;
         }
@@ -1641,16 +1636,16 @@ namespace Ixdenex.app.Service
         {
             Inputter inputter = dspParamDic["InputSource"][chanNumber + 1] as Inputter;
             Outputter outputter = dspParamDic["Output"][chanNumber + 1] as Outputter;
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            TelQicViewData d = new TelQicViewData
+            TelQicViewData telQicViewData = new TelQicViewData
             {
                 inChanGain = inputter.ChanGain,
                 outChanGain = outputter.ChanGain,
@@ -1659,15 +1654,15 @@ namespace Ixdenex.app.Service
                 InMix = new NotifyValue<bool>[24],
                 OutMix = new NotifyValue<bool>[24]
             };
-            for (int i = 0; i < d.InMix.Length - 1; i++)
+            for (int i = 0; i < telQicViewData.InMix.Length - 1; i++)
             {
-                d.InMix[i] = mixer.MixMatrix[chanNumber + 6, i];
+                telQicViewData.InMix[i] = allMixer.MixMatrix[chanNumber + 6, i];
             }
-            for (int j = 0; j < d.OutMix.Length - 1; j++)
+            for (int j = 0; j < telQicViewData.OutMix.Length - 1; j++)
             {
-                d.OutMix[j] = mixer.MixMatrix[j, chanNumber + 1];
+                telQicViewData.OutMix[j] = allMixer.MixMatrix[j, chanNumber + 1];
             }
-            return d;
+            return telQicViewData;
         }
 
         /// <summary>
@@ -1677,34 +1672,34 @@ namespace Ixdenex.app.Service
         /// </summary>
         private static MatrixViewData GetMatrixViewData(Dictionary<string, List<BaseParam>> dspParamDic, MatrixParm matrixParm, List<int> vInts)
         {
-            bool flag = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
+            bool isDante1616 = BasicConfig.ModuleConfig.ModuleInfo.IsDante1616;
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             var matrixViewData = new MatrixViewData();
-            Mixer mixer;
-            if (flag)
+            Mixer allMixer;
+            if (isDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
             // AlgIndexValue[0] is the first algorithm row. AFC, ANS, AEC and AM follow in that
             // order, at +0, +1, +2 and +3. Example: a first row of 16 puts AM at 19.
-            int num = (int)mixer.AlgIndexValue[0];
-            int num2 = (int)mixer.AlgIndexValue[1];
-            matrixViewData.AfcIndex.Value = (int)mixer.AlgIndexValue[0];
-            matrixViewData.AnsIndex.Value = (int)mixer.AlgIndexValue[0] + 1;
-            matrixViewData.AecIndex.Value = (int)mixer.AlgIndexValue[0] + 2;
-            matrixViewData.AmIndex.Value = (int)mixer.AlgIndexValue[0] + 3;
-            matrixViewData.AlgIndex.Value = (int)mixer2.AlgIndexValue[0];
-            matrixViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixViewData.MixMatrixGain = mixer.InputGain;
+            int algStart = allMixer.AlgIndexValue[0];
+            int algEnd = allMixer.AlgIndexValue[1];
+            matrixViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
+            matrixViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
+            matrixViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
+            matrixViewData.AmIndex.Value = allMixer.AlgIndexValue[0] + 3;
+            matrixViewData.AlgIndex.Value = afcMixer.AlgIndexValue[0];
+            matrixViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixViewData.OutputNum.Value = allMixer.OutNum.Value;
+            matrixViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixViewData.MixMatrixGain = allMixer.InputGain;
             matrixViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             matrixViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
             matrixViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
@@ -1759,32 +1754,30 @@ namespace Ixdenex.app.Service
             {
                 matrixViewData.OutputName[m] = (dspParamDic["Output"][m] as Outputter).Alias;
             }
-            for (int n = 16 * curOutIndex; n < 16 * (curOutIndex + 1); n++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                int num3 = n;
-                matrixViewData.OutputChanName[n % 16] = (dspParamDic["Output"][num3] as Outputter).Alias;
-                matrixViewData.VisiOutIndexs[n % 16] = new NotifyValue<int>(num3 + 1);
-                for (int num4 = 16 * curInIndex; num4 < 16 * (curInIndex + 1); num4++)
+                matrixViewData.OutputChanName[outIndex % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
+                matrixViewData.VisiOutIndexs[outIndex % 16] = new NotifyValue<int>(outIndex + 1);
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    int num5 = num4;
-                    matrixViewData.VisiInIndexs[num4 % 16] = new NotifyValue<int>(num5 + 1);
-                    if (num5 < 16)
+                    matrixViewData.VisiInIndexs[inIndex % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num5] as Inputter).Alias;
+                        matrixViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
                     else
                     {
-                        matrixViewData.InputChanName[num4 % 16] = (dspParamDic["InputSource"][num5] as Inputter).Alias;
+                        matrixViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    if (num5 < 16)
+                    if (inIndex < 16)
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = mixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = mixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[inIndex % 16][outIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixViewData.Gain[inIndex % 16][outIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixViewData.MixerValues[num4 % 16][n % 16] = mixer.MixMatrix[num5, num3];
-                        matrixViewData.Gain[num4 % 16][n % 16] = mixer.InputGain[num5, num3];
+                        matrixViewData.MixerValues[inIndex % 16][outIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixViewData.Gain[inIndex % 16][outIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
             }
@@ -1798,104 +1791,104 @@ namespace Ixdenex.app.Service
             // On a Dante 1616 module the play sources are matrix rows 32 and 33 and the record
             // outputs are columns 32 and 33. The telephone slot 18 reuses 33. The other layout
             // uses rows 21..23 and columns 16..18.
-            if (flag)
+            if (isDante1616)
             {
-                for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
+                for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
                 {
-                    matrixViewData.MixerValues[16][num6 % 16] = mixer.MixMatrix[32, num6];
-                    matrixViewData.Gain[16][num6 % 16] = mixer.InputGain[32, num6];
-                    matrixViewData.MixerValues[17][num6 % 16] = mixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[17][num6 % 16] = mixer.InputGain[33, num6];
-                    matrixViewData.MixerValues[18][num6 % 16] = mixer.MixMatrix[33, num6];
-                    matrixViewData.Gain[18][num6 % 16] = mixer.InputGain[33, num6];
+                    matrixViewData.MixerValues[16][outIndex % 16] = allMixer.MixMatrix[32, outIndex];
+                    matrixViewData.Gain[16][outIndex % 16] = allMixer.InputGain[32, outIndex];
+                    matrixViewData.MixerValues[17][outIndex % 16] = allMixer.MixMatrix[33, outIndex];
+                    matrixViewData.Gain[17][outIndex % 16] = allMixer.InputGain[33, outIndex];
+                    matrixViewData.MixerValues[18][outIndex % 16] = allMixer.MixMatrix[33, outIndex];
+                    matrixViewData.Gain[18][outIndex % 16] = allMixer.InputGain[33, outIndex];
                 }
-                for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixViewData.MixerValues[num7 % 16][16] = mixer.MixMatrix[num7, 32];
-                    matrixViewData.Gain[num7 % 16][16] = mixer.InputGain[num7, 32];
-                    matrixViewData.MixerValues[num7 % 16][17] = mixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][17] = mixer.InputGain[num7, 33];
-                    matrixViewData.MixerValues[num7 % 16][18] = mixer.MixMatrix[num7, 33];
-                    matrixViewData.Gain[num7 % 16][18] = mixer.InputGain[num7, 33];
+                    matrixViewData.MixerValues[inIndex % 16][16] = allMixer.MixMatrix[inIndex, 32];
+                    matrixViewData.Gain[inIndex % 16][16] = allMixer.InputGain[inIndex, 32];
+                    matrixViewData.MixerValues[inIndex % 16][17] = allMixer.MixMatrix[inIndex, 33];
+                    matrixViewData.Gain[inIndex % 16][17] = allMixer.InputGain[inIndex, 33];
+                    matrixViewData.MixerValues[inIndex % 16][18] = allMixer.MixMatrix[inIndex, 33];
+                    matrixViewData.Gain[inIndex % 16][18] = allMixer.InputGain[inIndex, 33];
                 }
-                matrixViewData.MixerValues[16][16] = mixer.MixMatrix[32, 32];
-                matrixViewData.Gain[16][16] = mixer.InputGain[32, 32];
-                matrixViewData.MixerValues[16][17] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[16][17] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[16][18] = mixer.MixMatrix[32, 33];
-                matrixViewData.Gain[16][18] = mixer.InputGain[32, 33];
-                matrixViewData.MixerValues[17][16] = mixer.MixMatrix[33, 32];
-                matrixViewData.Gain[17][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[17][17] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[17][18] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[18][16] = mixer.MixMatrix[33, 32];
-                matrixViewData.Gain[18][16] = mixer.InputGain[33, 32];
-                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[18][17] = mixer.InputGain[33, 33];
-                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[33, 33];
-                matrixViewData.Gain[18][18] = mixer.InputGain[33, 33];
+                matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[32, 32];
+                matrixViewData.Gain[16][16] = allMixer.InputGain[32, 32];
+                matrixViewData.MixerValues[16][17] = allMixer.MixMatrix[32, 33];
+                matrixViewData.Gain[16][17] = allMixer.InputGain[32, 33];
+                matrixViewData.MixerValues[16][18] = allMixer.MixMatrix[32, 33];
+                matrixViewData.Gain[16][18] = allMixer.InputGain[32, 33];
+                matrixViewData.MixerValues[17][16] = allMixer.MixMatrix[33, 32];
+                matrixViewData.Gain[17][16] = allMixer.InputGain[33, 32];
+                matrixViewData.MixerValues[17][17] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][17] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[17][18] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[17][18] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[18][16] = allMixer.MixMatrix[33, 32];
+                matrixViewData.Gain[18][16] = allMixer.InputGain[33, 32];
+                matrixViewData.MixerValues[18][17] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][17] = allMixer.InputGain[33, 33];
+                matrixViewData.MixerValues[18][18] = allMixer.MixMatrix[33, 33];
+                matrixViewData.Gain[18][18] = allMixer.InputGain[33, 33];
             }
             else
             {
-                for (int num8 = 16 * curOutIndex; num8 < 16 * (curOutIndex + 1); num8++)
+                for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
                 {
-                    matrixViewData.MixerValues[16][num8 % 16] = mixer.MixMatrix[21, num8];
-                    matrixViewData.Gain[16][num8 % 16] = mixer.InputGain[21, num8];
-                    matrixViewData.MixerValues[17][num8 % 16] = mixer.MixMatrix[22, num8];
-                    matrixViewData.Gain[17][num8 % 16] = mixer.InputGain[22, num8];
-                    matrixViewData.MixerValues[18][num8 % 16] = mixer.MixMatrix[23, num8];
-                    matrixViewData.Gain[18][num8 % 16] = mixer.InputGain[23, num8];
+                    matrixViewData.MixerValues[16][outIndex % 16] = allMixer.MixMatrix[21, outIndex];
+                    matrixViewData.Gain[16][outIndex % 16] = allMixer.InputGain[21, outIndex];
+                    matrixViewData.MixerValues[17][outIndex % 16] = allMixer.MixMatrix[22, outIndex];
+                    matrixViewData.Gain[17][outIndex % 16] = allMixer.InputGain[22, outIndex];
+                    matrixViewData.MixerValues[18][outIndex % 16] = allMixer.MixMatrix[23, outIndex];
+                    matrixViewData.Gain[18][outIndex % 16] = allMixer.InputGain[23, outIndex];
                 }
-                for (int num9 = 16 * curInIndex; num9 < 16 * (curInIndex + 1); num9++)
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    matrixViewData.MixerValues[num9 % 16][16] = mixer.MixMatrix[num9, 16];
-                    matrixViewData.Gain[num9 % 16][16] = mixer.InputGain[num9, 16];
-                    matrixViewData.MixerValues[num9 % 16][17] = mixer.MixMatrix[num9, 17];
-                    matrixViewData.Gain[num9 % 16][17] = mixer.InputGain[num9, 17];
-                    matrixViewData.MixerValues[num9 % 16][18] = mixer.MixMatrix[num9, 18];
-                    matrixViewData.Gain[num9 % 16][18] = mixer.InputGain[num9, 18];
+                    matrixViewData.MixerValues[inIndex % 16][16] = allMixer.MixMatrix[inIndex, 16];
+                    matrixViewData.Gain[inIndex % 16][16] = allMixer.InputGain[inIndex, 16];
+                    matrixViewData.MixerValues[inIndex % 16][17] = allMixer.MixMatrix[inIndex, 17];
+                    matrixViewData.Gain[inIndex % 16][17] = allMixer.InputGain[inIndex, 17];
+                    matrixViewData.MixerValues[inIndex % 16][18] = allMixer.MixMatrix[inIndex, 18];
+                    matrixViewData.Gain[inIndex % 16][18] = allMixer.InputGain[inIndex, 18];
                 }
-                matrixViewData.MixerValues[16][16] = mixer.MixMatrix[21, 16];
-                matrixViewData.Gain[16][16] = mixer.InputGain[21, 16];
-                matrixViewData.MixerValues[17][16] = mixer.MixMatrix[22, 16];
-                matrixViewData.Gain[17][16] = mixer.InputGain[22, 16];
-                matrixViewData.MixerValues[18][16] = mixer.MixMatrix[23, 16];
-                matrixViewData.Gain[18][16] = mixer.InputGain[23, 16];
-                matrixViewData.MixerValues[16][17] = mixer.MixMatrix[21, 17];
-                matrixViewData.Gain[16][17] = mixer.InputGain[21, 17];
-                matrixViewData.MixerValues[17][17] = mixer.MixMatrix[22, 17];
-                matrixViewData.Gain[17][17] = mixer.InputGain[22, 17];
-                matrixViewData.MixerValues[18][17] = mixer.MixMatrix[23, 17];
-                matrixViewData.Gain[18][17] = mixer.InputGain[23, 17];
-                matrixViewData.MixerValues[16][18] = mixer.MixMatrix[21, 18];
-                matrixViewData.Gain[16][18] = mixer.InputGain[21, 18];
-                matrixViewData.MixerValues[17][18] = mixer.MixMatrix[22, 18];
-                matrixViewData.Gain[17][18] = mixer.InputGain[22, 18];
-                matrixViewData.MixerValues[18][18] = mixer.MixMatrix[23, 18];
-                matrixViewData.Gain[18][18] = mixer.InputGain[23, 18];
+                matrixViewData.MixerValues[16][16] = allMixer.MixMatrix[21, 16];
+                matrixViewData.Gain[16][16] = allMixer.InputGain[21, 16];
+                matrixViewData.MixerValues[17][16] = allMixer.MixMatrix[22, 16];
+                matrixViewData.Gain[17][16] = allMixer.InputGain[22, 16];
+                matrixViewData.MixerValues[18][16] = allMixer.MixMatrix[23, 16];
+                matrixViewData.Gain[18][16] = allMixer.InputGain[23, 16];
+                matrixViewData.MixerValues[16][17] = allMixer.MixMatrix[21, 17];
+                matrixViewData.Gain[16][17] = allMixer.InputGain[21, 17];
+                matrixViewData.MixerValues[17][17] = allMixer.MixMatrix[22, 17];
+                matrixViewData.Gain[17][17] = allMixer.InputGain[22, 17];
+                matrixViewData.MixerValues[18][17] = allMixer.MixMatrix[23, 17];
+                matrixViewData.Gain[18][17] = allMixer.InputGain[23, 17];
+                matrixViewData.MixerValues[16][18] = allMixer.MixMatrix[21, 18];
+                matrixViewData.Gain[16][18] = allMixer.InputGain[21, 18];
+                matrixViewData.MixerValues[17][18] = allMixer.MixMatrix[22, 18];
+                matrixViewData.Gain[17][18] = allMixer.InputGain[22, 18];
+                matrixViewData.MixerValues[18][18] = allMixer.MixMatrix[23, 18];
+                matrixViewData.Gain[18][18] = allMixer.InputGain[23, 18];
             }
             // The AFC mixer's input count must not exceed 34, the size of the external strip
             // arrays.
-            for (int num10 = 0; num10 < mixer2.InputNum.Value; num10++)
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixViewData.ExtMixer[0][num10] = mixer2.MixMatrix[num10, 0];
-                matrixViewData.ExtMixer[1][num10] = mixer2.MixMatrix[num10, 1];
-                matrixViewData.ExtMixer[2][num10] = mixer2.MixMatrix[num10, 2];
+                matrixViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num11 = 0; num11 < autoMixer.ChanList.Count; num11++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixViewData.ExtMixer[3][num11] = autoMixer.ChanList[num11].AutoMix;
+                matrixViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
             // The two algorithm rows of the AFC mixer are rewritten at their own indexes. They
             // must be below 34.
-            matrixViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 0];
-            matrixViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 1];
-            matrixViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 2];
-            matrixViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 0];
-            matrixViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 1];
-            matrixViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 2];
+            matrixViewData.ExtMixer[0][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 0];
+            matrixViewData.ExtMixer[1][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 1];
+            matrixViewData.ExtMixer[2][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 2];
+            matrixViewData.ExtMixer[0][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 0];
+            matrixViewData.ExtMixer[1][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 1];
+            matrixViewData.ExtMixer[2][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 2];
             return matrixViewData;
         }
 
@@ -1911,27 +1904,27 @@ namespace Ixdenex.app.Service
             int curInIndex = matrixParm.CurInIndex;
             int curOutIndex = matrixParm.CurOutIndex;
             MatrixMixerViewData matrixMixerViewData = new MatrixMixerViewData();
-            Mixer mixer;
+            Mixer allMixer;
             if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
             {
-                mixer = (Mixer)dspParamDic["D1616AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["D1616AllMixer"][0];
             }
             else
             {
-                mixer = (Mixer)dspParamDic["AllMixer"][0];
+                allMixer = (Mixer)dspParamDic["AllMixer"][0];
             }
-            Mixer mixer2 = (Mixer)dspParamDic["INAFCMixer"][0];
+            Mixer afcMixer = (Mixer)dspParamDic["INAFCMixer"][0];
             AutoMixer autoMixer = (AutoMixer)dspParamDic["AutoMixer"][0];
-            int num = (int)mixer.AlgIndexValue[0];
-            int num2 = (int)mixer.AlgIndexValue[1];
-            matrixMixerViewData.AfcIndex.Value = (int)mixer.AlgIndexValue[0];
-            matrixMixerViewData.AnsIndex.Value = (int)mixer.AlgIndexValue[0] + 1;
-            matrixMixerViewData.AecIndex.Value = (int)mixer.AlgIndexValue[0] + 2;
-            matrixMixerViewData.AmIndex.Value = (int)mixer.AlgIndexValue[0] + 3;
-            matrixMixerViewData.InputNum.Value = (int)mixer.InNum.Value;
-            matrixMixerViewData.OutputNum.Value = (int)mixer.OutNum.Value;
-            matrixMixerViewData.MixMatrixValues = mixer.MixMatrix;
-            matrixMixerViewData.MixMatrixGain = mixer.InputGain;
+            int algStart = allMixer.AlgIndexValue[0];
+            int algEnd = allMixer.AlgIndexValue[1];
+            matrixMixerViewData.AfcIndex.Value = allMixer.AlgIndexValue[0];
+            matrixMixerViewData.AnsIndex.Value = allMixer.AlgIndexValue[0] + 1;
+            matrixMixerViewData.AecIndex.Value = allMixer.AlgIndexValue[0] + 2;
+            matrixMixerViewData.AmIndex.Value = allMixer.AlgIndexValue[0] + 3;
+            matrixMixerViewData.InputNum.Value = allMixer.InNum.Value;
+            matrixMixerViewData.OutputNum.Value = allMixer.OutNum.Value;
+            matrixMixerViewData.MixMatrixValues = allMixer.MixMatrix;
+            matrixMixerViewData.MixMatrixGain = allMixer.InputGain;
             matrixMixerViewData.ExtBypass[0] = new NotifyValue<bool>(isChanged: false);
             matrixMixerViewData.ExtBypass[1] = new NotifyValue<bool>(isChanged: false);
             matrixMixerViewData.ExtBypass[2] = new NotifyValue<bool>(isChanged: false);
@@ -1977,94 +1970,92 @@ namespace Ixdenex.app.Service
             {
                 matrixMixerViewData.OutputName[l] = (dspParamDic["Output"][l] as Outputter).Alias;
             }
-            for (int m = 16 * curOutIndex; m < 16 * (curOutIndex + 1); m++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                int num3 = m;
-                matrixMixerViewData.OutputChanName[m % 16] = (dspParamDic["Output"][num3] as Outputter).Alias;
-                matrixMixerViewData.VisiOutIndexs[m % 16] = new NotifyValue<int>(num3 + 1);
-                matrixMixerViewData.MixerValues[m % 16] = new NotifyValue<bool>[21];
-                matrixMixerViewData.Gain[m % 16] = new NotifyValue<short>[21];
-                for (int n = 16 * curInIndex; n < 16 * (curInIndex + 1); n++)
+                matrixMixerViewData.OutputChanName[outIndex % 16] = (dspParamDic["Output"][outIndex] as Outputter).Alias;
+                matrixMixerViewData.VisiOutIndexs[outIndex % 16] = new NotifyValue<int>(outIndex + 1);
+                matrixMixerViewData.MixerValues[outIndex % 16] = new NotifyValue<bool>[21];
+                matrixMixerViewData.Gain[outIndex % 16] = new NotifyValue<short>[21];
+                for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
                 {
-                    int num4 = n;
-                    matrixMixerViewData.VisiInIndexs[n % 16] = new NotifyValue<int>(num4 + 1);
-                    if (num4 < 16)
+                    matrixMixerViewData.VisiInIndexs[inIndex % 16] = new NotifyValue<int>(inIndex + 1);
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    else if (num4 >= num && num4 < num2)
+                    else if (inIndex >= algStart && inIndex < algEnd)
                     {
-                        switch (num4)
+                        switch (inIndex)
                         {
                             case 16:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AFC");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AFC");
                                 break;
                             case 17:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("ANS");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("ANS");
                                 break;
                             case 18:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AEC");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AEC");
                                 break;
                             case 19:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("AM");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("AM");
                                 break;
                             case 20:
-                                matrixMixerViewData.InputChanName[n % 16] = new NotifyValue<string>("");
+                                matrixMixerViewData.InputChanName[inIndex % 16] = new NotifyValue<string>("");
                                 break;
                         }
                     }
                     else
                     {
-                        matrixMixerViewData.InputChanName[n % 16] = (dspParamDic["InputSource"][num4] as Inputter).Alias;
+                        matrixMixerViewData.InputChanName[inIndex % 16] = (dspParamDic["InputSource"][inIndex] as Inputter).Alias;
                     }
-                    if (num4 < 16)
+                    if (inIndex < 16)
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[outIndex % 16][inIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[outIndex % 16][inIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                     else
                     {
-                        matrixMixerViewData.MixerValues[m % 16][n % 16] = mixer.MixMatrix[num4, num3];
-                        matrixMixerViewData.Gain[m % 16][n % 16] = mixer.InputGain[num4, num3];
+                        matrixMixerViewData.MixerValues[outIndex % 16][inIndex % 16] = allMixer.MixMatrix[inIndex, outIndex];
+                        matrixMixerViewData.Gain[outIndex % 16][inIndex % 16] = allMixer.InputGain[inIndex, outIndex];
                     }
                 }
                 // This loop only counts and changes nothing in the view.
-                int num5 = num;
-                while (num5 < num2)
+                int algRow = algStart;
+                while (algRow < algEnd)
                 {
-                    num5++;
+                    algRow++;
                 }
             }
             // USB input 32 is shown across the current output page, and USB output 32 across the
             // current input page. Slot 16 holds the USB-to-USB crosspoint.
-            for (int num6 = 16 * curOutIndex; num6 < 16 * (curOutIndex + 1); num6++)
+            for (int outIndex = 16 * curOutIndex; outIndex < 16 * (curOutIndex + 1); outIndex++)
             {
-                matrixMixerViewData.UsbInValues[num6 % 16] = mixer.MixMatrix[32, num6];
-                matrixMixerViewData.UsbInGain[num6 % 16] = mixer.InputGain[32, num6];
+                matrixMixerViewData.UsbInValues[outIndex % 16] = allMixer.MixMatrix[32, outIndex];
+                matrixMixerViewData.UsbInGain[outIndex % 16] = allMixer.InputGain[32, outIndex];
             }
-            for (int num7 = 16 * curInIndex; num7 < 16 * (curInIndex + 1); num7++)
+            for (int inIndex = 16 * curInIndex; inIndex < 16 * (curInIndex + 1); inIndex++)
             {
-                matrixMixerViewData.UsbOutValues[num7 % 16] = mixer.MixMatrix[num7, 32];
-                matrixMixerViewData.UsbOutGain[num7 % 16] = mixer.InputGain[num7, 32];
+                matrixMixerViewData.UsbOutValues[inIndex % 16] = allMixer.MixMatrix[inIndex, 32];
+                matrixMixerViewData.UsbOutGain[inIndex % 16] = allMixer.InputGain[inIndex, 32];
             }
-            matrixMixerViewData.UsbInValues[16] = mixer.MixMatrix[32, 32];
-            matrixMixerViewData.UsbInGain[16] = mixer.InputGain[32, 32];
-            for (int num8 = 0; num8 < mixer2.InputNum.Value; num8++)
+            matrixMixerViewData.UsbInValues[16] = allMixer.MixMatrix[32, 32];
+            matrixMixerViewData.UsbInGain[16] = allMixer.InputGain[32, 32];
+            for (int row = 0; row < afcMixer.InputNum.Value; row++)
             {
-                matrixMixerViewData.ExtMixer[0][num8] = mixer2.MixMatrix[num8, 0];
-                matrixMixerViewData.ExtMixer[1][num8] = mixer2.MixMatrix[num8, 1];
-                matrixMixerViewData.ExtMixer[2][num8] = mixer2.MixMatrix[num8, 2];
+                matrixMixerViewData.ExtMixer[0][row] = afcMixer.MixMatrix[row, 0];
+                matrixMixerViewData.ExtMixer[1][row] = afcMixer.MixMatrix[row, 1];
+                matrixMixerViewData.ExtMixer[2][row] = afcMixer.MixMatrix[row, 2];
             }
-            for (int num9 = 0; num9 < autoMixer.ChanList.Count; num9++)
+            for (int chan = 0; chan < autoMixer.ChanList.Count; chan++)
             {
-                matrixMixerViewData.ExtMixer[3][num9] = autoMixer.ChanList[num9].AutoMix;
+                matrixMixerViewData.ExtMixer[3][chan] = autoMixer.ChanList[chan].AutoMix;
             }
-            matrixMixerViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 0];
-            matrixMixerViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 1];
-            matrixMixerViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[0]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[0], 2];
-            matrixMixerViewData.ExtMixer[0][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 0];
-            matrixMixerViewData.ExtMixer[1][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 1];
-            matrixMixerViewData.ExtMixer[2][(int)mixer2.AlgIndexValue[1]] = mixer2.MixMatrix[(int)mixer2.AlgIndexValue[1], 2];
+            matrixMixerViewData.ExtMixer[0][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 0];
+            matrixMixerViewData.ExtMixer[1][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 1];
+            matrixMixerViewData.ExtMixer[2][afcMixer.AlgIndexValue[0]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[0], 2];
+            matrixMixerViewData.ExtMixer[0][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 0];
+            matrixMixerViewData.ExtMixer[1][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 1];
+            matrixMixerViewData.ExtMixer[2][afcMixer.AlgIndexValue[1]] = afcMixer.MixMatrix[afcMixer.AlgIndexValue[1], 2];
             return matrixMixerViewData;
         }
     }
