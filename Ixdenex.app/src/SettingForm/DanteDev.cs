@@ -123,10 +123,6 @@ namespace Ixdenex.app.SettingForm
                 dNameBox.Text = "";
                 _param1 = "";
             }
-            else if (dNameBox.Text.ElementAt(0) == '-' && !Regex.IsMatch(dNameBox.Text, _pattern) && dNameBox.Text.Length < 16)
-            {
-                _param1 = dNameBox.Text;
-            }
             else
             {
                 Match m = Regex.Match(dNameBox.Text, _pattern);
