@@ -577,7 +577,7 @@ namespace Ixdenex.app
 		void NewSubMenuItem_Click(object sender, EventArgs e)
 		{
 			var res = Forms.MessageBoxEx2.Show(g_rs_man.GetString("MainForm_NewTopAsk", g_cul), "", MessageBoxButtons.YesNoCancel);
-			// Yes saves first, and a cancelled save dialog still goes on to load the default topo.
+			// Yes saves first, and a cancelled save dialog loads nothing.
 			// No loads the default topo without saving. Cancel does nothing.
 			if (res != DialogResult.Cancel)
 			{
@@ -585,8 +585,9 @@ namespace Ixdenex.app
 				{
 					SaveFileDialog dlg = new SaveFileDialog();
 					dlg.Filter = String.Concat(g_rs_man.GetString("MainForm_SceneFile", g_cul), "(*.dat)|*.dat");
-					if (dlg.ShowDialog(this) == DialogResult.OK)
-						DevManager.CurrentVertex.Save(dlg.FileName);
+					if (dlg.ShowDialog(this) != DialogResult.OK)
+						return;
+					DevManager.CurrentVertex.Save(dlg.FileName);
 				}
 				DevManager.CurrentVertex.LoadDefaultTopo();
 			}

@@ -260,12 +260,8 @@ namespace DspDevice
                     break;
                 case EMsgDante.DtSrateControlRes: _rate = DataPack.ToStruct<DanteSrate>(m.msg_data).Rate; break;
                 case EMsgDante.DtSrateStatusRes: reply = DataPack.ToBytes(new DanteSrate { Rate = _rate }); break;
-                case EMsgDante.DtEncStatusRes:
-                    // The program sends its "set encoding" under this sub too: a non-zero value is a set.
-                    var enc = DataPack.ToStruct<DanteEnc>(m.msg_data).Encoding;
-                    if (enc != 0) _encoding = enc;
-                    reply = DataPack.ToBytes(new DanteEnc { Encoding = _encoding });
-                    break;
+                case EMsgDante.DtEncControlRes: _encoding = DataPack.ToStruct<DanteEnc>(m.msg_data).Encoding; break;
+                case EMsgDante.DtEncStatusRes: reply = DataPack.ToBytes(new DanteEnc { Encoding = _encoding }); break;
                 case EMsgDante.DtSetRxLatencyRes: _latency = DataPack.ToStruct<DanteRxLatency>(m.msg_data).Latency; break;
                 case EMsgDante.DtGetRxLatencyRes: reply = DataPack.ToBytes(new DanteRxLatency { Latency = _latency }); break;
                 case EMsgDante.DtDevSetDeviceRedundancyRes: _redundancy = BitConverter.ToInt32(Fixed(data, 4), 0); break;

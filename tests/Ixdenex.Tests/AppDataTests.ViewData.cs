@@ -56,6 +56,20 @@ namespace Ixdenex.Tests
         });
 
         [Fact]
+        public void ChannelDataCloneKeepsItsChannelAndSensitivityWithoutAMeter()
+        {
+            var input = new InputViewData { ChanNumber = 3 };
+            var output = new OutputViewData { ChanNumber = 4 };
+            output.Sensitivity.Value = 5;
+            var dante = new DanteOutViewData { ChanNumber = 6 };
+            dante.Sensitivity.Value = 7;
+            var copies = new[] { (IViewData)input.Clone(), (IViewData)output.Clone(), (IViewData)dante.Clone() };
+            Assert.Equal(new[] { 3, 4, 5, 6, 7 }, new[] { ((InputViewData)copies[0]).ChanNumber,
+                ((OutputViewData)copies[1]).ChanNumber, ((OutputViewData)copies[1]).Sensitivity.Value,
+                ((DanteOutViewData)copies[2]).ChanNumber, ((DanteOutViewData)copies[2]).Sensitivity.Value });
+        }
+
+        [Fact]
         public void ResetBringsChangedDataBackToTheDefaults() => OnFreshVertex(v =>
         {
             ParamResetService.Init();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui.Controls;
+using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Ixdenex.gui.UserControls.Diagram;
 using Xunit;
@@ -147,6 +148,52 @@ namespace Ixdenex.Tests
         private class OpenTree : ComboBoxTree
         {
             public void Open() => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        [Fact]
+        public void KnobTakesArrowsAndTheWheelOnlyFromAnAdministrator()
+        {
+            using (var form = new Form())
+            {
+                var knob = new Knob { Value = new NotifyValue<int>(-1000, 1000, 0) };
+                form.Controls.Add(knob);
+                form.Show();
+                knob.Focus();
+                knob.Turn();
+                Assert.Equal(0, knob.CurrentValue);
+                Win32.IsAdmin = true;
+                try { knob.Turn(); }
+                finally { Win32.IsAdmin = false; }
+                Assert.True(knob.CurrentValue > 0);
+            }
+        }
+
+        private class Knob : TurnKnob
+        {
+            public void Turn()
+            {
+                ProcessDialogKey(Keys.Up);
+                OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            }
+        }
+
+        [Fact]
+        public void NumberBoxStoresTypedTextRoundedToItsDecimalsAndPutsBackWhatItCannotRead()
+        {
+            var gain = new NotifyValue<int>(-7200, 1200, 0);
+            var box = new MyTextBox { DecimalOffset = 2, Value = gain };
+            Commit(box, "-9.98");
+            Assert.Equal(-998, gain.Value);
+            var fresh = new MyTextBox { DecimalOffset = 2 };
+            Commit(fresh, "-");
+            Assert.Equal("0.00", fresh.MyText);
+        }
+
+        private static void Commit(MyTextBox box, string text)
+        {
+            var typed = (UTextBox)typeof(MyTextBox).GetField("_uText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            typed.IsTrigger = true;
+            typed.Text = text;
         }
     }
 }

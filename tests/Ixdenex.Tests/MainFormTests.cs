@@ -187,6 +187,12 @@ namespace Ixdenex.Tests
                     Call(_f, "OpenSubMenuItem_Click");
                     Pump(() => Input(3).Mute.Value);
                 }
+                // Yes, and then a cancelled save dialog, keeps the set.
+                Reply = DialogResult.Yes;
+                Shut.Add(typeof(FileDialog).Assembly.GetTypes().First(t => t.Name == "DialogForm"));
+                Click("ToolStripMenuItem_New");
+                Shut.Clear();
+                Assert.True(Input(3).Mute.Value);
                 Login();
                 Input(3).Mute.Value = false;
                 FileName = files[0];

@@ -81,6 +81,20 @@ namespace Ixdenex.Tests
             Assert.Equal("-6.00", box.MyText);
         });
 
+        [Fact]
+        public void AMatrixPointLockedAfterADeviceChangeHasItsRouteSwitchedOff() => OnVertex(null, v =>
+        {
+            var view = new ClickMatrix { Size = new System.Drawing.Size(1200, 420) };
+            view.Init();
+            ((Ixdenex.gui.UserControls.ToolBar)typeof(AllMixerViewControl).GetField("_inSel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).ChangeSelectIndex(1);
+            view.ChangeIndex();
+            var all = Mixer(v, "AllMixer");
+            all.MixMatrix[2, 3].Value = true;
+            all.MixMatrix[all.AlgIndexValue[0], 3].Value = true;
+            Mixer(v, "INAFCMixer").MixMatrix[2, 0].Value = true;
+            Assert.False(all.MixMatrix[2, 3].Value);
+        });
+
         [Theory]
         [InlineData(typeof(InAfcMixerView), 0)]
         [InlineData(typeof(InAnsMixerView), 1)]

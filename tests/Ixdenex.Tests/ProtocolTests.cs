@@ -88,5 +88,30 @@ namespace Ixdenex.Tests
             Assert.NotNull(result);
             Assert.Equal(StrCode.Interrupt, result.Result);
         }
+
+        [Fact]
+        public void ChangingTheLoggedInUserKeepsItsNewNameAndPasswordForTheSession()
+        {
+            ProtocolSession.EnsureStarted();
+            lock (ProtocolSession.Results) ProtocolSession.Results.Clear();
+            var dev = IPAddress.Parse("127.0.0.11");
+            SubDevice.AddNetDevToList(new SubDevice.AudDev_t(), dev);
+            var me = new SubDevice.tagUserInfo(SubDevice.eUserType.USR_ADMINISTRATOR, Encoding.UTF8.GetBytes("admin"), Encoding.UTF8.GetBytes("admin"), 0);
+            SubDevice.SetUserInfo(dev, ref me);
+            var payload = DataPack.ToBytes(new SubDevice.UserSet_t
+            {
+                Type = SubDevice.UserSet_e.MOD_USER,
+                OldUser = new SubDevice.UserInfo_t { Name = "admin", pwd = "admin" },
+                NewUser = new SubDevice.UserInfo_t { Name = "boss", pwd = "secret", UserType = SubDevice.eUserType.USR_ADMINISTRATOR },
+            });
+            var msg = new TagNetMsg();
+            SetNetMsg(ref msg, (uint)payload.Length, 0, (byte)EInfoType.MsgSetUserRes, 0, 0, 0, 1, 0, ref payload);
+            using (var device = new UdpClient(new IPEndPoint(dev, 0)))
+                device.Send(DataPack.ToBytes(msg), (int)msg.MsgLen, new IPEndPoint(IPAddress.Loopback, UDP.LocalPort));
+
+            Assert.NotNull(ProtocolSession.WaitFor(r => r.MessageType == EInfoType.MsgSetUserRes, 3000));
+            var now = SubDevice.GetUserInfo(dev);
+            Assert.Equal(new[] { "boss", "secret" }, new[] { SubDevice.Text(now.UserName), SubDevice.Text(now.Password) });
+        }
     }
 }

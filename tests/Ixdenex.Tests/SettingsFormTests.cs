@@ -419,6 +419,21 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
+        public void GpioPagesShowAFailOutputPinAndSaveLetsGoOfTheDevice()
+        {
+            foreach (var open in new Func<Form>[] { () => new GpioForm(5), () => new GpioDForm(5) })
+                Page(open, f =>
+                {
+                    DevManager.GpiOparamList[5] = new GpioParam { Onoff = true, GpioDirect = 1, ControlType = 133 };
+                    f.GetType().GetMethod("GpioChnSelect_Click").Invoke(f, new object[] { 5, null });
+                    Assert.True(Checked(f, "rdoGpioOut"));
+                    Call(f, "btnSave_Click");
+                    var listeners = (Delegate)typeof(DevManager).GetField("GetGpioed", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    Assert.DoesNotContain(listeners?.GetInvocationList() ?? new Delegate[0], d => d.Target == f);
+                });
+        }
+
+        [Fact]
         public void LicenceShowsNotActivatedAndARefusedKeyIsShown()
         {
             Page(() => new RegisterForm(), f =>
@@ -645,6 +660,18 @@ namespace Ixdenex.Tests
                 Pump(() => DevManager.GpiOparamList[1].ControlType == 2);
                 Assert.Equal(20, DevManager.GpiOparamList[1].SetMix.InputChannel);
             });
+        }
+
+        [Fact]
+        public void DanteEncodingThatIsSetIsReadBack()
+        {
+            Login();
+            var got = StandIn.Await(h => DevManager.DanteEvent += h, h => DevManager.DanteEvent -= h, () =>
+            {
+                Ixdenex.app.Presenters.DantePresenters.DanteSetEncoding(new Ixdenex.bas.Core.Protocal.DanteEnc { Encoding = 32 });
+                Ixdenex.app.Presenters.DantePresenters.DanteGetEncoding();
+            }, e => (Ixdenex.bas.Core.Protocal.EMsgDante)e.MsgSub == Ixdenex.bas.Core.Protocal.EMsgDante.DtEncStatusRes);
+            Assert.Equal(32u, ((Ixdenex.bas.Core.Protocal.DanteEnc)got.Obj).Encoding);
         }
 
         private static void DantePresenters_GetAgain()

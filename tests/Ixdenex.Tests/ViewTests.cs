@@ -237,5 +237,16 @@ namespace Ixdenex.Tests
                 Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.CellTemplate is DataGridViewCustomer2ButtonCell);
             });
         }
+
+        [Fact]
+        public void ASceneNameThatFillsAllItsBytesIsListedWhole()
+        {
+            var scenes = new SceneView();
+            var grid = (DataGridView)scenes.Controls.Find("dataGridView12", true)[0];
+            var full = new PresetInfo { PresetIndex = 1, PresetName = System.Text.Encoding.UTF8.GetBytes("Conference Room1") };
+            typeof(SceneView).GetMethod("UpdateSceneFormNewData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(scenes, new object[] { null, new NetEventArgs { Result = StrCode.OK, Obj = new[] { full } } });
+            Assert.Equal("Conference Room1", grid.Rows[0].Cells[1].Value);
+        }
     }
 }

@@ -174,9 +174,7 @@ namespace Ixdenex.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 object locDante_enc = DataPack.ToBytes(dEnc);
-                // This sends the encoding payload under DANTE_GET_ENCODING, the same message id
-                // DanteGetEncoding uses, not a SET_*_NOTIFY id like the other setters.
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, locDante_enc, EMsgDante.DANTE_GET_ENCODING);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, locDante_enc, EMsgDante.DtEncControlRes);
             }
         }
         //获取接收延时

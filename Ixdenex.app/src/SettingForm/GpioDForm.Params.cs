@@ -98,11 +98,12 @@ namespace Ixdenex.app.SettingForm
         {
             UInt32 actContorlType = DevManager.GpiOparamList[ActiveGpiOnum].ControlType;
             // Input events use codes 1 to 6 and output indications codes from 129 up. A
-            // ControlType of 0 would give index -1, which clears the selection. Codes 7 to 128
-            // leave the selection unchanged.
+            // ControlType of 0 would give index -1, which clears the selection. Codes 7 to 128,
+            // and output codes past the listed entries (133, the fail indication), leave the
+            // selection unchanged.
             if (actContorlType < 7)
                 cmbEventType.SelectedIndex = (int)actContorlType - 1;
-            else if (actContorlType >= 129)
+            else if (actContorlType >= 129 && actContorlType - 129 < cmbEventType.Items.Count)
                 cmbEventType.SelectedIndex = (int)actContorlType - 129;
 
             // Reapplied here because the direction radios may have changed the disable state while
@@ -500,8 +501,8 @@ namespace Ixdenex.app.SettingForm
                     MessageBoxEx2.Show(g_rs_man.GetString("GPIO_MessageBox_CmdSaveFail", g_cul));
             }
             DevManager.GetGpioInfo();
-            Dispose();
             Close();
+            Dispose();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -238,9 +238,9 @@ namespace Ixdenex.app.SettingForm
                 UItoStruct();
             }
             DevManager.GetGpioInfo();
-            // The form is disposed before Close is called.
-            Dispose();
+            // Close runs FormClosing, which releases the device event, before the form is disposed.
             Close();
+            Dispose();
         }
 
         /// <summary>
@@ -341,11 +341,11 @@ namespace Ixdenex.app.SettingForm
 
             // Stored ControlType values map onto combo indexes. Input types 1 to 6 become indexes
             // 0 to 5, and output types from 0x81 (21 + 108 = 129) on become index value minus 129,
-            // so 0x83 (131) selects index 2. Values 0 and 7 to 128 leave the current selection
-            // unchanged.
+            // so 0x83 (131) selects index 2. Values 0 and 7 to 128, and output values past the
+            // listed entries (0x85, the fail output), leave the current selection unchanged.
             if (tmControlType < 7)
                 cmbEventType.SelectedIndex = (int)(tmControlType - 1);
-            else if (tmControlType >= (21 + 108))
+            else if (tmControlType >= (21 + 108) && tmControlType - (21 + 108) < cmbEventType.Items.Count)
                 cmbEventType.SelectedIndex = (int)(tmControlType - (21 + 108));
 
             // This runs after the combo selection, so the disabled state always reflects the

@@ -230,10 +230,10 @@ namespace Ixdenex.app.SettingForm
 
                         if (listView_Scenes.Items.ContainsKey(strCurIndex))
                         {
-                            // The name bytes must contain a NUL. With none, IndexOf returns -1 and
-                            // Remove throws ArgumentOutOfRangeException.
+                            // A name that fills all its bytes has no NUL and is shown whole.
                             int index = Encoding.UTF8.GetString(preset.PresetName).Trim().IndexOf('\0');
-                            string name = Encoding.UTF8.GetString(preset.PresetName).Trim().Remove(index);
+                            string name = Encoding.UTF8.GetString(preset.PresetName).Trim();
+                            if (index >= 0) name = name.Remove(index);
                             listView_Scenes.Items[strCurIndex].SubItems[2].Text = name;
                             if (_sceneName.ContainsKey(preset.PresetIndex))
                                 _sceneName[preset.PresetIndex] = name;
@@ -322,7 +322,7 @@ namespace Ixdenex.app.SettingForm
                         var name = Encoding.UTF8.GetString(preset.PresetName);
                         bool isDefault = Convert.ToBoolean(preset.DefaultStartUp);
                         int pos = name.IndexOf('\0');
-                        name = name.Remove(pos);
+                        if (pos >= 0) name = name.Remove(pos);
                         string isChecked = "";
                         if(isDefault)
                             isChecked = "√";
@@ -544,7 +544,7 @@ namespace Ixdenex.app.SettingForm
                 var name = _groupInfo.PresetInfo[i].PresetHeader.PresetStr;
                 bool isDefault = Convert.ToBoolean(_groupInfo.PresetInfo[i].DefaultStartUp);
                 int pos = name.IndexOf('\0');
-                name = name.Remove(pos);
+                if (pos >= 0) name = name.Remove(pos);
                 if (string.IsNullOrEmpty(name))
                     name = _sceneDefaultName[i];
                 string isChecked = "";
@@ -605,7 +605,7 @@ namespace Ixdenex.app.SettingForm
                 var name = Encoding.UTF8.GetString(info[i].PresetName);
                 bool isDefault = Convert.ToBoolean(info[i].PresetIndex == _curSecenId);
                 int pos = name.IndexOf('\0');
-                name = name.Remove(pos);
+                if (pos >= 0) name = name.Remove(pos);
                 string isChecked = "";
                 if (isDefault)
                     isChecked = "√";

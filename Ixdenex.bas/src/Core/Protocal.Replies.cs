@@ -535,7 +535,10 @@ namespace Ixdenex.bas.Core
                 string localName = System.Text.Encoding.UTF8.GetString(localInfo.UserName).Trim('\0');
                 string oldName = userSet.OldUser.Name;
                 if (userSet.Type.Equals(SubDevice.UserSet_e.MOD_USER) && localName.Equals(oldName))
+                {
+                    localInfo = new SubDevice.tagUserInfo(userSet.NewUser.UserType, userSet.NewUser.UserName, userSet.NewUser.Password, localInfo.Ip);
                     SubDevice.SetUserInfo(remoteIp, ref localInfo);
+                }
                 resData.Result = StrCode.Success;
                 resData.ObjData = userSet;
                 return resData;

@@ -619,9 +619,9 @@ namespace Ixdenex.bas.Core
             {
                 lock (_locker1)
                 {
-                    // Waiting before draining the queue means that data queued before the first
-                    // Pulse is handled only at the next Pulse. The Pulse in ProtocalEnd wakes this
-                    // thread so it can leave.
+                    // Waits only while nothing is queued and no end is asked for, checked under the
+                    // lock that every Pulse takes, so no Pulse is lost. The Pulse in ProtocalEnd
+                    // wakes this thread so it can leave.
                     if (!_threadEnd && _netDataList1.Count == 0)
                         Monitor.Wait(_locker1);
                 }

@@ -342,8 +342,8 @@ namespace Ixdenex.gui.UserControls
 
         private void ShowMValueText()
         {
-            // _mValue must be set before this runs; ToString on null throws.
-            var varText = _mValue.ToString();
+            // A box with no value yet shows "" (or 0 as a number).
+            var varText = System.Convert.ToString(_mValue);
             if (IsNumberText)
             {
                 // Offset 2 gives the pattern "0.00"; offset 0 gives "0".
@@ -386,9 +386,9 @@ namespace Ixdenex.gui.UserControls
                     {
                         var varResult = varVal * GetMultiple(_decimalOffset);
                         int varshow;
-                        // Only a scaled result whose float string parses as an int, such as "125",
-                        // takes the path below; "12.5" does not.
-                        if (int.TryParse(varResult.ToString(), out varshow))
+                        // The scaled result is rounded to the nearest whole unit first, so "-9.98"
+                        // with offset 2 (-997.9999 as a float) stores -998.
+                        if (int.TryParse(Math.Round(varResult).ToString(), out varshow))
                         {
                             varvalue = System.Convert.ToInt32(varResult);
 

@@ -256,9 +256,9 @@ namespace Ixdenex.gui.UserControls
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            // Returning true consumes the key, so while locked the arrows neither move the knob
-            // nor move focus. Only the lock is checked here, not admin rights.
-            if (Win32.LockControl) return true;//锁定时，不处理press键盘
+            // Returning true consumes the key, so while locked, or for a user who is not an
+            // administrator, the arrows neither move the knob nor move focus.
+            if (Win32.LockControl || !Win32.IsAdmin) return true;//锁定时，不处理press键盘
 
             if (keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right)
             {
@@ -311,10 +311,10 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            // When locked, this returns before marking the event handled, leaving it to default
-            // processing. Otherwise the event is marked handled even without focus, and the value
-            // moves only while focused.
-            if (Win32.LockControl) return;//锁定情况下，滚轮无效
+            // When locked, or for a user who is not an administrator, this returns before marking
+            // the event handled, leaving it to default processing. Otherwise the event is marked
+            // handled even without focus, and the value moves only while focused.
+            if (Win32.LockControl || !Win32.IsAdmin) return;//锁定情况下，滚轮无效
 
             var varhandle = e as HandledMouseEventArgs;
             if (varhandle != null)

@@ -1499,9 +1499,9 @@ namespace Ixdenex.app.View.SimpleView
         private void InSelChanged(object sender, EventArgs e)
         {
             // The flag stays raised through the reload, so UpdateMixerStatus neither saves nor
-            // restores locked points. CurInIndex 0 is local and 1 is Dante, matching the item
-            // order of _inSel.
-            _isInSelChange = true;
+            // restores locked points; ChangeIndex's reset (isign) reloads nothing, so it leaves the
+            // flag alone. CurInIndex 0 is local and 1 is Dante, matching the item order of _inSel.
+            if (!isign) _isInSelChange = true;
             if (_inSel.SelectedIndex == 0)
             {
                 CurMatrixParm.CurInIndex = 0;

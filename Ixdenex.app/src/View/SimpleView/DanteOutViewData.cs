@@ -114,17 +114,14 @@ namespace Ixdenex.app.View.SimpleView
         }
 
         /// <summary>
-        /// Paste and the channel-number copy run only when a meter value has been set. The holders
-        /// assigned below replace the ones that Paste filled.
+        /// Paste and the channel-number copy run first. The holders assigned below replace the
+        /// ones that Paste filled.
         /// </summary>
         public override object Clone()
         {
             var input = new DanteOutViewData();
-            if (this.MeterValue != null)
-            {
-                input.Paste(this);
-                input.ChanNumber = this.ChanNumber;
-            }
+            input.Paste(this);
+            input.ChanNumber = this.ChanNumber;
 
             // Each gain and mute holder is replaced by its own clone, so the new instance does not
             // share NotifyValue objects with this one.

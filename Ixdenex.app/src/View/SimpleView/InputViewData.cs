@@ -106,11 +106,7 @@ namespace Ixdenex.app.View.SimpleView
         public override object Clone()
         {
             var input = new InputViewData();
-            // The channel number is copied only when a meter value has been set.
-            if (this.MeterValue != null)
-            {
-                input.ChanNumber = this.ChanNumber;
-            }
+            input.ChanNumber = this.ChanNumber;
 
             // IsPreMeter and Mute are cloned without a null check, so both must be non-null.
             input.IsPreMeter = this.IsPreMeter.Clone() as NotifyValue<bool>;

@@ -113,17 +113,14 @@ namespace Ixdenex.app.View.SimpleView
         }
 
         /// <summary>
-        /// Settings are pasted, and ChanNumber carried over, only when MeterValue is set; the
-        /// clones that follow then replace each pasted value with its own copy.
+        /// Settings are pasted and ChanNumber carried over; the clones that follow then replace
+        /// each pasted value with its own copy.
         /// </summary>
         public override object Clone()
         {
             var outputViewData = new OutputViewData();
-            if (MeterValue != null)
-            {
-                outputViewData.Paste(this);
-                outputViewData.ChanNumber = ChanNumber;
-            }
+            outputViewData.Paste(this);
+            outputViewData.ChanNumber = ChanNumber;
 
             if (ChanGain != null)
                 outputViewData.ChanGain = ChanGain.Clone() as NotifyValue<int>;

@@ -130,10 +130,10 @@ namespace Ixdenex.app.View.SimpleView
 
             var presetName = Encoding.UTF8.GetString(topoInfo.PresetName);
             int idx = presetName.IndexOf('\0');
-            // The name buffer must hold at least one NUL byte, because everything from the first
-            // NUL on is cut off. A name that comes out empty falls back to the index number, so
-            // index 3 is shown as "3".
-            presetName = presetName.Remove(idx);
+            // Everything from the first NUL on is cut off; a name that fills its buffer is kept
+            // whole. A name that comes out empty falls back to the index number, so index 3 is
+            // shown as "3".
+            if (idx >= 0) presetName = presetName.Remove(idx);
             if (string.IsNullOrEmpty(presetName))
                 presetName = topoInfo.PresetIndex.ToString();
 
@@ -188,7 +188,7 @@ namespace Ixdenex.app.View.SimpleView
 
             var presetName = Encoding.UTF8.GetString(topoInfo.PresetName);
             int idx = presetName.IndexOf('\0');
-            presetName = presetName.Remove(idx);
+            if (idx >= 0) presetName = presetName.Remove(idx);
             if (string.IsNullOrEmpty(presetName))
                 presetName = topoInfo.PresetIndex.ToString();
 
@@ -228,7 +228,7 @@ namespace Ixdenex.app.View.SimpleView
 
             var presetName = Encoding.UTF8.GetString(topoInfo.PresetName);
             int idx = presetName.IndexOf('\0');
-            presetName = presetName.Remove(idx);
+            if (idx >= 0) presetName = presetName.Remove(idx);
             if (string.IsNullOrEmpty(presetName))
                 presetName = topoInfo.PresetIndex.ToString();
 
@@ -354,7 +354,7 @@ namespace Ixdenex.app.View.SimpleView
             {
                 var presetName = Encoding.UTF8.GetString(groupInfo[i].PresetName);
                 int idx = presetName.IndexOf('\0');
-                presetName = presetName.Remove(idx);
+                if (idx >= 0) presetName = presetName.Remove(idx);
                 if (string.IsNullOrEmpty(presetName))
                     presetName = groupInfo[i].PresetIndex.ToString();
 
